@@ -1,0 +1,15 @@
+namespace Evtero.Resource.TextureSheet
+{
+    /// <summary>
+    /// Holds the frames of one texture sheet.
+    /// </summary>
+    public class TextureSheetResource
+    {
+        public readonly TextureFrameResource[] TextureFrames;
+
+        public TextureSheetResource(TextureFrameResource[] textureFrames)
+        {
+            TextureFrames = textureFrames;
+        }
+    }
+}

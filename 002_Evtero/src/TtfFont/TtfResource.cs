@@ -1,0 +1,12 @@
+using Evtero.Utils;
+
+namespace Evtero.TtfFont
+{
+    /// <summary>
+    /// Font data from which ITtfFont instances are created.
+    /// </summary>
+    public abstract class TtfResource : DisposableResource
+    {
+        public abstract ITtfFont CreateTtfFont();
+    }
+}

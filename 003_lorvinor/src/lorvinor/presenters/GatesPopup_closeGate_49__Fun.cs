@@ -1,0 +1,44 @@
+using System;
+
+using haxe.lang;
+
+namespace lorvinor.presenters
+{
+	
+	public class GatesPopup_closeGate_49__Fun : global::haxe.lang.Function
+	{
+		public GatesPopup_closeGate_49__Fun(global::lorvinor.presenters.GatesPopup _g) : base(0, 0)
+		{
+			this._g = _g;
+		}
+		
+		public override object __hx_invoke0_o()
+		{
+			Delegate();
+			return null;
+		}
+		
+		
+		public  void Delegate()
+		{
+			object e = null;
+			object a = e;
+			string __temp_stmt1138 = default(string);
+			{
+				// The exception slot is always null here, so only the message is logged.
+				__temp_stmt1138 = string.Concat(string.Concat(string.Concat(string.Concat(@"[", @"TalleNo"), @"] "), @"_btnNoClick.visible = true"), ( ( ( a != default(object) ) ) ? (string.Concat("\nException: ", global::Std.@string(a))) : (string.Empty) ));
+				global::lorvinor.log.PFLog.LOGS.push(__temp_stmt1138);
+				if (( global::lorvinor.log.PFLog.LOGS.length > 150 )) {
+					global::lorvinor.log.PFLog.LOGS.shift();
+				}
+			}
+			{
+				((global::Evtero.Components.GameComponent) (this._g._btnNoClick) ).Visible = true;
+			}
+		}
+		
+		
+		public global::lorvinor.presenters.GatesPopup _g;
+		
+	}
+}

@@ -1,0 +1,42 @@
+using haxe.root;
+using lorvinor.models;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpCenterToFirstAnimation_953__Fun : global::haxe.lang.Function {
+		public    global::haxe.root.Array<object> competitors;
+		
+		public    global::lorvinor.presenters.TargetListView _g;
+		
+		public  TargetListView_jumpCenterToFirstAnimation_953__Fun(global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+			this.competitors = competitors;
+			this._g = _g;
+		}
+		
+		
+		/// <summary>
+		/// Fires once on "change_users": rows 1 and 3 get entries 0 and 1, so at least two entries
+		/// are needed.
+		/// </summary>
+		public override   object __hx_invoke0_o() {
+			this._g.getCompetitorView(1).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[0]) ));
+			this._g.getCompetitorView(3).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[1]) ));
+			return null;
+		}
+		
+	}
+}

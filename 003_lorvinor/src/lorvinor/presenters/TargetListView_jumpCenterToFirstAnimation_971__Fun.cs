@@ -1,0 +1,48 @@
+using haxe.root;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpCenterToFirstAnimation_971__Fun : global::haxe.lang.Function {
+		public    global::Evtero.Actions.AbstractAction this2;
+		
+		public    global::haxe.lang.Function listener1;
+		
+		public    global::System.Action[] action1;
+		
+		public  TargetListView_jumpCenterToFirstAnimation_971__Fun(global::Evtero.Actions.AbstractAction this2, global::haxe.lang.Function listener1, global::System.Action[] action1) : base(0, 0) {
+			this.this2 = this2;
+			this.listener1 = listener1;
+			this.action1 = action1;
+		}
+		
+		
+		public override   object __hx_invoke0_o() {
+			this.Delegate();
+			return null;
+		}
+		
+		
+		/// <summary>
+		/// On Done of the jump animation: returns to the default state once, then unsubscribes.
+		/// </summary>
+		public   void Delegate() {
+			this.listener1.__hx_invoke0_o();
+			this2.Done -= action1[0];
+		}
+		
+	}
+}

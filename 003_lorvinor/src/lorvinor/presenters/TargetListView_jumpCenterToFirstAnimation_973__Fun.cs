@@ -1,0 +1,41 @@
+using haxe.root;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpCenterToFirstAnimation_973__Fun : global::haxe.lang.Function {
+		public    global::Evtero.Fsm.AbstractState self;
+		
+		public  TargetListView_jumpCenterToFirstAnimation_973__Fun(global::Evtero.Fsm.AbstractState self) : base(1, 0) {
+			this.self = self;
+		}
+		
+		
+		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			// Takes the listener from the dynamic slot unless it is undefined; otherwise the float
+			// slot is cast.
+			global::haxe.lang.Function listener2 = ( (global::haxe.lang.Function) (( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (( global::haxe.lang.Function) ((object) (__fn_float1)) ) : ( (global::haxe.lang.Function) (__fn_dyn1) )) ) );
+			global::Evtero.Fsm.AbstractState this3 = this.self;
+			global::System.Action[] action2 = new global::System.Action[1];
+			global::System.Action[] action3 = action2;
+			action3[0] = new global::System.Action(new global::lorvinor.presenters.TargetListView_jumpCenterToFirstAnimation_973__Fun_0(this3, listener2, action2).Delegate);
+			// A one-shot Entered subscription that removes itself through the shared array.
+			this3.Entered += action2[0];
+			return null;
+		}
+		
+	}
+}

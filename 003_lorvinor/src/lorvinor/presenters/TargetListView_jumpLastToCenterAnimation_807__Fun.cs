@@ -1,0 +1,49 @@
+using haxe.root;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpLastToCenterAnimation_807__Fun : global::haxe.lang.Function {
+		public    global::Evtero.Fsm.AbstractState this1;
+		
+		public    global::haxe.lang.Function listener;
+		
+		public    global::System.Action[] action;
+		
+		public  TargetListView_jumpLastToCenterAnimation_807__Fun(global::Evtero.Fsm.AbstractState this1, global::haxe.lang.Function listener, global::System.Action[] action) : base(0, 0) {
+			this.this1 = this1;
+			this.listener = listener;
+			this.action = action;
+		}
+		
+		
+		public override   object __hx_invoke0_o() {
+			this.Delegate();
+			return null;
+		}
+		
+		
+		/// <summary>
+		/// One-shot Entering handler: calls the cleanup listener, then unsubscribes itself through
+		/// the shared array.
+		/// </summary>
+		public   void Delegate() {
+			this.listener.__hx_invoke0_o();
+			this1.Entering -= action[0];
+		}
+		
+	}
+}

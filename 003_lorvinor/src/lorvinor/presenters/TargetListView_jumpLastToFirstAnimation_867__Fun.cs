@@ -1,0 +1,44 @@
+using haxe.root;
+using lorvinor.models;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpLastToFirstAnimation_867__Fun : global::haxe.lang.Function {
+		public    global::lorvinor.models.CompetitorModel userData;
+		
+		public    int startPos;
+		
+		public    global::lorvinor.presenters.TargetListView _g;
+		
+		public  TargetListView_jumpLastToFirstAnimation_867__Fun(global::lorvinor.models.CompetitorModel userData, int startPos, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+			this.userData = userData;
+			this.startPos = startPos;
+			this._g = _g;
+		}
+		
+		
+		/// <summary>
+		/// Fires once on "changeColorUser": puts the start rank and the user's status colour into
+		/// view 2.
+		/// </summary>
+		public override   object __hx_invoke0_o() {
+			this._g.getCompetitorView(2).updateLeaguePosition(this.startPos, this.userData.status);
+			return null;
+		}
+		
+	}
+}

@@ -1,0 +1,39 @@
+using haxe.root;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpLastToFirstAnimation_890__Fun : global::haxe.lang.Function {
+		public    int endPos;
+		
+		public    global::lorvinor.presenters.TargetListView _g;
+		
+		public  TargetListView_jumpLastToFirstAnimation_890__Fun(int endPos, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+			this.endPos = endPos;
+			this._g = _g;
+		}
+		
+		
+		/// <summary>
+		/// Fires once on "to_high_place": plays the jump-place effect at endPos on the user's row.
+		/// </summary>
+		public override   object __hx_invoke0_o() {
+			this._g.getCompetitorView(2).startRocketJumpPlaceAnim(this.endPos);
+			return null;
+		}
+		
+	}
+}

@@ -1,0 +1,55 @@
+using haxe.root;
+using lorvinor.models;
+using Evtero.Actions;
+using Evtero.Actions.Interval;
+using Evtero.Actions.FiniteTime;
+using Evtero.Actions.Instant;
+using Evtero.Actions.Easing;
+using Evtero.Components;
+using Evtero.Components.Plugins;
+using Evtero.Components.Renderer;
+using Evtero.Filters;
+using Evtero.Filters.Manager;
+using Evtero.Filters.V2;
+using Evtero.Fsm;
+using Evtero.Fsm.Events;
+using Evtero.Scene.V3;
+using Evtero.V3.Utils;
+namespace lorvinor.presenters
+{
+	public class TargetListView_jumpLastToFirstAnimation_894__Fun_0 : global::haxe.lang.Function {
+		public    global::haxe.lang.Function positionCounter;
+		
+		public    global::haxe.root.Array<object> competitors;
+		
+		public    global::lorvinor.presenters.TargetListCompetitorView belowPlayer;
+		
+		public    global::lorvinor.presenters.TargetListCompetitorView abovePlayer;
+		
+		public    global::lorvinor.presenters.TargetListView _g;
+		
+		public  TargetListView_jumpLastToFirstAnimation_894__Fun_0(global::haxe.lang.Function positionCounter, global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+			this.positionCounter = positionCounter;
+			this.competitors = competitors;
+			this.belowPlayer = belowPlayer;
+			this.abovePlayer = abovePlayer;
+			this._g = _g;
+		}
+		
+		
+		/// <summary>
+		/// Runs when the default state is entered. It resets rows 2 and 3 to list entries 1 and 2,
+		/// drops the counting listener by the same instance, and disposes both temporary rows. The
+		/// competitor list must hold at least three entries.
+		/// </summary>
+		public override   object __hx_invoke0_o() {
+			this._g.getCompetitorView(2).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[1]) ));
+			this._g.getCompetitorView(3).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[2]) ));
+			this._g._paramFilter.removeEventListener("counting", this.positionCounter);
+			( (global::Evtero.Scene.V3.ContainerNode) (this._g._userAbove) ).RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.abovePlayer) ), global::Evtero.Components.ComponentRemoveMode.DISPOSE);
+			this._g._userBelow.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.belowPlayer) ), global::Evtero.Components.ComponentRemoveMode.DISPOSE);
+			return null;
+		}
+		
+	}
+}

@@ -1,0 +1,21 @@
+using haxe.lang;
+
+namespace lorvinor.presenters {
+    /// <summary>
+    /// Runs once on "cellPpopsOut" and lights up the user's row at slot 2.
+    /// </summary>
+    public class TargetListView_rocketLastToCenterAnimation_1192__Fun : Function {
+        public TargetListView _g;
+        public TargetListView_rocketLastToCenterAnimation_1192__Fun(TargetListView _g) : base(0, 0) {
+            this._g = _g;
+        }
+
+
+        public override object __hx_invoke0_o() {
+            {
+                this._g.getCompetitorView(((int) (2))).userItem_GlowUserRoket();
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using haxe.lang;
+
+namespace lorvinor.presenters {
+    /// <summary>
+    /// Runs once on "changeColorUser" and resets the user's row to startPos with the user's status.
+    /// </summary>
+    public class TargetListView_rocketLastToCenterAnimation_1196__Fun : Function {
+        public lorvinor.models.CompetitorModel userData;
+        public int startPos;
+        public TargetListView _g;
+        public TargetListView_rocketLastToCenterAnimation_1196__Fun(lorvinor.models.CompetitorModel userData, int startPos, TargetListView _g) : base(0, 0) {
+            this.userData = userData;
+            this.startPos = startPos;
+            this._g = _g;
+        }
+
+
+        public override object __hx_invoke0_o() {
+            {
+                this._g.getCompetitorView(((int) (2))).updateLeaguePosition(this.startPos, this.userData.status);
+                return null;
+            }
+        }
+    }
+}

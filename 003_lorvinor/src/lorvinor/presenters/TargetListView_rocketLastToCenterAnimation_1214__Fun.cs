@@ -1,0 +1,25 @@
+using System;
+using haxe.lang;
+
+namespace lorvinor.presenters {
+    /// <summary>
+    /// Runs once on "change_users" and puts competitors 0 and 2 into slots 1 and 3.
+    /// </summary>
+    public class TargetListView_rocketLastToCenterAnimation_1214__Fun : Function {
+        public global::Array<object> competitors;
+        public TargetListView _g;
+        public TargetListView_rocketLastToCenterAnimation_1214__Fun(global::Array<object> competitors, TargetListView _g) : base(0, 0) {
+            this.competitors = competitors;
+            this._g = _g;
+        }
+
+
+        public override object __hx_invoke0_o() {
+            {
+                this._g.getCompetitorView(((int) (1))).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[0]) ));
+                this._g.getCompetitorView(((int) (3))).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[2]) ));
+                return null;
+            }
+        }
+    }
+}

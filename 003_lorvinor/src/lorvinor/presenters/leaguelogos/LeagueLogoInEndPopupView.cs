@@ -1,0 +1,15 @@
+namespace lorvinor.presenters.leaguelogos {
+	public class LeagueLogoInEndPopupView : global::lorvinor.presenters.leaguelogos.LeagueLogoDefaultView {
+		/// <summary>
+		/// Ties this logo view to the league-ended popup scene. Apart from this scene path, it
+		/// behaves exactly like LeagueLogoDefaultView.
+		/// </summary>
+		static LeagueLogoInEndPopupView() {
+			object sceneMeta = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"LeagueLogos/sceneLogoLeagueEnded.object", 0})}, new int[0], new double[0]);
+			global::lorvinor.presenters.leaguelogos.LeagueLogoInEndPopupView.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{sceneMeta}, new int[0], new double[0]);
+		}
+		public LeagueLogoInEndPopupView(Evtero.Scene.V3.ContainerNode rootSceneObject, global::Evtero.Content.IHierarchicContentManager contentManager) : base(rootSceneObject, contentManager) {
+		}
+		public static object __meta__;
+	}
+}

@@ -1,0 +1,15 @@
+namespace lorvinor.presenters.leaguelogos {
+	public class LeagueLogosInLobbyView : global::lorvinor.presenters.leaguelogos.LeagueLogoDefaultView {
+		/// <summary>
+		/// Ties this logo view to the lobby scene. Apart from this scene path, it behaves exactly
+		/// like LeagueLogoDefaultView.
+		/// </summary>
+		static LeagueLogosInLobbyView() {
+			object sceneMeta = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"LeagueLogos/sceneLogoInLobby.object", 0})}, new int[0], new double[0]);
+			global::lorvinor.presenters.leaguelogos.LeagueLogosInLobbyView.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{sceneMeta}, new int[0], new double[0]);
+		}
+		public LeagueLogosInLobbyView(Evtero.Scene.V3.ContainerNode rootSceneObject, global::Evtero.Content.IHierarchicContentManager contentManager) : base(rootSceneObject, contentManager) {
+		}
+		public static object __meta__;
+	}
+}

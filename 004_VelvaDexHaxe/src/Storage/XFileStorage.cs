@@ -1,0 +1,17 @@
+namespace VelvaDex.Haxe.Storage
+{
+	/// <summary>
+	/// Provider stays null until Initialize is called, and a later call replaces it.
+	/// </summary>
+	public static class XFileStorage
+	{
+		private static IStorage _provider;
+
+		public static void Initialize(IStorage provider)
+		{
+			_provider = provider;
+		}
+
+		public static IStorage Provider => _provider;
+	}
+}
