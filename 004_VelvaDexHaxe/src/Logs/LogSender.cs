@@ -20,7 +20,8 @@ namespace VelvaDex.Haxe.Logs
 
 		public LogSender()
 		{
-			this.url = "http://logs-collector.example/logs/collect";
+			// VELVADEX_LOGS_URL points the collector elsewhere (a test server on this machine).
+			this.url = Environment.GetEnvironmentVariable("VELVADEX_LOGS_URL") ?? "http://logs-collector.example/logs/collect";
 			this.timeout = TimeSpan.FromSeconds(60);
 		}
 

@@ -114,8 +114,11 @@ namespace VelvaDex.Haxe.Networking
             {
                 var response = await SendInternal();
                 var bytes = await response.Content.ReadAsByteArrayAsync();
+                StatusCode((int)response.StatusCode);
+                if (!response.IsSuccessStatusCode)
+                    throw new HttpException((int)response.StatusCode, bytes);
 
-                // Success receives the response body as a byte array, whatever the status code.
+                // Success receives the response body as a byte array.
                 Success(bytes);
             }
             catch (OperationCanceledException ex)

@@ -7,7 +7,8 @@ namespace VelvaDex.Haxe.Networking
 {
 	public abstract class NetworkSettings
 	{
-		private const string SettingsUrl = "http://build-agent.example:8080";
+		// VELVADEX_SETTINGS_URL points the settings server elsewhere (a test server on this machine).
+		private static readonly string SettingsUrl = Environment.GetEnvironmentVariable("VELVADEX_SETTINGS_URL") ?? "http://build-agent.example:8080";
 
 		public static NetworkSettings Instance { get; protected set; }
 
