@@ -95,7 +95,7 @@ namespace Evtero.Fsm
 			}
 		}
 
-		public void DoEntering(Events.Event e)
+		public void DoEntering(Evtero.Events.Event e)
 		{
 			if(EnteringAction != null)
 			{
@@ -118,7 +118,7 @@ namespace Evtero.Fsm
 			}
 		}
 
-		public void DoEnter(Events.Event e)
+		public void DoEnter(Evtero.Events.Event e)
 		{
 			if(EnterAction != null)
 			{
@@ -137,7 +137,7 @@ namespace Evtero.Fsm
 			}
 		}
 
-		public void DoExit(Events.Event e)
+		public void DoExit(Evtero.Events.Event e)
 		{
 			if(_activator != null)
 			{
@@ -227,8 +227,8 @@ namespace Evtero.Fsm
 
 		public abstract bool IsFinished();
 
-		protected abstract void OnEntering(Events.Event e);
-		protected abstract void OnEntered(Events.Event e);
-		protected abstract void OnExit(Events.Event e);
+		protected abstract void OnEntering(Evtero.Events.Event e);
+		protected abstract void OnEntered(Evtero.Events.Event e);
+		protected abstract void OnExit(Evtero.Events.Event e);
 	}
 }

@@ -18,7 +18,7 @@ namespace Evtero.Fsm
 		public AbstractIntervalAction Action;
 		public string Id;
 
-		public event Action<Events.Event> Triggered;
+		public event Action<Evtero.Events.Event> Triggered;
 		public event Action Finished;
 		public event Action Interrupted;
 
@@ -65,7 +65,7 @@ namespace Evtero.Fsm
 
 		}
 
-		protected virtual void OnTrigger(Events.Event e)
+		protected virtual void OnTrigger(Evtero.Events.Event e)
 		{
 
 		}
@@ -80,7 +80,7 @@ namespace Evtero.Fsm
 
 		}
 
-		public abstract bool EventTest(Events.Event e);
+		public abstract bool EventTest(Evtero.Events.Event e);
 
 		public void DoTrigger(TransitionContext context)
 		{

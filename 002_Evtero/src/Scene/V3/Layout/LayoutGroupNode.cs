@@ -115,17 +115,6 @@ namespace Evtero.Scene.V3.Layout
 		public static readonly new PropertyMap PropertyMap = RegisterProperties(new PropertyMap());
 	}
 
-	public abstract class LinearLayoutGroupNode : LayoutGroupNode
-	{
-		/// <summary>
-		/// Combines one strategy per axis, horizontal first, then vertical.
-		/// </summary>
-		protected LinearLayoutGroupNode(Game game, AbstractStrategy hStategy, AbstractStrategy vStategy, int capacity = 0) 
-			: base(game, new LinearStrategy(hStategy, vStategy), capacity)
-		{
-		}
-	}
-
 	public class FitLayoutGroupNode : LinearLayoutGroupNode
 	{
 		public FitLayoutGroupNode(Game game) : base(game, Evtero.Layouts.Segments.StrategyCollection.DefaultStrategyCollection[0],
