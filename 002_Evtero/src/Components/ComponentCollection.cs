@@ -15,7 +15,7 @@ namespace Evtero.Components
         /// Initializes new instance of ComponentCollection
         /// </summary>
         /// <param name="capacity">Capacity</param>
-        public ComponentCollection(int capacity)
+        public ComponentCollection(int capacity = 4)
         {
             _all = new List<T>(capacity);
         }
