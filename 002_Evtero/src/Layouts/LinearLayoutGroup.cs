@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Evtero.Layouts.Elements;
 using Evtero.Layouts.Segments;
+using AbstractStrategy = Evtero.Layouts.Segments.AbstractStrategy;
+using StrategyParameters = Evtero.Layouts.Segments.StrategyParameters;
 
 namespace Evtero.Layouts
 {

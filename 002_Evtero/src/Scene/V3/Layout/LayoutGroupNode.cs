@@ -4,6 +4,7 @@ using Evtero.Layouts;
 using Evtero.Layouts.Elements;
 using Evtero.Layouts.Segments;
 using System.Collections.Generic;
+using AbstractStrategy = Evtero.Layouts.Elements.AbstractStrategy;
 
 namespace Evtero.Scene.V3.Layout
 {
