@@ -1,4 +1,5 @@
 using System;
+using Evtero.Graphics;
 
 namespace Evtero.Components
 {
