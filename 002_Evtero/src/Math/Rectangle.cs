@@ -51,6 +51,14 @@ namespace Evtero
 			set { X = value.X; Y = value.Y; }
 		}
 
+		/// <summary>
+		/// True for a rectangle that was never set (negative width or height).
+		/// </summary>
+		public bool IsInvalid
+		{
+			get { return Width < 0 || Height < 0; }
+		}
+
 		public bool IsEmpty
 		{
 			get { return Width == 0 && Height == 0 && X == 0 && Y == 0; }

@@ -84,7 +84,7 @@ namespace Evtero.Audio.Generation
                 var ptr = (ushort*)data;
                 for (int i = 0; i < size>>1; i++)
                 {
-                    *ptr++ = (ushort)(streamLeft.ReadSample(i) * amplify);
+                    *ptr++ = (ushort)(short)(streamLeft.ReadSample(i) * amplify);
                 }
             }
         }
@@ -100,8 +100,8 @@ namespace Evtero.Audio.Generation
                 // Four bytes per stereo frame, so size >> 2 frames, each left then right.
                 for (int i = 0; i < size >> 2; i++)
                 {
-                    *ptr++ = (ushort)(streamLeft.ReadSample(i) * amplify);
-                    *ptr++ = (ushort)(streamRight.ReadSample(i) * amplify);
+                    *ptr++ = (ushort)(short)(streamLeft.ReadSample(i) * amplify);
+                    *ptr++ = (ushort)(short)(streamRight.ReadSample(i) * amplify);
                 }
             }
         }
