@@ -15,8 +15,9 @@ namespace lorvinor.data.constants{
 		{
 			// Both addresses point at the same service file. INTEGRATION_URL uses plain HTTP and
 			// SECURE_INTEGRATION_URL uses HTTPS.
-			global::lorvinor.data.constants.PFWebConstants.INTEGRATION_URL = "http://intserver.gameservice.example/GameServices.svc";
-			global::lorvinor.data.constants.PFWebConstants.SECURE_INTEGRATION_URL = "https://service.gameservice.example/GameServices.svc";
+			// VELVADEX_SERVER_URL points both at another server (the stand-in on this machine).
+			global::lorvinor.data.constants.PFWebConstants.INTEGRATION_URL = global::System.Environment.GetEnvironmentVariable("VELVADEX_SERVER_URL") ?? "http://intserver.gameservice.example/GameServices.svc";
+			global::lorvinor.data.constants.PFWebConstants.SECURE_INTEGRATION_URL = global::System.Environment.GetEnvironmentVariable("VELVADEX_SERVER_URL") ?? "https://service.gameservice.example/GameServices.svc";
 			// The JSON type names UTF-8 explicitly, while the form type carries no charset.
 			global::lorvinor.data.constants.PFWebConstants.CONTENT_TYPE_FORM_URL_ENCODED = "application/x-www-form-urlencoded";
 			global::lorvinor.data.constants.PFWebConstants.CONTENT_TYPE_JSON_UTF8 = "application/json; charset=UTF-8";

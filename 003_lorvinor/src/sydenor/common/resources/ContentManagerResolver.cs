@@ -22,7 +22,7 @@ namespace sydenor.common.resources
 		
 		public static void __hx_ctor_sf_common_resources_ContentManagerResolver(global::sydenor.common.resources.ContentManagerResolver self, global::Evtero.Game game, object packageConfig, global::evtero.platform.mobile.content.IFileCacheManager cacheManager)
 		{
-			self.assetsMobilePath = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("https://assets-cdn.example/mobile_assets/", "grounds"), "/");
+			self.assetsMobilePath = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::System.Environment.GetEnvironmentVariable("VELVADEX_ASSETS_URL") ?? "https://assets-cdn.example/mobile_assets/", "grounds"), "/");
 			self._contentById = new global::haxe.ds.StringMap<object>();
 			// Constructing the object always replaces the static instance, even outside init.
 			global::sydenor.common.resources.ContentManagerResolver.instance = self;
