@@ -23,7 +23,7 @@ namespace VelvaDex.Haxe.Facebook
 		private readonly AppEventsLogger _eventsLogger;
 		private readonly ICallbackManager _callbackManager;
 		private readonly LoginBehavior _loginBehavior;
-		private readonly IActivityLifecycle<Result, Android.Content.Intent> _activityLifecycle;
+		private readonly IActivityLifecycle<Result, global::Android.Content.Intent> _activityLifecycle;
 		private TaskFactory _taskFactory;
 		private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1);
 
@@ -44,7 +44,7 @@ namespace VelvaDex.Haxe.Facebook
 		public event Action LoginReached = () => { };
 		public event Action<IEnumerable<string>> LoginCompleted = (permissions) => { };
 
-		public Facebook(Activity activity, IActivityLifecycle<Result, Android.Content.Intent> activityLifecycle, FacebookSettings settings, TaskScheduler taskScheduler)
+		public Facebook(Activity activity, IActivityLifecycle<Result, global::Android.Content.Intent> activityLifecycle, FacebookSettings settings, TaskScheduler taskScheduler)
 		{
 			// The SDK must be ready before the logger, callback manager and login calls below use
 			// it, so a failed initialisation stops construction.
@@ -105,7 +105,32 @@ namespace VelvaDex.Haxe.Facebook
 
 		private async Task AuthenticateLocked(string[] permissions = null, bool ignoreCachedToken = false)
 		{
-			await AuthenticateInternal(permissions, ignoreCachedToken);
+			await RunLocked(() => AuthenticateInternal(permissions, ignoreCachedToken), token => AuthenticationSuccess(token), message => AuthenticationFailed(message), () => AuthenticationCancelled());
+		}
+
+		/// <summary>
+		/// Runs one operation at a time and reports its outcome through the given events: a user
+		/// cancel as cancelled, any other exception as failed with its message.
+		/// </summary>
+		private async Task RunLocked<T>(Func<Task<T>> operation, Action<T> succeeded, Action<string> failed, Action cancelled)
+		{
+			await _semaphore.WaitAsync();
+			try
+			{
+				succeeded(await operation());
+			}
+			catch (FacebookUserCancelledException)
+			{
+				cancelled();
+			}
+			catch (Exception e)
+			{
+				failed(e.Message);
+			}
+			finally
+			{
+				_semaphore.Release();
+			}
 		}
 
 		private async Task<string> AuthenticateInternal(string[] permissions = null, bool ignoreCachedToken = false)
@@ -217,7 +242,7 @@ namespace VelvaDex.Haxe.Facebook
 
 		private async Task GetInvitableFriendsLocked(string pictureSize)
 		{
-			await GetInvitableFriendsInternal(pictureSize);
+			await RunLocked(() => GetInvitableFriendsInternal(pictureSize), result => GetInvitableFriendsSuccess(result), message => GetInvitableFriendsFailed(message), () => GetInvitableFriendsCancelled());
 		}
 
 		private async Task<string> GetInvitableFriendsInternal(string pictureSize)
@@ -292,7 +317,7 @@ namespace VelvaDex.Haxe.Facebook
 
 		private async Task ShowInviteFriendsDialogLocked(string appLink, string previewImage, string[] friends)
 		{
-			await ShowInviteFriendsDialogInternal(appLink, previewImage, friends);
+			await RunLocked(() => ShowInviteFriendsDialogInternal(appLink, previewImage, friends), result => FriendsInviteSuccess(result), message => FriendsInviteFailed(message), () => FriendsInviteCancelled());
 		}
 
 		private async Task<string[]> ShowInviteFriendsDialogInternal(string title, string message, string[] friends)
@@ -359,7 +384,7 @@ namespace VelvaDex.Haxe.Facebook
 		/// Login and game-request results arrive as activity results; forwarding them to the
 		/// callback manager completes the pending FacebookCallback tasks.
 		/// </summary>
-		private void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
+		private void OnActivityResult(int requestCode, Result resultCode, global::Android.Content.Intent data)
 		{
 			_callbackManager.OnActivityResult(requestCode, (int)resultCode, data);
 		}

@@ -17,9 +17,9 @@ namespace VelvaDex.Haxe.Payments
   public class BillingServiceFacade : IDisposable
   {
     private readonly IBillingService _billingService;
-    private readonly IActivityLifecycle<Android.App.Result, Android.Content.Intent> _activityLifecycle;
+    private readonly IActivityLifecycle<global::Android.App.Result, global::Android.Content.Intent> _activityLifecycle;
 
-    public BillingServiceFacade(IActivityLifecycle<Android.App.Result, Android.Content.Intent> activityLifecycle, Activity activity)
+    public BillingServiceFacade(IActivityLifecycle<global::Android.App.Result, global::Android.Content.Intent> activityLifecycle, Activity activity)
     {
       _billingService = new BillingService(activity);
       _activityLifecycle = activityLifecycle;

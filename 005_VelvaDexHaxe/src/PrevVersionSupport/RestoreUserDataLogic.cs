@@ -18,7 +18,7 @@ namespace VelvaDex.Haxe.PrevVersionSupport
 
         public RestoreUserDataLogic()
         {
-            preferences = Application.Context.GetSharedPreferences(PREFERENCES_FILE_NAME, FileCreationMode.Private);
+            preferences = global::Android.App.Application.Context.GetSharedPreferences(PREFERENCES_FILE_NAME, FileCreationMode.Private);
         }
 
         public double TryRestoreUserId()

@@ -60,8 +60,8 @@ namespace VelvaDex.Haxe.PushNotifications
 
         protected void ShowRemoteNotification(Intent intent, string message, bool playSounds)
         {
-            var packageManager = Application.Context.PackageManager;
-            var appIntent = packageManager.GetLaunchIntentForPackage(Application.Context.PackageName);
+            var packageManager = global::Android.App.Application.Context.PackageManager;
+            var appIntent = packageManager.GetLaunchIntentForPackage(global::Android.App.Application.Context.PackageName);
             appIntent.AddFlags(ActivityFlags.ClearTop);
             // Request code 0 with OneShot means the intent can be used once; a later notification
             // with the same code replaces it.
@@ -85,7 +85,7 @@ namespace VelvaDex.Haxe.PushNotifications
 
         public static void CreateLocalNotification(string message, int timeOffset)
         {
-            Context context = Application.Context;
+            Context context = global::Android.App.Application.Context;
 
             Intent intent = new Intent(context, typeof(GcmBroadcastReceiver));
             intent.PutExtra("message", message);
@@ -105,7 +105,7 @@ namespace VelvaDex.Haxe.PushNotifications
         /// </summary>
         public static void RemoveLocalNotification()
         {
-            Context context = Application.Context;
+            Context context = global::Android.App.Application.Context;
 
             Intent intent = new Intent(context, typeof(GcmBroadcastReceiver));
             // NoCreate returns null when no reminder is pending, so nothing is cancelled in that
@@ -121,21 +121,21 @@ namespace VelvaDex.Haxe.PushNotifications
 
         public static void SetNotificationSoundOption(bool playSound)
         {
-            ISharedPreferences preferences = Application.Context.GetSharedPreferences(GCM_PREFERENCES_FILE_NAME, FileCreationMode.Private);
+            ISharedPreferences preferences = global::Android.App.Application.Context.GetSharedPreferences(GCM_PREFERENCES_FILE_NAME, FileCreationMode.Private);
             // Apply writes asynchronously; the value is readable at once in this process.
             preferences.Edit().PutBoolean(PLAY_NOTIFICATION_SOUND_KEY, playSound).Apply();
         }
 
         public static bool GetNotificationSoundOption()
         {
-            ISharedPreferences preferences = Application.Context.GetSharedPreferences(GCM_PREFERENCES_FILE_NAME, FileCreationMode.Private);
+            ISharedPreferences preferences = global::Android.App.Application.Context.GetSharedPreferences(GCM_PREFERENCES_FILE_NAME, FileCreationMode.Private);
             var playSound = preferences.GetBoolean(PLAY_NOTIFICATION_SOUND_KEY, true);
             return playSound;
         }
 
         public static bool IsPlayServicesAvailable()
         {
-            int queryResult = GoogleApiAvailability.Instance.IsGooglePlayServicesAvailable(Application.Context);
+            int queryResult = GoogleApiAvailability.Instance.IsGooglePlayServicesAvailable(global::Android.App.Application.Context);
             return queryResult == ConnectionResult.Success;
         }
     }

@@ -46,7 +46,7 @@ namespace VelvaDex.Haxe.PushNotifications
             // Without Play Services no registration is attempted and the token stays empty.
             if (GcmService.IsPlayServicesAvailable())
             {
-                Context context = Application.Context;
+                Context context = global::Android.App.Application.Context;
 
                 var intent = new Intent(context, typeof(GcmRegistrationIntentService));
                 context.StartService(intent);

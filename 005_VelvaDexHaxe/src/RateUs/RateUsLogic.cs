@@ -14,7 +14,7 @@ namespace VelvaDex.Haxe.RateUs
 
         public void OpenRateUsPage()
         {
-            Context context = Application.Context;
+            Context context = global::Android.App.Application.Context;
 
             var uri = Uri.Parse("market://details?id=" + context.PackageName);
             Intent intent = new Intent(Intent.ActionView, uri);

@@ -1,0 +1,55 @@
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using VelvaDex.Haxe.Payments;
+using VelvaDex.Haxe.Payments.Exceptions;
+using Xunit;
+
+namespace Tests.Services
+{
+	[Collection("Android host")]
+	public class BillingTests
+	{
+		[Fact]
+		public async Task Purchase_IsAnsweredUnpaid()
+		{
+			var activity = new LifecycleActivity();
+			var facade = new BillingServiceFacade(activity, activity);
+			await facade.Connect();
+			var product = await facade.GetProduct("chips_100");
+
+			var purchase = facade.BuyProduct(product);
+			Looper.MainLooper.RunPending();
+
+			await Assert.ThrowsAsync<UserCanceledException>(() => purchase);
+		}
+
+		[Fact]
+		public async Task Purchase_PaidByTheStore_GivesATransactionToVerify()
+		{
+			var activity = new AnsweringActivity();
+			var facade = new BillingServiceFacade(activity, activity);
+			var manager = new AndroidTransactionManager(facade);
+			manager.Initialize();
+			var product = await new AndroidProductStore(facade).GetProductAsync("chips_100");
+
+			var transaction = manager.StartTransaction(product);
+			activity.Answer(Result.Ok, new Intent().PutExtra("INAPP_PURCHASE_DATA", "{\"orderId\":\"GPA.1\",\"productId\":\"chips_100\"}").PutExtra("INAPP_DATA_SIGNATURE", "sig"));
+
+			var paid = await transaction;
+			Assert.Equal("GPA.1", paid.TransactionId);
+			Assert.Equal("sig", paid.Signature);
+			Assert.Equal("chips_100", product.ProductId);
+		}
+
+		[Fact]
+		public async Task ProductRequest_BeforeTheStoreIsConnected_Fails()
+		{
+			var activity = new LifecycleActivity();
+			var facade = new BillingServiceFacade(activity, activity);
+
+			await Assert.ThrowsAsync<ProductRequestException>(() => facade.GetProduct("chips_100"));
+		}
+	}
+}
