@@ -1,7 +1,8 @@
 // Stand-in for Android.App: the application, activities and services, pending intents, alarms and notifications.
 // The host drives an activity through its public Perform* entry points and runs Looper.MainLooper for the UI thread.
 // An activity started for a result gets none by itself: no other app is there, so it comes back cancelled.
-// Host settings: ANDROID_PACKAGE_NAME (package name), ANDROID_DATA_DIR (the app's data folder).
+// Host settings: ANDROID_PACKAGE_NAME (package name), ANDROID_DATA_DIR (the app's data folder), ANDROID_APK (the app's
+// package file, a zip with its assets/ folder).
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -26,6 +27,9 @@ namespace Android.App
 
 		internal static readonly string DataDir = System.Environment.GetEnvironmentVariable("ANDROID_DATA_DIR")
 			?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-data", Package);
+
+		internal static readonly string SourceDir = System.Environment.GetEnvironmentVariable("ANDROID_APK")
+			?? System.IO.Path.Combine(DataDir, "base.apk");
 
 		public static Context Context
 		{
@@ -54,6 +58,16 @@ namespace Android.App
 		public Application Application
 		{
 			get { return (Application)global::Android.App.Application.Context; }
+		}
+
+		/// <summary>
+		/// The view the activity shows (host side: the view tree to look at).
+		/// </summary>
+		public global::Android.Views.View ContentView { get; private set; }
+
+		public void SetContentView(global::Android.Views.View view)
+		{
+			ContentView = view;
 		}
 
 		public virtual void Finish()
@@ -150,6 +164,68 @@ namespace Android.App
 		public void PerformActivityResult(int requestCode, Result resultCode, Intent data)
 		{
 			OnActivityResult(requestCode, resultCode, data);
+		}
+	}
+
+	/// <summary>
+	/// A dialog shows nothing; the host may look at it and press its buttons.
+	/// </summary>
+	public class AlertDialog : Java.Lang.Object
+	{
+		private EventHandler<DialogClickEventArgs> _positive;
+
+		public bool IsShowing { get; private set; }
+
+		public void Show()
+		{
+			IsShowing = true;
+		}
+
+		public void PerformPositiveClick()
+		{
+			IsShowing = false;
+			if (_positive != null)
+				_positive(this, new DialogClickEventArgs(-1));
+		}
+
+		public class Builder : Java.Lang.Object
+		{
+			private readonly AlertDialog _dialog = new AlertDialog();
+
+			public Builder(Context context)
+			{
+			}
+
+			public Builder SetTitle(string title)
+			{
+				return this;
+			}
+
+			public Builder SetMessage(string message)
+			{
+				return this;
+			}
+
+			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+			{
+				_dialog._positive = handler;
+				return this;
+			}
+
+			public Builder SetNegativeButton(string text, IDialogInterfaceOnClickListener listener)
+			{
+				return this;
+			}
+
+			public Builder SetCancelable(bool cancelable)
+			{
+				return this;
+			}
+
+			public AlertDialog Create()
+			{
+				return _dialog;
+			}
 		}
 	}
 

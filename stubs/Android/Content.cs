@@ -26,11 +26,19 @@ namespace Android.Content
 	{
 		public const string AlarmService = "alarm";
 		public const string ConnectivityService = "connectivity";
+		public const string InputMethodService = "input_method";
 		public const string NotificationService = "notification";
+		public const string SensorService = "sensor";
 		public const string TelephonyService = "phone";
+		public const string VibratorService = "vibrator";
 
 		private static readonly Dictionary<string, Java.Lang.Object> SystemServices = new Dictionary<string, Java.Lang.Object>();
 		private static readonly Dictionary<string, SharedPreferences> Preferences = new Dictionary<string, SharedPreferences>();
+
+		public virtual Context BaseContext
+		{
+			get { return global::Android.App.Application.Context; }
+		}
 
 		public virtual Context ApplicationContext
 		{
@@ -72,6 +80,9 @@ namespace Android.Content
 			{
 				case AlarmService: return new global::Android.App.AlarmManager();
 				case ConnectivityService: return new global::Android.Net.ConnectivityManager();
+				case InputMethodService: return new global::Android.Views.InputMethods.InputMethodManager();
+				case SensorService: return new global::Android.Hardware.SensorManager();
+				case VibratorService: return new global::Android.OS.Vibrator();
 				case NotificationService: return new global::Android.App.NotificationManager();
 				case TelephonyService: return new global::Android.Telephony.TelephonyManager();
 				default: return null;
@@ -321,6 +332,30 @@ namespace Android.Content.PM
 		{
 			return new Intent(Intent.ActionMain);
 		}
+
+		public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+		{
+			return new PackageInfo { ApplicationInfo = new ApplicationInfo { SourceDir = global::Android.App.Application.SourceDir } };
+		}
+	}
+
+	[Flags]
+	public enum PackageInfoFlags
+	{
+		Configurations = 0x4000
+	}
+
+	public class PackageInfo : Java.Lang.Object
+	{
+		public ApplicationInfo ApplicationInfo { get; set; }
+	}
+
+	public class ApplicationInfo : Java.Lang.Object
+	{
+		/// <summary>
+		/// The app's package file (a zip holding its assets/ folder).
+		/// </summary>
+		public string SourceDir { get; set; }
 	}
 
 	public enum ScreenOrientation
