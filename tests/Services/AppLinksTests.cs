@@ -83,6 +83,8 @@ namespace Tests.Services
 			Java.Lang.JavaSystem.SetProperty("http.proxyHost", "127.0.0.1");
 			Java.Lang.JavaSystem.SetProperty("http.proxyPort", "3128");
 
+			// Initialize keeps the first instance of the run: start from none, as the app does.
+			typeof(NetworkSettings).GetProperty("Instance").SetValue(null, null);
 			AndroidNetworkSettings.Initialize(new LifecycleActivity());
 
 			Assert.True(NetworkSettings.Instance.IsProxyEnabled);

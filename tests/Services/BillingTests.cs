@@ -15,14 +15,19 @@ namespace Tests.Services
 		public async Task Purchase_IsAnsweredUnpaid()
 		{
 			var activity = new LifecycleActivity();
-			var facade = new BillingServiceFacade(activity, activity);
-			await facade.Connect();
-			var product = await facade.GetProduct("chips_100");
+			var service = new AndroidPaymentService(new BillingServiceFacade(activity, activity));
+			service.Initialize();
+			var finished = new TaskCompletionSource<PaymentStatus>();
+			service.PurchaseFinished += (status, transaction, product) => finished.TrySetResult(status);
 
-			var purchase = facade.BuyProduct(product);
-			Looper.MainLooper.RunPending();
+			service.Purchase("chips_100");
+			for (var i = 0; i < 500 && !finished.Task.IsCompleted; i++)
+			{
+				Looper.MainLooper.RunPending();
+				await Task.Delay(10);
+			}
 
-			await Assert.ThrowsAsync<UserCanceledException>(() => purchase);
+			Assert.Equal(PaymentStatus.Canceled, await finished.Task);
 		}
 
 		[Fact]

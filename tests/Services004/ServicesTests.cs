@@ -15,6 +15,7 @@ using Xunit;
 
 namespace Tests.Services004
 {
+	[Collection("Android host")]
 	public class ServicesTests
 	{
 		class NoProxySettings : NetworkSettings

@@ -39,8 +39,8 @@ namespace VelvaDex.Haxe.Payments
 
 		public void Purchase(string productId)
 		{
-			// Fire and forget: the call returns at once and an exception from the purchase stays
-			// inside the returned task, which nobody observes.
+			// Fire and forget: the call returns at once and the outcome comes back through
+			// PurchaseFinished.
 			Task.Run(async () =>
 			{
 				// Waiting before the executor is created keeps a second purchase from starting
@@ -96,7 +96,21 @@ namespace VelvaDex.Haxe.Payments
 
 			public async Task TryPurchaseAsync()
 			{
-				await PurchaseAsync();
+				try
+				{
+					await PurchaseAsync();
+					_paymentStatus = PaymentStatus.Completed;
+				}
+				catch (UserCanceledException)
+				{
+					_paymentStatus = PaymentStatus.Canceled;
+				}
+				catch (Exception)
+				{
+					_paymentStatus = PaymentStatus.Failed;
+				}
+
+				_service.FinishPurchase(_paymentStatus, _nativeTransaction, _product);
 			}
 
 			private async Task PurchaseAsync()
