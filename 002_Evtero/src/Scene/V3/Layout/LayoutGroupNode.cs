@@ -4,6 +4,7 @@ using Evtero.Layouts;
 using Evtero.Layouts.Elements;
 using Evtero.Layouts.Segments;
 using System.Collections.Generic;
+using AbstractStrategy = Evtero.Layouts.Elements.AbstractStrategy;
 
 namespace Evtero.Scene.V3.Layout
 {
@@ -113,17 +114,6 @@ namespace Evtero.Scene.V3.Layout
 		}
 
 		public static readonly new PropertyMap PropertyMap = RegisterProperties(new PropertyMap());
-	}
-
-	public abstract class LinearLayoutGroupNode : LayoutGroupNode
-	{
-		/// <summary>
-		/// Combines one strategy per axis, horizontal first, then vertical.
-		/// </summary>
-		protected LinearLayoutGroupNode(Game game, AbstractStrategy hStategy, AbstractStrategy vStategy, int capacity = 0) 
-			: base(game, new LinearStrategy(hStategy, vStategy), capacity)
-		{
-		}
 	}
 
 	public class FitLayoutGroupNode : LinearLayoutGroupNode
