@@ -74,8 +74,11 @@ namespace GameServer
 			byte[] body;
 			if (answers[apiMethod] is JsonNode answer)
 			{
-				body = Encoding.UTF8.GetBytes(Fill(answer.DeepClone(), RequestFields(request)).ToJsonString());
-				response.ContentType = "application/json; charset=UTF-8";
+				// A text answer (a settings file) goes as it is, the others as JSON.
+				JsonNode filled = Fill(answer.DeepClone(), RequestFields(request));
+				bool text = filled is JsonValue value && value.TryGetValue(out string _);
+				body = Encoding.UTF8.GetBytes(text ? filled.GetValue<string>() : filled.ToJsonString());
+				response.ContentType = text ? "text/plain; charset=UTF-8" : "application/json; charset=UTF-8";
 			}
 			else
 			{
