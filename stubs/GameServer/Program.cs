@@ -23,7 +23,7 @@ namespace GameServer
 		{
 			string portText = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("VELVADEX_SERVER_PORT") ?? "8642";
 			string answersPath = Path.Combine(AppContext.BaseDirectory, "Answers.json");
-			Server server = new Server(int.Parse(portText), JsonNode.Parse(File.ReadAllText(answersPath)).AsObject());
+			Server server = new Server(int.Parse(portText), JsonNode.Parse(File.ReadAllText(answersPath)).AsObject(), Console.Out);
 			server.Start();
 			Console.WriteLine("GameServer listening on http://127.0.0.1:" + portText + "/");
 			Console.Out.Flush();
@@ -36,10 +36,12 @@ namespace GameServer
 	{
 		private readonly HttpListener listener = new HttpListener();
 		private readonly JsonObject answers;
+		private readonly TextWriter log;
 
-		public Server(int port, JsonObject answers)
+		public Server(int port, JsonObject answers, TextWriter log)
 		{
 			this.answers = answers;
+			this.log = log;
 			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 		}
 
@@ -66,8 +68,11 @@ namespace GameServer
 		private void Answer(HttpListenerContext context)
 		{
 			HttpListenerRequest request = context.Request;
-			Console.WriteLine(request.HttpMethod + " " + request.Url.AbsolutePath);
-			Console.Out.Flush();
+			lock (log)
+			{
+				log.WriteLine(request.HttpMethod + " " + request.Url.AbsolutePath);
+				log.Flush();
+			}
 			// The API method is the last part of the path: ".../GameServices.svc/GetLobby".
 			string apiMethod = request.Url.Segments[request.Url.Segments.Length - 1].Trim('/');
 			HttpListenerResponse response = context.Response;
