@@ -31,7 +31,7 @@ namespace lorvinor {
                     // position, 0 to 4. The order here must match the constructor's parameters and
                     // the indexes read in __hx_create and __instantiate__, or arguments are cast
                     // to the wrong types.
-                    global::haxe.lang.Array<object> _g1 = new global::haxe.lang.Array<object>(new object[]{((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "RequestManager", null, null}, new int[]{1257939113}, new double[]{0.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "EventDispatcher", null, null}, new int[]{1257939113}, new double[]{1.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IAnalyticsTracker", null, null}, new int[]{1257939113}, new double[]{2.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IPlatformDataProvider", null, null}, new int[]{1257939113}, new double[]{3.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "LobbyRequestFactory", null, null}, new int[]{1257939113}, new double[]{4.0})) )});
+                    global::Array<object> _g1 = new global::Array<object>(new object[]{((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "RequestManager", null, null}, new int[]{1257939113}, new double[]{0.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "EventDispatcher", null, null}, new int[]{1257939113}, new double[]{1.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IAnalyticsTracker", null, null}, new int[]{1257939113}, new double[]{2.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IPlatformDataProvider", null, null}, new int[]{1257939113}, new double[]{3.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "LobbyRequestFactory", null, null}, new int[]{1257939113}, new double[]{4.0})) )});
                     // The type names are resolved by string at startup. Renaming or moving one of
                     // these classes without updating the string leaves the entry's type
                     // unresolved.
@@ -43,31 +43,31 @@ namespace lorvinor {
                     // Interface names listed here are resolved into types by the loop below. The
                     // same list is built twice: once for the implemented interfaces and once for
                     // the ones this class owns.
-                    global::haxe.lang.Array<object> _g2 = new global::haxe.lang.Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
-                    global::haxe.lang.Array<object> _g3 = new global::haxe.lang.Array<object>(new object[]{});
+                    global::Array<object> _g2 = new global::Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
+                    global::Array<object> _g3 = new global::Array<object>(new object[]{});
                     {
                         int _g5 = 0;
-                        global::haxe.lang.Array<object> _g4 = _g2;
+                        global::Array<object> _g4 = _g2;
                         while ((_g5 < _g4.length)) {
                             string i = global::haxe.lang.Runtime.toString(_g4[_g5]);
                             _g5 = (_g5 + 1);
                             _g3.push(global::Type.resolveClass(i));
                         }
                     }
-                    global::haxe.lang.Array<object> _g6 = new global::haxe.lang.Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
-                    global::haxe.lang.Array<object> _g7 = new global::haxe.lang.Array<object>(new object[]{});
+                    global::Array<object> _g6 = new global::Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
+                    global::Array<object> _g7 = new global::Array<object>(new object[]{});
                     {
                         int _g9 = 0;
-                        global::haxe.lang.Array<object> _g8 = _g6;
+                        global::Array<object> _g8 = _g6;
                         while ((_g9 < _g8.length)) {
                             string i1 = global::haxe.lang.Runtime.toString(_g8[_g9]);
                             _g9 = (_g9 + 1);
                             _g7.push(global::Type.resolveClass(i1));
                         }
                     }
-                    global::haxe.lang.Array<object> _g10 = new global::haxe.lang.Array<object>(new object[]{});
-                    global::haxe.lang.Array<object> _g11 = new global::haxe.lang.Array<object>(new object[]{});
-                    global::haxe.lang.Array<object> _g12 = new global::haxe.lang.Array<object>(new object[]{});
+                    global::Array<object> _g10 = new global::Array<object>(new object[]{});
+                    global::Array<object> _g11 = new global::Array<object>(new object[]{});
+                    global::Array<object> _g12 = new global::Array<object>(new object[]{});
                     {
                         // The metadata is published only after every list is complete. That way
                         // the container never sees a partly filled TypeInfo.
@@ -123,12 +123,12 @@ namespace lorvinor {
             /// Reflective creation. It reads the same argument positions as the injection metadata,
             /// so both must change together.
             /// </summary>
-            public static new object __hx_create(global::haxe.lang.Array arr) {
+            public static new object __hx_create(global::Array arr) {
                 return new global::lorvinor.servercommunication.LobbyServerCommunicator(((global::lorvinor.servercommunication.RequestManager) (arr[0]) ), ((global::lorvinor.events.EventDispatcher) (arr[1]) ), ((global::lorvinor.controllers.analytics.IAnalyticsTracker) (arr[2]) ), ((global::lorvinor.data.providers.IPlatformDataProvider) (arr[3]) ), ((global::lorvinor.servercommunication.LobbyRequestFactory) (arr[4]) ));
             }
             
             
-            public static new object __instantiate__(global::haxe.lang.Array constructorArgs) {
+            public static new object __instantiate__(global::Array constructorArgs) {
                 return new global::lorvinor.servercommunication.LobbyServerCommunicator(((global::lorvinor.servercommunication.RequestManager) (constructorArgs[0]) ), ((global::lorvinor.events.EventDispatcher) (constructorArgs[1]) ), ((global::lorvinor.controllers.analytics.IAnalyticsTracker) (constructorArgs[2]) ), ((global::lorvinor.data.providers.IPlatformDataProvider) (constructorArgs[3]) ), ((global::lorvinor.servercommunication.LobbyRequestFactory) (constructorArgs[4]) ));
             }
                 
@@ -246,7 +246,7 @@ namespace lorvinor {
                 if (onError != null) {
                     // Emits through a dynamic field call. The single argument is the PFCommError
                     // built from the response.
-                    global::haxe.lang.Runtime.callField(((object) (onError) ), "emit", 1125490259, ((global::haxe.lang.Array) (new global::haxe.lang.Array<object>(new object[]{((object) (this.buildErrorData(response)) )})) ));
+                    global::haxe.lang.Runtime.callField(((object) (onError) ), "emit", 1125490259, ((global::Array) (new global::Array<object>(new object[]{((object) (this.buildErrorData(response)) )})) ));
                 }
             }
             
@@ -529,7 +529,7 @@ namespace lorvinor {
             /// Dynamic calls convert loose arguments to the declared parameter types before
             /// calling. The number of dynargs read must match each method's arity.
             /// </summary>
-            public override  object __hx_invokeField(string field, int hash, global::haxe.lang.Array dynargs) {
+            public override  object __hx_invokeField(string field, int hash, global::Array dynargs) {
                 switch (hash) {
                     case 2124243836:
                     {
@@ -662,7 +662,7 @@ namespace lorvinor {
             /// Lists this class's fields before the base class's. Any new field needs a line here
             /// as well as cases in the get and set switches.
             /// </summary>
-            public override  void __hx_getFields(global::haxe.lang.Array<object> baseArr) {
+            public override  void __hx_getFields(global::Array<object> baseArr) {
                 baseArr.push("_requestFactory");
                 baseArr.push("onGetLeaguesInfoError");
                 baseArr.push("onGetLeaguesInfoData");

@@ -86,7 +86,7 @@ namespace lorvinor {
             }
             
             
-            public static new object __hx_create(global::haxe.lang.Array arr) {
+            public static new object __hx_create(global::Array arr) {
                 return new global::lorvinor.servercommunication.NetworkPerformanceCollector();
             }
             

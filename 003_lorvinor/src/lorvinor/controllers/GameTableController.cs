@@ -2053,7 +2053,7 @@ namespace lorvinor.controllers
 			int position = this._gameTableProcessor.getPlayerPosition(pokerRoundInfo.CurrentPlayerTurn);
 			int duration = 0;
 			// Floors the remaining time to whole units despite the variable name; 7.9 becomes 7.
-			double ceiledValue = Math.Floor(this._gameTableProcessor.timeLeft);
+			double ceiledValue = System.Math.Floor(this._gameTableProcessor.timeLeft);
 			duration = (int)ceiledValue;
 			this._gameScene.showProgressIndicator(position, duration);
 		}

@@ -258,7 +258,7 @@ namespace lorvinor.presenters{
 	/// The index is the constructor position. Selected is 0 and Closed is 1, matching the
 	/// __hx_constructs tags.
 	/// </summary>
-	public class PaymentPageResultType : Enum {
+	public class PaymentPageResultType : global::haxe.lang.Enum {
 		public PaymentPageResultType(int index) : base(index){
 			
 		}
@@ -379,7 +379,7 @@ namespace lorvinor.presenters{
 	/// <summary>
 	/// The indices are BUTTON 0, CHECKBOX 1 and NONE 2, each matching its tag in __hx_constructs.
 	/// </summary>
-	public class ControlType : Enum {
+	public class ControlType : global::haxe.lang.Enum {
 		public ControlType(int index) : base(index){
 			
 		}

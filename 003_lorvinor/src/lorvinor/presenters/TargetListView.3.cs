@@ -94,7 +94,7 @@ namespace lorvinor.presenters {
 			// is startPos - n*stepPos. Example: startPos 10, stepPos 2.5 gives 7.5, rounded to 8,
 			// then 5, then 2.5 rounded by Math.round.
 			curPos[0] -= this.stepPos;
-			int position = global::haxe.root.Math.round(this.curPos[0]);
+			int position = global::Math.round(this.curPos[0]);
 			this._g.getCompetitorView(2).fastSwitchLeaguePosition(position);
 			// The current-place message is shown only once the counted place has moved above the
 			// start place; on the first step with a small stepPos the rounded value can still
@@ -124,7 +124,7 @@ namespace lorvinor.presenters {
 	public class TargetListView_rocketLastToFirstAnimation_1310__Fun : global::haxe.lang.Function {
 		
 		
-		public TargetListView_rocketLastToFirstAnimation_1310__Fun(global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public TargetListView_rocketLastToFirstAnimation_1310__Fun(global::Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.competitors = competitors;
 			this._g = _g;
 		}
@@ -139,7 +139,7 @@ namespace lorvinor.presenters {
 		}
 		
 		
-		public global::haxe.root.Array<object> competitors;
+		public global::Array<object> competitors;
 		
 		public global::lorvinor.presenters.TargetListView _g;
 		
@@ -175,7 +175,7 @@ namespace lorvinor.presenters {
 	public class TargetListView_rocketLastToFirstAnimation_1319__Fun_0 : global::haxe.lang.Function {
 		
 		
-		public TargetListView_rocketLastToFirstAnimation_1319__Fun_0(global::haxe.lang.Function positionCounter, global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public TargetListView_rocketLastToFirstAnimation_1319__Fun_0(global::haxe.lang.Function positionCounter, global::Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.positionCounter = positionCounter;
 			this.competitors = competitors;
 			this.belowPlayer = belowPlayer;
@@ -199,7 +199,7 @@ namespace lorvinor.presenters {
 		
 		public global::haxe.lang.Function positionCounter;
 		
-		public global::haxe.root.Array<object> competitors;
+		public global::Array<object> competitors;
 		
 		public global::lorvinor.presenters.TargetListCompetitorView belowPlayer;
 		
@@ -283,7 +283,7 @@ namespace lorvinor.presenters {
 	public class TargetListView_rocketLastToFirstAnimation_1269__Fun : global::haxe.lang.Function {
 		
 		
-		public TargetListView_rocketLastToFirstAnimation_1269__Fun(global::lorvinor.models.CompetitorModel userData, double stepPos, int startPos, global::Evtero.Actions.Interval.AbstractIntervalAction jumpAnim, int endPos, global::Evtero.Fsm.AbstractState defaultState, global::haxe.root.Array<object> competitors, int compCount, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public TargetListView_rocketLastToFirstAnimation_1269__Fun(global::lorvinor.models.CompetitorModel userData, double stepPos, int startPos, global::Evtero.Actions.Interval.AbstractIntervalAction jumpAnim, int endPos, global::Evtero.Fsm.AbstractState defaultState, global::Array<object> competitors, int compCount, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.userData = userData;
 			this.stepPos = stepPos;
 			this.startPos = startPos;
@@ -370,7 +370,7 @@ namespace lorvinor.presenters {
 		
 		public global::Evtero.Fsm.AbstractState defaultState;
 		
-		public global::haxe.root.Array<object> competitors;
+		public global::Array<object> competitors;
 		
 		public int compCount;
 		
@@ -1141,14 +1141,14 @@ namespace lorvinor.presenters {
 	public class TargetListView_dissolveAnimation_1488__Fun : global::haxe.lang.Function {
 		
 		
-		public TargetListView_dissolveAnimation_1488__Fun(global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public TargetListView_dissolveAnimation_1488__Fun(global::Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.competitors = competitors;
 			this._g = _g;
 		}
 		
 		
 		public override object __hx_invoke0_o() {
-			global::haxe.root.Array<object> delays = new global::haxe.root.Array<object>(new object[]{});
+			global::Array<object> delays = new global::Array<object>(new object[]{});
 			{
 				int index = 1;
 				// Row 0 and the last container are skipped; row i shows competitors[i - 1], so
@@ -1177,7 +1177,7 @@ namespace lorvinor.presenters {
 		}
 		
 		
-		public global::haxe.root.Array<object> competitors;
+		public global::Array<object> competitors;
 		
 		public global::lorvinor.presenters.TargetListView _g;
 		

@@ -33,7 +33,7 @@ namespace lorvinor.presenters
 	{
 		static TargetListView()
 		{
-			object temp1 = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::haxe.root.Array<object>(new object[]{"Games/League/League.object"})}, new int[]{}, new double[]{});
+			object temp1 = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"Games/League/League.object"})}, new int[]{}, new double[]{});
 			TargetListView.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{temp1}, new int[]{}, new double[]{});
 		}
 		
@@ -63,7 +63,7 @@ namespace lorvinor.presenters
 			// The order is fixed: 0 above, 1 up, 2 center, 3 down, 4 below. Indexes used elsewhere
 			// depend on it. set_competitorsData writes model i into container i + 1, and the
 			// animations read views 2 and 3.
-			this._userContainers = new global::haxe.root.Array<object>(new object[]{this._userAbove, this._userUp, this._userCenter, this._userDown, this._userBelow});
+			this._userContainers = new global::Array<object>(new object[]{this._userAbove, this._userUp, this._userCenter, this._userDown, this._userBelow});
 			this.targetListPlayerSelected = global::momo.signals._Signal1.Signal1_Impl_._new<double>();
 			// All competitor rows share one image cache. It is disposed once, in Dispose.
 			this._listCache = new global::sydenor.common.ui.controls.WebImageCache(default(global::haxe.lang.Null<int>));
@@ -301,7 +301,7 @@ namespace lorvinor.presenters
 				}
 				else
 				{
-					countDownFinished._slots = new global::haxe.root.Array<object>(new object[]{countDownFinished._singleSlot});
+					countDownFinished._slots = new global::Array<object>(new object[]{countDownFinished._singleSlot});
 					countDownFinished._singleSlot = null;
 				}
 			}
@@ -383,7 +383,7 @@ namespace lorvinor.presenters
 		/// existing "user" view, or creates one. The array is returned unchanged, as a property
 		/// setter.
 		/// </summary>
-		public virtual global::haxe.root.Array<object> set_competitorsData(global::haxe.root.Array<object> itemModels)
+		public virtual global::Array<object> set_competitorsData(global::Array<object> itemModels)
 		{
 			int index = 0;
 			while (( index < 3 ))
@@ -497,7 +497,7 @@ namespace lorvinor.presenters
 				}
 				else
 				{
-					clicked._slots = new global::haxe.root.Array<object>(new object[]{clicked._singleSlot});
+					clicked._slots = new global::Array<object>(new object[]{clicked._singleSlot});
 					clicked._singleSlot = null;
 				}
 			}
@@ -635,9 +635,9 @@ namespace lorvinor.presenters
 		/// them in the reverse order of building. With four entries, pairs (0,1), (1,2) and (2,3)
 		/// give up to three steps.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction climbingUpAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction climbingUpAnimation(global::Array<object> competitors)
 		{
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{});
+			global::Array<object> actions = new global::Array<object>(new object[]{});
 			// This must be read before remove(null). Removal shifts the entries, so the last slot
 			// would then hold a non-null rival.
 			bool wasEmptyOpponent = (((global::lorvinor.models.CompetitorModel) (competitors[( competitors.length - 1 )]) ) == default(global::lorvinor.models.CompetitorModel));
@@ -741,7 +741,7 @@ namespace lorvinor.presenters
 			// Runs only after the wait, so a step's frame events keep their sounds until its
 			// transition has finished.
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -772,7 +772,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -803,7 +803,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -859,7 +859,7 @@ namespace lorvinor.presenters
 		/// on entry 0 means the user ends first. Both checks assume at least one entry and a
 		/// non-null first entry.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction jumpUpAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction jumpUpAnimation(global::Array<object> competitors)
 		{
 			if (((global::lorvinor.models.CompetitorModel) (competitors[( competitors.length - 1 )]) ) == default(global::lorvinor.models.CompetitorModel))
 			{
@@ -881,7 +881,7 @@ namespace lorvinor.presenters
 		/// The list must have at least four entries, because index 3 is read. moveDelta splits the
 		/// position change into 24 equal parts. For example, prev 30 and new 6 give -1.0 per part.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction jumpCenterToCenterAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction jumpCenterToCenterAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -900,7 +900,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -922,7 +922,7 @@ namespace lorvinor.presenters
 		/// the end, so the source entries stay unchanged. The last entry is null here, so the
 		/// target position comes from wholeLength - 2.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction jumpLastToCenterAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction jumpLastToCenterAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -946,7 +946,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -966,7 +966,7 @@ namespace lorvinor.presenters
 		/// Same as jumpLastToCenter, but the user ends first. The second row comes from index 2,
 		/// and the move starts from entry 0 instead of entry 1.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction jumpLastToFirstAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction jumpLastToFirstAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -990,7 +990,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1010,7 +1010,7 @@ namespace lorvinor.presenters
 		/// The user starts in the center and ends first. The row from index 2 is added, and the
 		/// move runs from entry 0 to the last entry's position in 24 parts.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction jumpCenterToFirstAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction jumpCenterToFirstAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -1029,7 +1029,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1049,7 +1049,7 @@ namespace lorvinor.presenters
 		/// Picks the rocket variant by the same rules as jumpUpAnimation: a null last entry means
 		/// the user started last, and isYou on entry 0 means the user ends first.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction rocketUpAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction rocketUpAnimation(global::Array<object> competitors)
 		{
 			if (((global::lorvinor.models.CompetitorModel) (competitors[( competitors.length - 1 )]) ) == default(global::lorvinor.models.CompetitorModel))
 			{
@@ -1071,7 +1071,7 @@ namespace lorvinor.presenters
 		/// Like jumpCenterToCenter, but the final action is a separate closure instead of only
 		/// clearing the filter listeners.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction rocketCenterToCenterAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction rocketCenterToCenterAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -1090,7 +1090,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.TargetListView_rocketCenterToCenterAnimation_1067__Fun(self).Delegate), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1109,7 +1109,7 @@ namespace lorvinor.presenters
 		/// <summary>
 		/// Like jumpCenterToFirst, with the rocket transition and its own completion closure.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction rocketCenterToFirstAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction rocketCenterToFirstAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -1128,7 +1128,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.TargetListView_rocketCenterToFirstAnimation_1140__Fun(self).Delegate), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1148,7 +1148,7 @@ namespace lorvinor.presenters
 		/// Like jumpLastToCenter. It needs four or more entries and copies the top row so the list
 		/// is not changed.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction rocketLastToCenterAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction rocketLastToCenterAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -1172,7 +1172,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.TargetListView_rocketLastToCenterAnimation_1236__Fun(self).Delegate), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1191,7 +1191,7 @@ namespace lorvinor.presenters
 		/// <summary>
 		/// Like jumpLastToFirst, with the rocket transition and its own completion closure.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction rocketLastToFirstAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction rocketLastToFirstAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			int wholeLength = competitors.length;
@@ -1215,7 +1215,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.TargetListView_rocketLastToFirstAnimation_1334__Fun(self).Delegate), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1236,9 +1236,9 @@ namespace lorvinor.presenters
 		/// length - 1 down to 1. With four entries, i is 3, 2 and 1. Steps start once isYou is seen
 		/// and are unshifted, like the climb.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction goingDownAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction goingDownAnimation(global::Array<object> competitors)
 		{
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{});
+			global::Array<object> actions = new global::Array<object>(new object[]{});
 			// Read before remove(null), which shifts the entries and would hide the empty last
 			// slot.
 			bool wasEmptyOpponent = (((global::lorvinor.models.CompetitorModel) (competitors[( competitors.length - 1 )]) ) == default(global::lorvinor.models.CompetitorModel));
@@ -1334,7 +1334,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (followCompetitorAnimation) ), ((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (followCompetitorAnimation) ), ((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1366,7 +1366,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (followCompetitorAnimation) ), ((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (followCompetitorAnimation) ), ((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1397,7 +1397,7 @@ namespace lorvinor.presenters
 			object waitOptions = new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{waitCondition}, new int[]{}, new double[]{});
 			global::momo.ext.actions.WaitAction waitAction = new global::momo.ext.actions.WaitAction(waitOptions);
 			global::Evtero.Actions.FuncAction completeFilterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(this._paramFilter.removeAllEventListeners), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (followCompetitorAnimation) ), ((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (followCompetitorAnimation) ), ((object) (updaterAction) ), ((object) (waitAction) ), ((object) (completeFilterAction) )});
 			global::Evtero.Actions.Sequence complexAction = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1417,7 +1417,7 @@ namespace lorvinor.presenters
 		/// LazyAction defers building the dissolve until it runs, so it reads the rows as they are
 		/// then, not when the sequence was built.
 		/// </summary>
-		public virtual global::Evtero.Actions.AbstractAction dissolveAnimation(global::haxe.root.Array<object> competitors)
+		public virtual global::Evtero.Actions.AbstractAction dissolveAnimation(global::Array<object> competitors)
 		{
 			global::lorvinor.presenters.TargetListView self = this;
 			global::momo.ext.actions.LazyAction disappearAnimationContainer = new global::momo.ext.actions.LazyAction(new global::lorvinor.presenters.TargetListView_dissolveAnimation_1488__Fun(competitors, self));
@@ -1434,7 +1434,7 @@ namespace lorvinor.presenters
 			global::lorvinor.presenters.TargetListView self = this;
 			global::Evtero.Actions.AbstractAction pointesAnimationAction = this.getCompetitorView(( userIndex + 1 )).winningPointsAnimation(winningPoints);
 			global::Evtero.Actions.FuncAction updaterAction = new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.TargetListView_userPointsAnimation_1502__Fun(userPosition, self).Delegate), true);
-			global::haxe.root.Array<object> actions = new global::haxe.root.Array<object>(new object[]{((object) (pointesAnimationAction) ), ((object) (updaterAction) )});
+			global::Array<object> actions = new global::Array<object>(new object[]{((object) (pointesAnimationAction) ), ((object) (updaterAction) )});
 			global::Evtero.Actions.Sequence pointsAnimation = default(global::Evtero.Actions.Sequence);
 			global::Evtero.Actions.AbstractAction[] ret = new global::Evtero.Actions.AbstractAction[actions.length];
 			int index = 0;
@@ -1589,7 +1589,7 @@ namespace lorvinor.presenters
 		
 		public global::lorvinor.presenters.CountDownTimerControl _leagueTimer;
 		
-		public global::haxe.root.Array<object> _userContainers;
+		public global::Array<object> _userContainers;
 		
 		public bool _leagueEnded;
 		

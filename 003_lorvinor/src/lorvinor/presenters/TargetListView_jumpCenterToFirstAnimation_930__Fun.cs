@@ -30,13 +30,13 @@ namespace lorvinor.presenters
 		
 		public    global::Evtero.Fsm.AbstractState defaultState;
 		
-		public    global::haxe.root.Array<object> competitors;
+		public    global::Array<object> competitors;
 		
 		public    global::lorvinor.presenters.TargetListCompetitorView belowPlayer;
 		
 		public    global::lorvinor.presenters.TargetListView _g;
 		
-		public  TargetListView_jumpCenterToFirstAnimation_930__Fun(global::lorvinor.models.CompetitorModel userData, double stepPos, int startPos, global::Evtero.Actions.Interval.AbstractIntervalAction jumpAnim, int endPos, global::Evtero.Fsm.AbstractState defaultState, global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public  TargetListView_jumpCenterToFirstAnimation_930__Fun(global::lorvinor.models.CompetitorModel userData, double stepPos, int startPos, global::Evtero.Actions.Interval.AbstractIntervalAction jumpAnim, int endPos, global::Evtero.Fsm.AbstractState defaultState, global::Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.userData = userData;
 			this.stepPos = stepPos;
 			this.startPos = startPos;

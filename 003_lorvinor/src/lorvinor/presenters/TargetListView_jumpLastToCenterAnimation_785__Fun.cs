@@ -42,7 +42,7 @@ namespace lorvinor.presenters
 			// curPos is a shared one-element array, so the count lives on between calls and is
 			// shared with its creator.
 			curPos[0] = curPos[0] - this.stepPos;
-			int value = global::haxe.root.Math.round(this.curPos[0]);
+			int value = global::Math.round(this.curPos[0]);
 			this._g.getCompetitorView(2).fastSwitchLeaguePosition(value);
 			// Once the shown rank passes below the start, the current-place message shows the
 			// start rank.

@@ -18,11 +18,11 @@ using Evtero.V3.Utils;
 namespace lorvinor.presenters
 {
 	public class TargetListView_jumpLastToCenterAnimation_798__Fun : global::haxe.lang.Function {
-		public    global::haxe.root.Array<object> competitors;
+		public    global::Array<object> competitors;
 		
 		public    global::lorvinor.presenters.TargetListView _g;
 		
-		public  TargetListView_jumpLastToCenterAnimation_798__Fun(global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public  TargetListView_jumpLastToCenterAnimation_798__Fun(global::Array<object> competitors, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.competitors = competitors;
 			this._g = _g;
 		}

@@ -30,7 +30,7 @@ namespace lorvinor.presenters
 		
 		public    global::Evtero.Fsm.AbstractState defaultState;
 		
-		public    global::haxe.root.Array<object> competitors;
+		public    global::Array<object> competitors;
 		
 		public    int compCount;
 		
@@ -40,7 +40,7 @@ namespace lorvinor.presenters
 		
 		public    global::lorvinor.presenters.TargetListView _g;
 		
-		public  TargetListView_jumpLastToFirstAnimation_848__Fun(global::lorvinor.models.CompetitorModel userData, double stepPos, int startPos, global::Evtero.Actions.Interval.AbstractIntervalAction jumpAnim, int endPos, global::Evtero.Fsm.AbstractState defaultState, global::haxe.root.Array<object> competitors, int compCount, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public  TargetListView_jumpLastToFirstAnimation_848__Fun(global::lorvinor.models.CompetitorModel userData, double stepPos, int startPos, global::Evtero.Actions.Interval.AbstractIntervalAction jumpAnim, int endPos, global::Evtero.Fsm.AbstractState defaultState, global::Array<object> competitors, int compCount, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.userData = userData;
 			this.stepPos = stepPos;
 			this.startPos = startPos;

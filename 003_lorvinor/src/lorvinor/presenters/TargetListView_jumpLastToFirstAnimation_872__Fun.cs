@@ -40,7 +40,7 @@ namespace lorvinor.presenters
 		public override   object __hx_invoke0_o() {
 			double[] curPos = this.curPos;
 			curPos[0] = curPos[0] - this.stepPos;
-			int value = global::haxe.root.Math.round(this.curPos[0]);
+			int value = global::Math.round(this.curPos[0]);
 			this._g.getCompetitorView(2).fastSwitchLeaguePosition(value);
 			// When the shown rank goes below the start, the current message stays on the start
 			// rank.

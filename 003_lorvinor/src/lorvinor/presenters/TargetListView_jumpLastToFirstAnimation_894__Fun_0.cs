@@ -20,7 +20,7 @@ namespace lorvinor.presenters
 	public class TargetListView_jumpLastToFirstAnimation_894__Fun_0 : global::haxe.lang.Function {
 		public    global::haxe.lang.Function positionCounter;
 		
-		public    global::haxe.root.Array<object> competitors;
+		public    global::Array<object> competitors;
 		
 		public    global::lorvinor.presenters.TargetListCompetitorView belowPlayer;
 		
@@ -28,7 +28,7 @@ namespace lorvinor.presenters
 		
 		public    global::lorvinor.presenters.TargetListView _g;
 		
-		public  TargetListView_jumpLastToFirstAnimation_894__Fun_0(global::haxe.lang.Function positionCounter, global::haxe.root.Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
+		public  TargetListView_jumpLastToFirstAnimation_894__Fun_0(global::haxe.lang.Function positionCounter, global::Array<object> competitors, global::lorvinor.presenters.TargetListCompetitorView belowPlayer, global::lorvinor.presenters.TargetListCompetitorView abovePlayer, global::lorvinor.presenters.TargetListView _g) : base(0, 0) {
 			this.positionCounter = positionCounter;
 			this.competitors = competitors;
 			this.belowPlayer = belowPlayer;

@@ -12,7 +12,7 @@ namespace lorvinor.presenters{
 		/// an invalid-cast exception. An empty list gives an empty array, and a null list throws
 		/// before the array is allocated.
 		/// </summary>
-		public static global::Evtero.Actions.AbstractAction[] toActionArray(global::haxe.root.Array<object> list){
+		public static global::Evtero.Actions.AbstractAction[] toActionArray(global::Array<object> list){
 			global::Evtero.Actions.AbstractAction[] actions = new global::Evtero.Actions.AbstractAction[list.length];
 			int i = 0;
 			while (( i < list.length )){
@@ -141,13 +141,13 @@ namespace lorvinor.presenters{
 	/// reference, so later changes to it are what gets shown.
 	/// </summary>
 	public class GameTable_updateActionButtons_979__Fun : haxe.lang.Function{
-		public GameTable_updateActionButtons_979__Fun(global::haxe.root.Array<object> btnsToShow, global::lorvinor.presenters.GameTable _g) : base(0, 0){
+		public GameTable_updateActionButtons_979__Fun(global::Array<object> btnsToShow, global::lorvinor.presenters.GameTable _g) : base(0, 0){
 			this.btnsToShow = btnsToShow;
 			this._g = _g;
 		}
 		
 		
-		public global::haxe.root.Array<object> btnsToShow;
+		public global::Array<object> btnsToShow;
 		
 		public global::lorvinor.presenters.GameTable _g;
 		
@@ -238,12 +238,12 @@ namespace lorvinor.presenters{
 	/// result is the deal order.
 	/// </summary>
 	public class GameTable_dealCardsAnimation_1279__Fun : haxe.lang.Function{
-		public GameTable_dealCardsAnimation_1279__Fun(global::haxe.root.Array<int> order) : base(2, 1){
+		public GameTable_dealCardsAnimation_1279__Fun(global::Array<int> order) : base(2, 1){
 			this.order = order;
 		}
 		
 		
-		public global::haxe.root.Array<int> order;
+		public global::Array<int> order;
 		
 		public override   double __hx_invoke2_f(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2){
 			global::lorvinor.data.dto.PlayerInTableDTO b = ( (__fn_dyn2 == haxe.lang.Runtime.undefined) ? ((global::lorvinor.data.dto.PlayerInTableDTO) (( (global::lorvinor.data.dto.PlayerInTableDTO) (((object) (__fn_float2) ))) )) : ((global::lorvinor.data.dto.PlayerInTableDTO) (__fn_dyn2) ));
@@ -303,13 +303,13 @@ namespace lorvinor.presenters{
 	/// shown up to cards.length. Only the newly added cards are animated.
 	/// </summary>
 	public class GameTable_showCommunityCardsAnimation_1342__Fun : haxe.lang.Function{
-		public GameTable_showCommunityCardsAnimation_1342__Fun(global::haxe.root.Array<int> cards, global::lorvinor.presenters.GameTable _g) : base(0, 0){
+		public GameTable_showCommunityCardsAnimation_1342__Fun(global::Array<int> cards, global::lorvinor.presenters.GameTable _g) : base(0, 0){
 			this.cards = cards;
 			this._g = _g;
 		}
 		
 		
-		public global::haxe.root.Array<int> cards;
+		public global::Array<int> cards;
 		
 		public global::lorvinor.presenters.GameTable _g;
 		
@@ -321,9 +321,9 @@ namespace lorvinor.presenters{
 			// already visible are not dealt again.
 			int startIndex = this._g._communityCards.length;
 			if (( startIndex < this.cards.length )){
-				global::haxe.root.Array<object> firstActions = new global::haxe.root.Array<object>();
-				global::haxe.root.Array<object> communityActions = new global::haxe.root.Array<object>();
-				global::haxe.root.Array<object> allActions = new global::haxe.root.Array<object>();
+				global::Array<object> firstActions = new global::Array<object>();
+				global::Array<object> communityActions = new global::Array<object>();
+				global::Array<object> allActions = new global::Array<object>();
 				{
 					int _g = startIndex;
 					int _g1 = this.cards.length;
@@ -344,7 +344,7 @@ namespace lorvinor.presenters{
 						// example, starting at 3 and showing cards 3 and 4 gives delays of 0 and
 						// 100.
 						int time = ( ( i - startIndex ) * 100 );
-						global::Evtero.Actions.Sequence aniAndFlip = new global::Evtero.Actions.Sequence(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::haxe.root.Array<object>(new object[]{new global::Evtero.Actions.Interval.EmptyIntervalAction(time), this._g.communityCardFlipAnimation(i)})));
+						global::Evtero.Actions.Sequence aniAndFlip = new global::Evtero.Actions.Sequence(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::Array<object>(new object[]{new global::Evtero.Actions.Interval.EmptyIntervalAction(time), this._g.communityCardFlipAnimation(i)})));
 						allActions.push(aniAndFlip);
 					}
 					
@@ -574,7 +574,7 @@ namespace lorvinor.presenters{
 			// flip be built before, or without, its card.
 			if (( card != default(object) )){
 				global::Evtero.Actions.FuncAction actionFlipSound = new global::Evtero.Actions.FuncAction(new global::System.Action( new global::lorvinor.presenters.GameTable_communityCardFlipAnimation_1434__Fun(this._g).Delegate), true);
-				global::Evtero.Actions.Sequence anim = new global::Evtero.Actions.Sequence(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::haxe.root.Array<object>(new object[]{actionFlipSound, card.flipAnimation()})));
+				global::Evtero.Actions.Sequence anim = new global::Evtero.Actions.Sequence(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::Array<object>(new object[]{actionFlipSound, card.flipAnimation()})));
 				return anim;
 			}
 			else {
@@ -594,13 +594,13 @@ namespace lorvinor.presenters{
 	/// pauses, instead of flipping in parallel at the end.
 	/// </summary>
 	public class GameTable_showCommunityCardsDramaticAnimation_1449__Fun : haxe.lang.Function{
-		public GameTable_showCommunityCardsDramaticAnimation_1449__Fun(global::haxe.root.Array<int> cards, global::lorvinor.presenters.GameTable _g) : base(0, 0){
+		public GameTable_showCommunityCardsDramaticAnimation_1449__Fun(global::Array<int> cards, global::lorvinor.presenters.GameTable _g) : base(0, 0){
 			this.cards = cards;
 			this._g = _g;
 		}
 		
 		
-		public global::haxe.root.Array<int> cards;
+		public global::Array<int> cards;
 		
 		public global::lorvinor.presenters.GameTable _g;
 		
@@ -609,7 +609,7 @@ namespace lorvinor.presenters{
 			this._g._model.cards = this.cards;
 			int startIndex = this._g._communityCards.length;
 			if (( startIndex < this.cards.length )){
-				global::haxe.root.Array<object> allActions = new global::haxe.root.Array<object>();
+				global::Array<object> allActions = new global::Array<object>();
 				// When the table is empty, the first three cards are handled as a unit: card 0,
 				// then cards 1 and 2 together, then three flips staggered at 0, 100 and 200 ms.
 				if (( startIndex == 0 )){
@@ -617,15 +617,15 @@ namespace lorvinor.presenters{
 					allActions.push(new global::Evtero.Actions.Interval.EmptyIntervalAction(150));
 					// This reads cards[1] and cards[2] without checking their count, so this
 					// branch expects at least three cards.
-					allActions.push(new global::Evtero.Actions.Parallel(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::haxe.root.Array<object>(new object[]{this._g.communityCardAppearAnimation(1, this.cards[1]), this._g.communityCardAppearAnimation(2, this.cards[2])}))));
+					allActions.push(new global::Evtero.Actions.Parallel(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::Array<object>(new object[]{this._g.communityCardAppearAnimation(1, this.cards[1]), this._g.communityCardAppearAnimation(2, this.cards[2])}))));
 					allActions.push(new global::Evtero.Actions.Interval.EmptyIntervalAction(150));
-					global::haxe.root.Array<object> threeCardsAnims = new global::haxe.root.Array<object>();
+					global::Array<object> threeCardsAnims = new global::Array<object>();
 					{
 						int _g = 0;
 						while (( _g < 3 )){
 							int i = _g++;
 							int time = ( i * 100 );
-							global::Evtero.Actions.Sequence aniAndFlip = new global::Evtero.Actions.Sequence(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::haxe.root.Array<object>(new object[]{new global::Evtero.Actions.Interval.EmptyIntervalAction(time), this._g.communityCardFlipAnimation(i)})));
+							global::Evtero.Actions.Sequence aniAndFlip = new global::Evtero.Actions.Sequence(global::lorvinor.presenters.GameTableFunHelpers.toActionArray(new global::Array<object>(new object[]{new global::Evtero.Actions.Interval.EmptyIntervalAction(time), this._g.communityCardFlipAnimation(i)})));
 							threeCardsAnims.push(aniAndFlip);
 						}
 						
@@ -853,7 +853,7 @@ namespace lorvinor.presenters{
 	/// empty.
 	/// </summary>
 	public class GameTable_highlightCommunityCardsAction_1636__Fun : haxe.lang.Function{
-		public GameTable_highlightCommunityCardsAction_1636__Fun(string handName, global::haxe.root.Array<int> bestCardIndices, global::lorvinor.presenters.GameTable _g) : base(0, 0){
+		public GameTable_highlightCommunityCardsAction_1636__Fun(string handName, global::Array<int> bestCardIndices, global::lorvinor.presenters.GameTable _g) : base(0, 0){
 			this.handName = handName;
 			this.bestCardIndices = bestCardIndices;
 			this._g = _g;
@@ -862,7 +862,7 @@ namespace lorvinor.presenters{
 		
 		public string handName;
 		
-		public global::haxe.root.Array<int> bestCardIndices;
+		public global::Array<int> bestCardIndices;
 		
 		public global::lorvinor.presenters.GameTable _g;
 		
@@ -891,7 +891,7 @@ namespace lorvinor.presenters{
 	/// delay runs.
 	/// </summary>
 	public class GameTable_highlightCommunityCardsAction_1632__Fun : haxe.lang.Function{
-		public GameTable_highlightCommunityCardsAction_1632__Fun(string handName, global::haxe.root.Array<int> bestCardIndices, global::lorvinor.presenters.GameTable _g) : base(0, 0){
+		public GameTable_highlightCommunityCardsAction_1632__Fun(string handName, global::Array<int> bestCardIndices, global::lorvinor.presenters.GameTable _g) : base(0, 0){
 			this.handName = handName;
 			this.bestCardIndices = bestCardIndices;
 			this._g = _g;
@@ -900,13 +900,13 @@ namespace lorvinor.presenters{
 		
 		public string handName;
 		
-		public global::haxe.root.Array<int> bestCardIndices;
+		public global::Array<int> bestCardIndices;
 		
 		public global::lorvinor.presenters.GameTable _g;
 		
 		public override   object __hx_invoke0_o(){
 			global::Evtero.Actions.AbstractAction doAction = default(global::Evtero.Actions.AbstractAction);
-			global::haxe.root.Array<object> seqActions = new global::haxe.root.Array<object>(new object[]{new global::Evtero.Actions.Interval.EmptyIntervalAction(500)});
+			global::Array<object> seqActions = new global::Array<object>(new object[]{new global::Evtero.Actions.Interval.EmptyIntervalAction(500)});
 			if (( this._g._communityCards.length == 5 )){
 				global::Evtero.Actions.FuncAction act = new global::Evtero.Actions.FuncAction(new global::System.Action( new global::lorvinor.presenters.GameTable_highlightCommunityCardsAction_1636__Fun(this.handName, this.bestCardIndices, this._g).Delegate), true);
 				seqActions.push(act);
@@ -1130,7 +1130,7 @@ namespace lorvinor.presenters{
 		public   void Delegate(){
 			{
 				int _g = 0;
-				global::haxe.root.Array<object> _g1 = this._g._communityCardHolders;
+				global::Array<object> _g1 = this._g._communityCardHolders;
 				while (( _g < _g1.length )){
 					global::Evtero.Scene.V3.ContainerNode ccHolder = ( (global::Evtero.Scene.V3.ContainerNode) (_g1[_g]) );
 					( _g )++;
@@ -1143,7 +1143,7 @@ namespace lorvinor.presenters{
 			
 			// This is replaced with a new array instead of being cleared, so a closure still
 			// holding the old array keeps seeing the old cards.
-			this._g._communityCards = new global::haxe.root.Array<object>();
+			this._g._communityCards = new global::Array<object>();
 			return ;
 		}
 		

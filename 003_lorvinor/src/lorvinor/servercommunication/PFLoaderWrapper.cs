@@ -28,7 +28,7 @@ namespace lorvinor.servercommunication {
 		public static object __hx_createEmpty() {
 			return new global::lorvinor.servercommunication.PFLoaderWrapper(haxe.lang.EmptyObject.EMPTY);
 		}
-		public static object __hx_create(haxe.root.Array arr) {
+		public static object __hx_create(global::Array arr) {
 			return new global::lorvinor.servercommunication.PFLoaderWrapper((global::lorvinor.servercommunication.urlloader.PFUrlLoader)arr[0], (global::lorvinor.servercommunication.PFResponseListener)arr[1], global::haxe.lang.Runtime.toInt(arr[2]));
 		}
 		/// <summary>
@@ -142,7 +142,7 @@ namespace lorvinor.servercommunication {
 				}
 			}
 		}
-		public override object __hx_invokeField(string field, int hash, haxe.root.Array dynargs) {
+		public override object __hx_invokeField(string field, int hash, global::Array dynargs) {
 			switch (hash) {
 				case 2057220666:
 				{
@@ -156,7 +156,7 @@ namespace lorvinor.servercommunication {
 			}
 			return null;
 		}
-		public override void __hx_getFields(haxe.root.Array<object> baseArr) {
+		public override void __hx_getFields(global::Array<object> baseArr) {
 			baseArr.push("listener");
 			baseArr.push("loader");
 			baseArr.push("onComplete");

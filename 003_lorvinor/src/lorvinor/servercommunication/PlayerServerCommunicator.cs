@@ -96,7 +96,7 @@ namespace lorvinor.servercommunication {
 		public virtual void onGetInvitationMethodsErrorCb(PFResponseMessage response) {
 			this.handleErrorResponse(response, this.onGetInvitationMethodsError);
 		}
-		public virtual void postReportInvitation(double userId, string result, string commType, haxe.root.Array<object> facebookIds, double screen, double version, double urlId, int platform, bool useBonus) {
+		public virtual void postReportInvitation(double userId, string result, string commType, global::Array<object> facebookIds, double screen, double version, double urlId, int platform, bool useBonus) {
 			lorvinor.data.dto.ReportInviteFriendsRequestDTO dto = new lorvinor.data.dto.ReportInviteFriendsRequestDTO(userId, result, commType, facebookIds, screen, version, urlId, platform, useBonus);
 			PFRequestMessage request = this._requestFactory.createPostInviteMethod(dto);
 			this.processRequest(request, new haxe.lang.Closure(this, "onPostReportInviteSuccessCb", 46480966), new haxe.lang.Closure(this, "onPostReportInvitationErrorCb", 144910011));
@@ -244,7 +244,7 @@ namespace lorvinor.servercommunication {
 		/// </summary>
 		public virtual void emitErrorDataFromResponse(PFResponseMessage response, momo.signals.SignalBase1 onError) {
 			if (onError != null) {
-				haxe.lang.Runtime.callField(onError, "emit", 1125490259, new haxe.root.Array<object>(new object[]{this.buildErrorData(response)}));
+				haxe.lang.Runtime.callField(onError, "emit", 1125490259, new global::Array<object>(new object[]{this.buildErrorData(response)}));
 			}
 		}
 		public virtual void dispatchMultisessionErrorEvent(lorvinor.servercommunication.commerrors.PFCommError errorData) {

@@ -13,35 +13,35 @@ namespace lorvinor.servercommunication {
 		/// </summary>
 		static RepeatableServerCommunicator() {
 			rtdti.data.TypeInfo t = new rtdti.data.TypeInfo(typeof(RepeatableServerCommunicator));
-			haxe.root.Array<object> constructorArgs = new haxe.root.Array<object>(new object[]{new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "RequestManager", null, null}, new int[]{1257939113}, new double[]{0}), new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "EventDispatcher", null, null}, new int[]{1257939113}, new double[]{1}), new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IAnalyticsTracker", null, null}, new int[]{1257939113}, new double[]{2}), new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IPlatformDataProvider", null, null}, new int[]{1257939113}, new double[]{3})});
-			haxe.lang.Runtime.setField(constructorArgs[0], "type", 1292432058, (object)haxe.root.Type.resolveClass("lorvinor.servercommunication.RequestManager"));
-			haxe.lang.Runtime.setField(constructorArgs[1], "type", 1292432058, (object)haxe.root.Type.resolveClass("lorvinor.events.EventDispatcher"));
-			haxe.lang.Runtime.setField(constructorArgs[2], "type", 1292432058, (object)haxe.root.Type.resolveClass("lorvinor.controllers.analytics.IAnalyticsTracker"));
-			haxe.lang.Runtime.setField(constructorArgs[3], "type", 1292432058, (object)haxe.root.Type.resolveClass("lorvinor.data.providers.IPlatformDataProvider"));
+			global::Array<object> constructorArgs = new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "RequestManager", null, null}, new int[]{1257939113}, new double[]{0}), new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "EventDispatcher", null, null}, new int[]{1257939113}, new double[]{1}), new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IAnalyticsTracker", null, null}, new int[]{1257939113}, new double[]{2}), new haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IPlatformDataProvider", null, null}, new int[]{1257939113}, new double[]{3})});
+			haxe.lang.Runtime.setField(constructorArgs[0], "type", 1292432058, (object)global::Type.resolveClass("lorvinor.servercommunication.RequestManager"));
+			haxe.lang.Runtime.setField(constructorArgs[1], "type", 1292432058, (object)global::Type.resolveClass("lorvinor.events.EventDispatcher"));
+			haxe.lang.Runtime.setField(constructorArgs[2], "type", 1292432058, (object)global::Type.resolveClass("lorvinor.controllers.analytics.IAnalyticsTracker"));
+			haxe.lang.Runtime.setField(constructorArgs[3], "type", 1292432058, (object)global::Type.resolveClass("lorvinor.data.providers.IPlatformDataProvider"));
 			t.__set_constructor_args(constructorArgs);
-			haxe.root.Array<object> implementationNames = new haxe.root.Array<object>(new object[]{"hxautofac.IInjectable"});
-			haxe.root.Array<object> implementations = new haxe.root.Array<object>();
+			global::Array<object> implementationNames = new global::Array<object>(new object[]{"hxautofac.IInjectable"});
+			global::Array<object> implementations = new global::Array<object>();
 			int index = 0;
 			while (index < implementationNames.length) {
 				string name = haxe.lang.Runtime.toString(implementationNames[index]);
 				index++;
-				implementations.push(haxe.root.Type.resolveClass(name));
+				implementations.push(global::Type.resolveClass(name));
 			}
 			t.__set_implementation(implementations);
-			haxe.root.Array<object> ownedImplementationNames = new haxe.root.Array<object>(new object[]{});
-			haxe.root.Array<object> ownedImplementations = new haxe.root.Array<object>();
+			global::Array<object> ownedImplementationNames = new global::Array<object>(new object[]{});
+			global::Array<object> ownedImplementations = new global::Array<object>();
 			int ownedIndex = 0;
 			while (ownedIndex < ownedImplementationNames.length) {
 				string ownedName = haxe.lang.Runtime.toString(ownedImplementationNames[ownedIndex]);
 				ownedIndex++;
-				ownedImplementations.push(haxe.root.Type.resolveClass(ownedName));
+				ownedImplementations.push(global::Type.resolveClass(ownedName));
 			}
 			t.__set_owned_implementation(ownedImplementations);
-			haxe.root.Array<object> varInfos = new haxe.root.Array<object>(new object[]{});
+			global::Array<object> varInfos = new global::Array<object>(new object[]{});
 			t.__set_var_infos(varInfos);
-			haxe.root.Array<object> funcInfos = new haxe.root.Array<object>(new object[]{});
+			global::Array<object> funcInfos = new global::Array<object>(new object[]{});
 			t.__set_func_infos(funcInfos);
-			haxe.root.Array<object> propInfos = new haxe.root.Array<object>(new object[]{});
+			global::Array<object> propInfos = new global::Array<object>(new object[]{});
 			t.__set_prop_infos(propInfos);
 			global::lorvinor.servercommunication.RepeatableServerCommunicator.typeInfo = t;
 		}
@@ -54,13 +54,13 @@ namespace lorvinor.servercommunication {
 			this._errorListnerMap = new haxe.ds.StringMap<object>();
 			this._successListnerMap = new haxe.ds.StringMap<object>();
 		}
-		public static object __instantiate__(haxe.root.Array constructorArgs) {
+		public static object __instantiate__(global::Array constructorArgs) {
 			return new global::lorvinor.servercommunication.RepeatableServerCommunicator((global::lorvinor.servercommunication.RequestManager)constructorArgs[0], (global::lorvinor.events.EventDispatcher)constructorArgs[1], (global::lorvinor.controllers.analytics.IAnalyticsTracker)constructorArgs[2], (global::lorvinor.data.providers.IPlatformDataProvider)constructorArgs[3]);
 		}
 		public static object __hx_createEmpty() {
 			return new global::lorvinor.servercommunication.RepeatableServerCommunicator(haxe.lang.EmptyObject.EMPTY);
 		}
-		public static object __hx_create(haxe.root.Array arr) {
+		public static object __hx_create(global::Array arr) {
 			return new global::lorvinor.servercommunication.RepeatableServerCommunicator((global::lorvinor.servercommunication.RequestManager)arr[0], (global::lorvinor.events.EventDispatcher)arr[1], (global::lorvinor.controllers.analytics.IAnalyticsTracker)arr[2], (global::lorvinor.data.providers.IPlatformDataProvider)arr[3]);
 		}
 		/// <summary>
@@ -88,7 +88,7 @@ namespace lorvinor.servercommunication {
 			string urlApiMethod = string.Empty;
 			// Matches a run of letters followed by "?" and a query. For example, "api/getX?id=1"
 			// matches "getX?id=1", and that text is used as the method for the headers.
-			haxe.root.EReg reg = new haxe.root.EReg("([A-Za-z])+\\?(.)+", string.Empty);
+			global::EReg reg = new global::EReg("([A-Za-z])+\\?(.)+", string.Empty);
 			if (reg.match(uri)) {
 				urlApiMethod = reg.matched(0);
 			}
@@ -156,7 +156,7 @@ namespace lorvinor.servercommunication {
 				}
 			}
 		}
-		public override object __hx_invokeField(string field, int hash, haxe.root.Array dynargs) {
+		public override object __hx_invokeField(string field, int hash, global::Array dynargs) {
 			switch (hash) {
 				case 1191826019:
 				{
@@ -185,7 +185,7 @@ namespace lorvinor.servercommunication {
 			}
 			return null;
 		}
-		public override void __hx_getFields(haxe.root.Array<object> baseArr) {
+		public override void __hx_getFields(global::Array<object> baseArr) {
 			baseArr.push("_errorListnerMap");
 			baseArr.push("_successListnerMap");
 			base.__hx_getFields(baseArr);

@@ -30,7 +30,7 @@ namespace momo.ext
 		}
 		
 		
-		public static new object __hx_create(global::haxe.root.Array arr)
+		public static new object __hx_create(global::Array arr)
 		{
 			return new global::momo.ext.ReversibleProgressAnimator(((global::Evtero.IFramePulse) (arr[0]) ), global::haxe.lang.Runtime.toDouble(((object) (arr[1]) )), ((global::haxe.lang.Function) (arr[2]) ), ((global::haxe.lang.Function) (arr[3]) ), ((global::haxe.lang.Function) (arr[4]) ));
 		}

@@ -31,7 +31,7 @@ namespace momo.ext
 		}
 		
 		
-		public static new object __hx_create(global::haxe.root.Array arr)
+		public static new object __hx_create(global::Array arr)
 		{
 			return new global::momo.ext.TimerAnimator(((global::Evtero.IFramePulse) (arr[0]) ), global::haxe.lang.Runtime.toDouble(((object) (arr[1]) )), ((global::haxe.lang.Function) (arr[2]) ));
 		}
@@ -194,7 +194,7 @@ namespace momo.ext
 		}
 		
 		
-		public override  object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs)
+		public override  object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
 			switch (hash)
 			{
@@ -216,7 +216,7 @@ namespace momo.ext
 		}
 		
 		
-		public override  void __hx_getFields(global::haxe.root.Array<object> baseArr)
+		public override  void __hx_getFields(global::Array<object> baseArr)
 		{
 			baseArr.push("_animator");
 			baseArr.push("_updateFreq");
@@ -244,7 +244,7 @@ namespace momo.ext
 			// uses greater-than-or-equal.
 			if (( ( count > 0.0 ) && ( count >= this.last[0] ) ))
 			{
-				this.last[0] = global::haxe.root.Math.round(count);
+				this.last[0] = global::Math.round(count);
 				this._g._updateAction.__hx_invoke1_o(((double) (this.last[0]) ), global::haxe.lang.Runtime.undefined);
 			}
 			

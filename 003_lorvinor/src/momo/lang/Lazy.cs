@@ -40,7 +40,7 @@ namespace momo.lang
 		}
 		
 		
-		public static new object __hx_create(global::haxe.root.Array arr)
+		public static new object __hx_create(global::Array arr)
 		{
 			return new global::momo.lang.Lazy<object>(((global::haxe.lang.Function) (arr[0]) ), global::haxe.lang.Null<object>.ofDynamic<int>(arr[1]));
 		}
@@ -59,7 +59,7 @@ namespace momo.lang
 			
 			global::momo.lang.Lazy<T_c> ret = new global::momo.lang.Lazy<T_c>(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
 			
-			global::haxe.root.Array<object> _g = ((global::haxe.root.Array<object>) (global::haxe.root.Reflect.fields(this)) );
+			global::Array<object> _g = ((global::Array<object>) (global::Reflect.fields(this)) );
 			
 			int _g1 = 0;
 			
@@ -68,7 +68,7 @@ namespace momo.lang
 				string f = global::haxe.lang.Runtime.toString(_g[_g1]);
 				
 				++_g1;
-				global::haxe.root.Reflect.setField(ret, f, global::haxe.root.Reflect.field(this, f));
+				global::Reflect.setField(ret, f, global::Reflect.field(this, f));
 			}
 			
 			return ((object) (ret) );
@@ -263,7 +263,7 @@ namespace momo.lang
 		}
 		
 		
-		public override  object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs)
+		public override  object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
 			switch (hash)
 			{
@@ -291,7 +291,7 @@ namespace momo.lang
 		}
 		
 		
-		public override  void __hx_getFields(global::haxe.root.Array<object> baseArr)
+		public override  void __hx_getFields(global::Array<object> baseArr)
 		{
 			baseArr.push("isValueCreated");
 			// The computed value is listed among the fields, so a reflective copy reads it and can

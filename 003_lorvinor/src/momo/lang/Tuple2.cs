@@ -36,7 +36,7 @@ namespace momo.lang
 		}
 		
 		
-		public static new object __hx_create(global::haxe.root.Array arr)
+		public static new object __hx_create(global::Array arr)
 		{
 			return new global::momo.lang.Tuple2<object, object>(((object) (arr[0]) ), ((object) (arr[1]) ));
 		}
@@ -54,7 +54,7 @@ namespace momo.lang
 			
 			global::momo.lang.Tuple2<T1_c, T2_c> ret = new global::momo.lang.Tuple2<T1_c, T2_c>(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
 			
-			global::haxe.root.Array<object> _g = ((global::haxe.root.Array<object>) (global::haxe.root.Reflect.fields(this)) );
+			global::Array<object> _g = ((global::Array<object>) (global::Reflect.fields(this)) );
 			
 			int _g1 = 0;
 			
@@ -63,7 +63,7 @@ namespace momo.lang
 				string f = global::haxe.lang.Runtime.toString(_g[_g1]);
 				
 				++_g1;
-				global::haxe.root.Reflect.setField(ret, f, global::haxe.root.Reflect.field(this, f));
+				global::Reflect.setField(ret, f, global::Reflect.field(this, f));
 			}
 			
 			return ((object) (ret) );
@@ -178,7 +178,7 @@ namespace momo.lang
 		}
 		
 		
-		public override  void __hx_getFields(global::haxe.root.Array<object> baseArr)
+		public override  void __hx_getFields(global::Array<object> baseArr)
 		{
 			baseArr.push("item2");
 			baseArr.push("item1");

@@ -6,7 +6,7 @@ namespace momo.utils {
 	/// <summary>
 	/// Replaces "{index[,x][:format]}" placeholders in a string with formatted arguments.
 	/// </summary>
-	public class FormatUtil : haxe.lang.HxObject {
+	public class FormatUtil : global::haxe.lang.HxObject {
 		static FormatUtil() {
 			// Formatters are tried in this order and the first that accepts wins, so their order
 			// decides which one handles a given format.
@@ -14,7 +14,7 @@ namespace momo.utils {
 		}
 		public static Array<object> FORMATTERS;
 		
-		public FormatUtil(haxe.lang.EmptyObject empty){
+		public FormatUtil(global::haxe.lang.EmptyObject empty){
 		}
 		
 
@@ -33,7 +33,7 @@ namespace momo.utils {
 			// copied unchanged, and matching continues on the rest.
 			EReg pattern = new EReg("{([0-9]+)(,([^:}]*))?:?([^}]*)?}","");
 			while (pattern.match(str)) {
-				haxe.lang.Null<int> argIndex = Std.parseInt(pattern.matched(1));
+				global::haxe.lang.Null<int> argIndex = Std.parseInt(pattern.matched(1));
 				string argFormat = pattern.matched(4);
 				str = pattern.matchedRight();
 				result = result + (pattern.matchedLeft() + momo.utils.FormatUtil.getFormattedString(argFormat,args[argIndex.@value]));
@@ -66,7 +66,7 @@ namespace momo.utils {
 		
 		
 		public static object __hx_createEmpty() {
-			return new momo.utils.FormatUtil(haxe.lang.EmptyObject.EMPTY);
+			return new momo.utils.FormatUtil(global::haxe.lang.EmptyObject.EMPTY);
 		}
 		
 		

@@ -9,11 +9,11 @@ namespace momo.utils {
 	/// </summary>
 	public class SimpleCustomNumericFormatter : BaseFormatter {
 		
-		public SimpleCustomNumericFormatter(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
+		public SimpleCustomNumericFormatter(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		
 		
-		public SimpleCustomNumericFormatter() : base(haxe.lang.EmptyObject.EMPTY) {
+		public SimpleCustomNumericFormatter() : base(global::haxe.lang.EmptyObject.EMPTY) {
 			momo.utils.SimpleCustomNumericFormatter.__hx_ctor_momo_utils_SimpleCustomNumericFormatter(this);
 		}
 		
@@ -26,7 +26,7 @@ namespace momo.utils {
 		
 		
 		public static object __hx_createEmpty() {
-			return new momo.utils.SimpleCustomNumericFormatter(haxe.lang.EmptyObject.EMPTY);
+			return new momo.utils.SimpleCustomNumericFormatter(global::haxe.lang.EmptyObject.EMPTY);
 		}
 		
 		
@@ -53,9 +53,9 @@ namespace momo.utils {
 			double scaled = this.applyScalingSpecifier(number);
 			// The rounded value is turned back into text and split at the decimal point. A whole
 			// number gives a single part, which is passed on as a null fraction.
-			Array<object> parts = haxe.lang.StringExt.split(Std.@string(((object) (momo.cs.CsMath.round(scaled, ( precision > 0 ) ? (new haxe.lang.Null<int>(precision, true)) : (default(haxe.lang.Null<int>)), null)) )), ".");
-			string fraction = this.formatFraction(( parts.length == 1 ) ? (null) : (haxe.lang.Runtime.toString(parts[1])), precision);
-			string integer = this.formatInteger(haxe.lang.Runtime.toString(parts[0]));
+			Array<object> parts = global::haxe.lang.StringExt.split(Std.@string(((object) (momo.cs.CsMath.round(scaled, ( precision > 0 ) ? (new global::haxe.lang.Null<int>(precision, true)) : (default(global::haxe.lang.Null<int>)), null)) )), ".");
+			string fraction = this.formatFraction(( parts.length == 1 ) ? (null) : (global::haxe.lang.Runtime.toString(parts[1])), precision);
+			string integer = this.formatInteger(global::haxe.lang.Runtime.toString(parts[0]));
 			// If every fraction digit was optional and dropped, the decimal point is left out too,
 			// so "0.##" on 3 gives "3".
 			if (fraction.Length > 0) {
@@ -94,7 +94,7 @@ namespace momo.utils {
 				// the front: "1234567" becomes "1,234,567".
 				while (pos > 0) {
 					pos--;
-					result = haxe.lang.StringExt.charAt(digits, pos) + result;
+					result = global::haxe.lang.StringExt.charAt(digits, pos) + result;
 					if (( pos != 0 ) && ( ( ( digits.Length - pos ) % 3 ) == 0 )) {
 						result = this.separateChar() + result;
 					}
@@ -112,16 +112,16 @@ namespace momo.utils {
 		/// 2, "0,000" gives 4, and a pattern with no 0 gives 0.
 		/// </summary>
 		public virtual int minIntegerDigits() {
-			Array<object> groups = haxe.lang.StringExt.split(haxe.lang.Runtime.toString(haxe.lang.StringExt.split(this._format, ".")[0]), ",");
+			Array<object> groups = global::haxe.lang.StringExt.split(global::haxe.lang.Runtime.toString(global::haxe.lang.StringExt.split(this._format, ".")[0]), ",");
 			string joined = "";
 			int i = 0;
 			while (i < groups.length) {
-				string group = haxe.lang.Runtime.toString(groups[i]);
+				string group = global::haxe.lang.Runtime.toString(groups[i]);
 				i++;
 				joined = joined + group;
 			}
 			
-			int firstZero = haxe.lang.StringExt.indexOf(joined, "0", default(haxe.lang.Null<int>));
+			int firstZero = global::haxe.lang.StringExt.indexOf(joined, "0", default(global::haxe.lang.Null<int>));
 			if (firstZero != -1) {
 				return joined.Length - firstZero;
 			}
@@ -150,8 +150,8 @@ namespace momo.utils {
 			while (pos > 0) {
 				pos--;
 				if (fraction.Length > pos) {
-					if (( !this.isOptionalFractionDigit(pos) || ( result.Length != 0 ) ) || ( haxe.lang.StringExt.charAt(fraction, pos) != "0" )) {
-						result = haxe.lang.StringExt.charAt(fraction, pos) + result;
+					if (( !this.isOptionalFractionDigit(pos) || ( result.Length != 0 ) ) || ( global::haxe.lang.StringExt.charAt(fraction, pos) != "0" )) {
+						result = global::haxe.lang.StringExt.charAt(fraction, pos) + result;
 					}
 					
 				}
@@ -171,12 +171,12 @@ namespace momo.utils {
 		/// </summary>
 		public virtual double applyScalingSpecifier(double val) {
 			int scaleCount = 0;
-			string integerPart = haxe.lang.Runtime.toString(haxe.lang.StringExt.split(this._format, ".")[0]);
-			if (haxe.lang.StringExt.indexOf(integerPart, ",", default(haxe.lang.Null<int>)) >= 0) {
+			string integerPart = global::haxe.lang.Runtime.toString(global::haxe.lang.StringExt.split(this._format, ".")[0]);
+			if (global::haxe.lang.StringExt.indexOf(integerPart, ",", default(global::haxe.lang.Null<int>)) >= 0) {
 				int pos = integerPart.Length;
 				while (pos > 0) {
 					pos--;
-					if (haxe.lang.StringExt.charAt(integerPart, pos) == ",") {
+					if (global::haxe.lang.StringExt.charAt(integerPart, pos) == ",") {
 						scaleCount++;
 					}
 					else {
@@ -210,10 +210,10 @@ namespace momo.utils {
 		/// Counts every character after the first ".", so "0.00#" gives 3.
 		/// </summary>
 		public virtual int getPrecision() {
-			if (haxe.lang.StringExt.indexOf(this._format, ".", default(haxe.lang.Null<int>)) >= 0) {
-				Array<object> parts = haxe.lang.StringExt.split(this._format, ".");
+			if (global::haxe.lang.StringExt.indexOf(this._format, ".", default(global::haxe.lang.Null<int>)) >= 0) {
+				Array<object> parts = global::haxe.lang.StringExt.split(this._format, ".");
 				if (parts.length > 1) {
-					return haxe.lang.Runtime.toString(parts[1]).Length;
+					return global::haxe.lang.Runtime.toString(parts[1]).Length;
 				}
 				
 			}
@@ -227,11 +227,11 @@ namespace momo.utils {
 		/// count as optional.
 		/// </summary>
 		public virtual bool isOptionalFractionDigit(int pos) {
-			if (haxe.lang.StringExt.indexOf(this._format, ".", default(haxe.lang.Null<int>)) >= 0) {
-				Array<object> parts = haxe.lang.StringExt.split(this._format, ".");
-				string fractionFormat = haxe.lang.Runtime.toString(parts[1]);
+			if (global::haxe.lang.StringExt.indexOf(this._format, ".", default(global::haxe.lang.Null<int>)) >= 0) {
+				Array<object> parts = global::haxe.lang.StringExt.split(this._format, ".");
+				string fractionFormat = global::haxe.lang.Runtime.toString(parts[1]);
 				if (( fractionFormat != null ) && ( fractionFormat.Length > pos )) {
-					return haxe.lang.StringExt.charAt(fractionFormat, pos) == "#";
+					return global::haxe.lang.StringExt.charAt(fractionFormat, pos) == "#";
 				}
 				
 			}
@@ -248,55 +248,55 @@ namespace momo.utils {
 			switch (hash) {
 				case 834997313:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("isOptionalFractionDigit") ), ((int) (834997313) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("isOptionalFractionDigit") ), ((int) (834997313) ));
 				}
 				
 				
 				case 270430664:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("getPrecision") ), ((int) (270430664) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("getPrecision") ), ((int) (270430664) ));
 				}
 				
 				
 				case 268439127:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("isSeparated") ), ((int) (268439127) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("isSeparated") ), ((int) (268439127) ));
 				}
 				
 				
 				case 862317445:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("applyScalingSpecifier") ), ((int) (862317445) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("applyScalingSpecifier") ), ((int) (862317445) ));
 				}
 				
 				
 				case 632516697:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("formatFraction") ), ((int) (632516697) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("formatFraction") ), ((int) (632516697) ));
 				}
 				
 				
 				case 1583060953:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("separateChar") ), ((int) (1583060953) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("separateChar") ), ((int) (1583060953) ));
 				}
 				
 				
 				case 1439844754:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("minIntegerDigits") ), ((int) (1439844754) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("minIntegerDigits") ), ((int) (1439844754) ));
 				}
 				
 				
 				case 1278524231:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("formatInteger") ), ((int) (1278524231) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("formatInteger") ), ((int) (1278524231) ));
 				}
 				
 				
 				case 965300037:
 				{
-					return new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), ((string) ("applyFormat") ), ((int) (965300037) ));
+					return new global::haxe.lang.Closure(((global::haxe.lang.IHxObject) (this) ), ((string) ("applyFormat") ), ((int) (965300037) ));
 				}
 				
 				
@@ -318,13 +318,13 @@ namespace momo.utils {
 			switch (hash) {
 				case 965300037:
 				{
-					return haxe.lang.Runtime.slowCallField(this, @field, dynargs);
+					return global::haxe.lang.Runtime.slowCallField(this, @field, dynargs);
 				}
 				
 				
 				case 834997313:
 				{
-					return this.isOptionalFractionDigit(haxe.lang.Runtime.toInt(dynargs[0]));
+					return this.isOptionalFractionDigit(global::haxe.lang.Runtime.toInt(dynargs[0]));
 				}
 				
 				
@@ -342,13 +342,13 @@ namespace momo.utils {
 				
 				case 862317445:
 				{
-					return this.applyScalingSpecifier(haxe.lang.Runtime.toDouble(dynargs[0]));
+					return this.applyScalingSpecifier(global::haxe.lang.Runtime.toDouble(dynargs[0]));
 				}
 				
 				
 				case 632516697:
 				{
-					return this.formatFraction(haxe.lang.Runtime.toString(dynargs[0]), haxe.lang.Runtime.toInt(dynargs[1]));
+					return this.formatFraction(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toInt(dynargs[1]));
 				}
 				
 				
@@ -366,7 +366,7 @@ namespace momo.utils {
 				
 				case 1278524231:
 				{
-					return this.formatInteger(haxe.lang.Runtime.toString(dynargs[0]));
+					return this.formatInteger(global::haxe.lang.Runtime.toString(dynargs[0]));
 				}
 				
 				

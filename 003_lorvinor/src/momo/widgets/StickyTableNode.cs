@@ -22,7 +22,7 @@ namespace momo.widgets {
 	public class StickyTableNode : HoveredTableNode {
 		
 		public StickyTableNode(Evtero.Game game,Evtero.MVC.IDataViewBinding binding) : base(game, binding) {
-			this._stickyItems = new haxe.ds.ObjectMap<Evtero.MVC.Index, object>();
+			this._stickyItems = new global::haxe.ds.ObjectMap<Evtero.MVC.Index, object>();
 		}
 		
 		
@@ -31,7 +31,7 @@ namespace momo.widgets {
 		/// not in the table, nothing changes. The bounds are relative to the viewport, and the
 		/// scroll offset is added during layout.
 		/// </summary>
-		public virtual void addStickyItem(momo.widgets.StickyItemModel itemModel,haxe.lang.Null<Evtero.Vector2D> topLeftPosition,haxe.lang.Null<Evtero.Vector2D> bottomRightPosition) {
+		public virtual void addStickyItem(momo.widgets.StickyItemModel itemModel,global::haxe.lang.Null<Evtero.Vector2D> topLeftPosition,global::haxe.lang.Null<Evtero.Vector2D> bottomRightPosition) {
 			{
 				int _g = 0;
 				int _g1 = this.get_dataModel().RowsCount;
@@ -44,7 +44,7 @@ namespace momo.widgets {
 							int j = _g2++;
 							Evtero.MVC.Index index = new Evtero.MVC.Index(i, j);
 							object el = this.get_dataModel().Data(index);
-							if (haxe.lang.Runtime.eq(el, ((object) (itemModel) ))) {
+							if (global::haxe.lang.Runtime.eq(el, ((object) (itemModel) ))) {
 								itemModel.isSticky = true;
 								this._stickyItems.set(index, new Array<Evtero.Vector2D>(new Evtero.Vector2D[]{((Evtero.Vector2D) (topLeftPosition.@value) ), ((Evtero.Vector2D) (bottomRightPosition.@value) )}));
 								// If the item is already on screen, its draw order is refreshed
@@ -70,8 +70,8 @@ namespace momo.widgets {
 		/// </summary>
 		public virtual void removeAllStickyItems() {
 			object iterator = this._stickyItems.keys();
-			while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(iterator, "hasNext", 407283053, ((Array) (null) )))) {
-				Evtero.MVC.Index index = ((Evtero.MVC.Index) (haxe.lang.Runtime.callField(iterator, "next", 1224901875, ((Array) (null) ))) );
+			while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(iterator, "hasNext", 407283053, ((Array) (null) )))) {
+				Evtero.MVC.Index index = ((Evtero.MVC.Index) (global::haxe.lang.Runtime.callField(iterator, "next", 1224901875, ((Array) (null) ))) );
 				momo.widgets.StickyItemModel itemModel = this.get_dataModel().Data(index) as momo.widgets.StickyItemModel;
 				if (itemModel != null) {
 					itemModel.isSticky = false;
@@ -112,8 +112,8 @@ namespace momo.widgets {
 		public override System.Collections.Generic.List<Evtero.MVC.VisualIndex> visibleIndexes() {
 			System.Collections.Generic.List<Evtero.MVC.VisualIndex> i = base.visibleIndexes();
 			object stickyIterator = this._stickyItems.keys();
-			while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(stickyIterator, "hasNext", 407283053, ((Array) (null) )))) {
-				Evtero.MVC.Index stickyIndex = ((Evtero.MVC.Index) (haxe.lang.Runtime.callField(stickyIterator, "next", 1224901875, ((Array) (null) ))) );
+			while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(stickyIterator, "hasNext", 407283053, ((Array) (null) )))) {
+				Evtero.MVC.Index stickyIndex = ((Evtero.MVC.Index) (global::haxe.lang.Runtime.callField(stickyIterator, "next", 1224901875, ((Array) (null) ))) );
 				Evtero.MVC.VisualIndex itemIndex = default(Evtero.MVC.VisualIndex);
 				int _g = 0;
 				while (_g < i.Count) {
@@ -225,8 +225,8 @@ namespace momo.widgets {
 			Evtero.MVC.Index index = new Evtero.MVC.Index(- 1, - 1);
 			bool _hx_continue = false;
 			object stickyIterator = this._stickyItems.keys();
-			while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(stickyIterator, "hasNext", 407283053, ((Array) (null) )))) {
-				Evtero.MVC.Index stickyIndex = ((Evtero.MVC.Index) (haxe.lang.Runtime.callField(stickyIterator, "next", 1224901875, ((Array) (null) ))) );
+			while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(stickyIterator, "hasNext", 407283053, ((Array) (null) )))) {
+				Evtero.MVC.Index stickyIndex = ((Evtero.MVC.Index) (global::haxe.lang.Runtime.callField(stickyIterator, "next", 1224901875, ((Array) (null) ))) );
 				momo.widgets.StickyItemModel itemModel = ( (momo.widgets.StickyItemModel) (((object) (this.get_dataModel().Data(stickyIndex)) )) );
 				if (itemModel.sticked) {
 					Evtero.RectangleF srect = this.visualRectForStickyIndex(stickyIndex);
@@ -257,7 +257,7 @@ namespace momo.widgets {
 		/// <summary>
 		/// Maps each cell index to a two-element array: top-left bound, then bottom-right bound.
 		/// </summary>
-		public haxe.ds.ObjectMap<Evtero.MVC.Index, object> _stickyItems;
+		public global::haxe.ds.ObjectMap<Evtero.MVC.Index, object> _stickyItems;
 	}
 	
 }

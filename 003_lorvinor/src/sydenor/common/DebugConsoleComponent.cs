@@ -30,7 +30,7 @@ namespace sydenor.common{
 		
 		public    string _fontName;
 		
-		public    global::haxe.root.Array<object> _fonts;
+		public    global::Array<object> _fonts;
 		
 		public override   void Draw(global::Evtero.GameTime time, global::Evtero.Graphics.RenderSupport renderSupport)
 		{
@@ -39,7 +39,7 @@ namespace sydenor.common{
 			batchStateManager.PushStates(((global::Evtero.Graphics.States.BlendState) (blendState) ), ((global::Evtero.Graphics.Effect) (this._effect) ));
 			// Relies on the display never returning more lines than get_maxLines, since each line
 			// reuses the renderer at its index.
-			global::haxe.root.Array<object> lines = ((global::haxe.root.Array<object>) (this._debugDisplay.getDebugLines()) );
+			global::Array<object> lines = ((global::Array<object>) (this._debugDisplay.getDebugLines()) );
 			global::Evtero.Vector2D pos = new global::Evtero.Vector2D(((float) (this.offsetX) ), 0f);
 			{
 				int lineIndex = 0;
@@ -67,7 +67,7 @@ namespace sydenor.common{
 			base.OnInitialize();
 			// One renderer per possible line, sized once from maxLines at initialization; a later
 			// larger maxLines is not picked up.
-			this._fonts = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(((object[]) (new global::Evtero.Renderers.TextLineRenderer[this._debugDisplay.get_maxLines()])))) );
+			this._fonts = ((global::Array<object>) (new global::Array<object>(((object[]) (new global::Evtero.Renderers.TextLineRenderer[this._debugDisplay.get_maxLines()])))) );
 			// The font loads before the effect is made; if it fails, _effect stays null.
 			global::Evtero.Text.AbstractGlyphMap glyphMap = ((global::Evtero.Text.AbstractGlyphMap) (((object) (this._contentManager.Load(typeof(global::Evtero.Text.BitmapGlyphMap), ((string) (this._fontName) ))) )) );
 			{

@@ -13,19 +13,19 @@ namespace sydenor.common{
 		static DebugDisplayStub()
 		{
 			global::rtdti.data.TypeInfo info = new global::rtdti.data.TypeInfo(typeof(global::sydenor.common.DebugDisplayStub));
-			global::haxe.root.Array<object> constructorArgs = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) );
-			info.__set_constructor_args(((global::haxe.root.Array<object>) (constructorArgs) ));
-			info.__set_implementation(new global::haxe.root.Array<object>(new object[]{((object) (global::haxe.root.Type.resolveClass(((string) ("hxautofac.IInjectable") ))) ), ((object) (global::haxe.root.Type.resolveClass(((string) ("sydenor.common.debuginfo.IDebugDisplay") ))) )}));
-			info.__set_owned_implementation(new global::haxe.root.Array<object>(new object[]{((object) (global::haxe.root.Type.resolveClass(((string) ("hxautofac.IInjectable") ))) ), ((object) (global::haxe.root.Type.resolveClass(((string) ("sydenor.common.debuginfo.IDebugDisplay") ))) )}));
-			global::haxe.root.Array<object> varInfos = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) );
-			info.__set_var_infos(((global::haxe.root.Array<object>) (varInfos) ));
-			global::haxe.root.Array<object> funcInfos = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) );
-			info.__set_func_infos(((global::haxe.root.Array<object>) (funcInfos) ));
+			global::Array<object> constructorArgs = ((global::Array<object>) (new global::Array<object>(new object[]{})) );
+			info.__set_constructor_args(((global::Array<object>) (constructorArgs) ));
+			info.__set_implementation(new global::Array<object>(new object[]{((object) (global::Type.resolveClass(((string) ("hxautofac.IInjectable") ))) ), ((object) (global::Type.resolveClass(((string) ("sydenor.common.debuginfo.IDebugDisplay") ))) )}));
+			info.__set_owned_implementation(new global::Array<object>(new object[]{((object) (global::Type.resolveClass(((string) ("hxautofac.IInjectable") ))) ), ((object) (global::Type.resolveClass(((string) ("sydenor.common.debuginfo.IDebugDisplay") ))) )}));
+			global::Array<object> varInfos = ((global::Array<object>) (new global::Array<object>(new object[]{})) );
+			info.__set_var_infos(((global::Array<object>) (varInfos) ));
+			global::Array<object> funcInfos = ((global::Array<object>) (new global::Array<object>(new object[]{})) );
+			info.__set_func_infos(((global::Array<object>) (funcInfos) ));
 			object showRunningLogMeta = ((object) (new global::haxe.lang.DynamicObject(new int[]{530322370, 974396597, 1138177110, 1583708216, 1906927075}, new object[]{false, false, false, false, false}, new int[]{}, new double[]{})) );
 			object showRunningLogInfo = ((object) (new global::haxe.lang.DynamicObject(new int[]{184980900, 902460965, 1055698607, 1224700491, 1292432058, 1710369184, 1778332550}, new object[]{((object) (showRunningLogMeta) ), "Bool", true, "showRunningLog", default(object), default(object), true}, new int[]{}, new double[]{})) );
-			global::haxe.root.Array<object> propInfos = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{((object) (showRunningLogInfo) )})) );
-			global::haxe.lang.Runtime.setField(((object) (propInfos[0]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("Bool") )))) );
-			info.__set_prop_infos(((global::haxe.root.Array<object>) (propInfos) ));
+			global::Array<object> propInfos = ((global::Array<object>) (new global::Array<object>(new object[]{((object) (showRunningLogInfo) )})) );
+			global::haxe.lang.Runtime.setField(((object) (propInfos[0]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("Bool") )))) );
+			info.__set_prop_infos(((global::Array<object>) (propInfos) ));
 			global::sydenor.common.DebugDisplayStub.typeInfo = ((global::rtdti.data.TypeInfo) (info) );
 		}
 		
@@ -44,11 +44,11 @@ namespace sydenor.common{
 		public static   void __hx_ctor_sf_common_DebugDisplayStub(global::sydenor.common.DebugDisplayStub instance)
 		{
 			// One list, created once and returned on every call, so callers must not add to it.
-			instance._empty = ((global::haxe.root.Array<object>) (global::momo.cs._CsList.CsList_Impl_._new<object>(default(global::haxe.lang.Null<int>))) );
+			instance._empty = ((global::Array<object>) (global::momo.cs._CsList.CsList_Impl_._new<object>(default(global::haxe.lang.Null<int>))) );
 		}
 		
 		
-		public static   object __instantiate__(global::haxe.root.Array constructorArgs)
+		public static   object __instantiate__(global::Array constructorArgs)
 		{
 			return ((object) (new global::sydenor.common.DebugDisplayStub()) );
 		}
@@ -60,7 +60,7 @@ namespace sydenor.common{
 		}
 		
 		
-		public static new   object __hx_create(global::haxe.root.Array arr)
+		public static new   object __hx_create(global::Array arr)
 		{
 			return new global::sydenor.common.DebugDisplayStub();
 		}
@@ -68,16 +68,16 @@ namespace sydenor.common{
 		
 		public static new   global::rtdti.data.TypeInfo typeInfo;
 		
-		public    global::haxe.root.Array<object> _empty;
+		public    global::Array<object> _empty;
 		
 		public    bool _showRunningLog;
 		
 		/// <summary>
 		/// Always returns the same empty list.
 		/// </summary>
-		public virtual   global::haxe.root.Array<object> getDebugLines()
+		public virtual   global::Array<object> getDebugLines()
 		{
-			return ((global::haxe.root.Array<object>) (this._empty) );
+			return ((global::Array<object>) (this._empty) );
 		}
 		
 		
@@ -128,7 +128,7 @@ namespace sydenor.common{
 				
 				case 1807843790:
 				{
-					this._empty = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (value) ))) );
+					this._empty = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (value) ))) );
 					return value;
 				}
 				
@@ -231,7 +231,7 @@ namespace sydenor.common{
 		/// <summary>
 		/// addLine and removeLine return nothing, so their cases fall through to return null.
 		/// </summary>
-		public override   object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs){
+		public override   object __hx_invokeField(string field, int hash, global::Array dynargs){
 			switch (hash) {
 				case 1413014724:
 				{
@@ -281,7 +281,7 @@ namespace sydenor.common{
 		}
 		
 		
-		public override   void __hx_getFields(global::haxe.root.Array<object> baseArr){
+		public override   void __hx_getFields(global::Array<object> baseArr){
 			baseArr.push("_showRunningLog");
 			baseArr.push("_empty");
 			baseArr.push("maxLines");

@@ -28,7 +28,7 @@ namespace evtero.ext.utils
 			this._g._valueChangedAction.__hx_invoke1_o(v, global::haxe.lang.Runtime.undefined);
 			// A tolerance is used because values pass through float. The fields are read on every
 			// step, so a replaced _onEnd takes effect mid-animation.
-			if (( ( this._g._onEnd != null ) && ( Math.Abs(( v - this.to )) < 0.00001f ) )) {
+			if (( ( this._g._onEnd != null ) && ( System.Math.Abs(( v - this.to )) < 0.00001f ) )) {
 				this._g._onEnd.__hx_invoke0_o();
 			}
 			return null;

@@ -27,7 +27,7 @@ namespace lorvinor.controllers.popup {
 				if (b._singleSlot == null) {
 					b._singleSlot = new global::momo.signals.SignalSlot<object>(c, false);
 				} else {
-					b._slots = new global::haxe.root.Array<object>(new object[]{b._singleSlot});
+					b._slots = new global::Array<object>(new object[]{b._singleSlot});
 					b._singleSlot = null;
 				}
 			}

@@ -71,7 +71,7 @@ namespace lorvinor.presenters.ftue {
         /// Expects the constructor arguments in order: raise bar, frame pulse, sounds. A wrong type
         /// at any index throws InvalidCastException.
         /// </summary>
-        public static object __hx_create(global::haxe.root.Array arr) {
+        public static object __hx_create(global::Array arr) {
             return new FtueRaiseBarExtension(((Evtero.Scene.V3.ControlNode)(arr[0])), ((IFramePulse)(arr[1])), ((FtueGameTableSounds)(arr[2])));
         }
 
@@ -405,7 +405,7 @@ namespace lorvinor.presenters.ftue {
         /// Dynamic calls. The hashes must match those in __hx_getField. showFtue's argument is
         /// converted with Runtime.toInt, and onEventFilter's with Runtime.toString.
         /// </summary>
-        public override object __hx_invokeField(string @field, int hash, global::haxe.root.Array dynargs) {
+        public override object __hx_invokeField(string @field, int hash, global::Array dynargs) {
             unchecked {
                 #line 16 "src/lorvinor/presenters/ftue/FtueRaiseBarExtension.hx"
                 switch (hash) {

@@ -128,7 +128,7 @@ namespace lorvinor.presenters.ftue {
                 #line 11 "src/lorvinor/presenters/ftue/FtueSeedIntroPopup.hx"
                 // Scene metadata pointing at the asset "FtueIntro/sceneFtueSeedGame@.object". The
                 // outro popup uses the same asset.
-                object sceneMeta = new DynamicObject(new int[]{68505250}, new object[]{new global::haxe.root.Array<object>(new object[]{"FtueIntro/sceneFtueSeedGame@.object"})}, new int[]{}, new double[]{});
+                object sceneMeta = new DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"FtueIntro/sceneFtueSeedGame@.object"})}, new int[]{}, new double[]{});
                 #line 12 "src/lorvinor/presenters/ftue/FtueSeedIntroPopup.hx"
                 __meta__ = new DynamicObject(new int[]{5541879}, new object[]{sceneMeta}, new int[]{}, new double[]{});
             }

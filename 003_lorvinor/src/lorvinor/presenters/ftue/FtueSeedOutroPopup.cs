@@ -124,7 +124,7 @@ namespace lorvinor.presenters.ftue {
                 #line 11 "src/lorvinor/presenters/ftue/FtueSeedOutroPopup.hx"
                 // The same scene asset as the intro popup, so the node ids looked up below are
                 // shared.
-                object sceneMeta = new DynamicObject(new int[]{68505250}, new object[]{new global::haxe.root.Array<object>(new object[]{"FtueIntro/sceneFtueSeedGame@.object"})}, new int[]{}, new double[]{});
+                object sceneMeta = new DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"FtueIntro/sceneFtueSeedGame@.object"})}, new int[]{}, new double[]{});
                 #line 12 "src/lorvinor/presenters/ftue/FtueSeedOutroPopup.hx"
                 __meta__ = new DynamicObject(new int[]{5541879}, new object[]{sceneMeta}, new int[]{}, new double[]{});
             }

@@ -23,7 +23,7 @@ namespace lorvinor.presenters.ftue
 	/// </summary>
 	public class FtueSeedTargetListView : TargetListView
 	{
-		public static new Object __meta__ = new haxe.lang.DynamicObject(new int[]{5541879},new Object[]{((Object) (new haxe.lang.DynamicObject(new int[]{68505250},new Object[]{new haxe.root.Array<object>(new Object[]{"Games/League/LeagueFtue.object"})},new int[]{}, new double[]{})))},new int[]{}, new double[]{});
+		public static new Object __meta__ = new haxe.lang.DynamicObject(new int[]{5541879},new Object[]{((Object) (new haxe.lang.DynamicObject(new int[]{68505250},new Object[]{new global::Array<object>(new Object[]{"Games/League/LeagueFtue.object"})},new int[]{}, new double[]{})))},new int[]{}, new double[]{});
 		public FtueSeedTargetListView(Evtero.Scene.V3.ContainerNode rootSceneObject, Evtero.Content.IHierarchicContentManager contentManager, sm.shared.UIFactory uiFactory, lorvinor.data.providers.ABTestProvider abTestProvider, lorvinor.sound.SoundController soundController):base(rootSceneObject, contentManager, uiFactory, abTestProvider, soundController){
 			unchecked
 			{
@@ -135,7 +135,7 @@ namespace lorvinor.presenters.ftue
 		/// competitors must hold at least four models. Index 0 to 3 fill the four rows, which all
 		/// share the Id "user".
 		/// </summary>
-		public virtual  void showIntroAnimation(haxe.root.Array<object> competitors){
+		public virtual  void showIntroAnimation(global::Array<object> competitors){
 			unchecked
 			{
 				global::lorvinor.presenters.targetList.TargetListCompetitorView userUpView = this.createNewPlayerItemAndListen();
@@ -155,8 +155,8 @@ namespace lorvinor.presenters.ftue
 				this.getCompetitorView(2).setData(((global::lorvinor.models.CompetitorModel) (((global::lorvinor.models.CompetitorModel) (competitors[1])) ) ));
 				this.getCompetitorView(3).setData(((global::lorvinor.models.CompetitorModel) (((global::lorvinor.models.CompetitorModel) (competitors[2])) ) ));
 				this.getCompetitorView(4).setData(((global::lorvinor.models.CompetitorModel) (((global::lorvinor.models.CompetitorModel) (competitors[3])) ) ));
-				global::haxe.root.Array<object> actions = default(global::haxe.root.Array<object>);
-				actions = new global::haxe.root.Array<object>(new object[]{});
+				global::Array<object> actions = default(global::Array<object>);
+				actions = new global::Array<object>(new object[]{});
 				actions.push(((global::Evtero.Actions.AbstractAction) (((global::Evtero.Actions.AbstractAction) (global::lorvinor.utils.ControlNodeExtensions.sendStateMachineEventAction(((global::Evtero.Scene.V3.ControlNode) (this._panelLeague) ), "league_seed_game_show"))) ) ));
 				actions.push(((global::Evtero.Actions.AbstractAction) (((global::Evtero.Actions.AbstractAction) (global::lorvinor.utils.ControlNodeExtensions.sendStateMachineEventAction(((global::Evtero.Scene.V3.ControlNode) (this._contentLeague) ), "show_seed_game"))) ) ));
 				// With exactly four entries nothing has to scroll, so one move to the top finishes
@@ -182,8 +182,8 @@ namespace lorvinor.presenters.ftue
 		public virtual  void onMoveUpEnd(){
 			unchecked
 			{
-				global::haxe.root.Array<object> actions = default(global::haxe.root.Array<object>);
-				actions = new global::haxe.root.Array<object>(new object[]{});
+				global::Array<object> actions = default(global::Array<object>);
+				actions = new global::Array<object>(new object[]{});
 				actions.push(((global::Evtero.Actions.AbstractAction) (((global::Evtero.Actions.AbstractAction) (global::lorvinor.utils.ControlNodeExtensions.sendStateMachineEventAction(((global::Evtero.Scene.V3.ControlNode) (this._contentLeague) ), "move_to_up_finish"))) ) ));
 				actions.push(new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.ftue.FtueSeedMoveUpEndedFunction(this).Delegate), true));
 				this.playActions(actions);
@@ -194,7 +194,7 @@ namespace lorvinor.presenters.ftue
 		/// <summary>
 		/// Copies the Haxe array into a typed array, because Sequence takes AbstractAction[].
 		/// </summary>
-		private void playActions(global::haxe.root.Array<object> actions){
+		private void playActions(global::Array<object> actions){
 			global::Evtero.Actions.AbstractAction[] sequenceActions = new global::Evtero.Actions.AbstractAction[actions.length];
 			for (int i = 0; i < actions.length; i++) {
 				sequenceActions[i] = ((global::Evtero.Actions.AbstractAction) (actions[i]) );
@@ -208,7 +208,7 @@ namespace lorvinor.presenters.ftue
 		/// minus 3, so the last window shows the final four entries. Example: with 6 competitors,
 		/// steps run at startIndex 1 and 2, and then callback is called.
 		/// </summary>
-		public virtual  void showMoveUpAnimation(int startIndex, haxe.root.Array<object> competitors, haxe.lang.Function callback){
+		public virtual  void showMoveUpAnimation(int startIndex, global::Array<object> competitors, haxe.lang.Function callback){
 			unchecked
 			{
 				// Boxed in an array so that the step function can advance the same counter the

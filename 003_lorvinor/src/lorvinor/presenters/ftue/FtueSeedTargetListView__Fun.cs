@@ -51,7 +51,7 @@ namespace lorvinor.presenters.ftue
 	/// </summary>
 	public class FtueSeedStartMoveUpFunction : global::haxe.lang.Function
 	{
-		public FtueSeedStartMoveUpFunction(global::haxe.root.Array<object> competitors, global::lorvinor.presenters.ftue.FtueSeedTargetListView view):base(0, 0){
+		public FtueSeedStartMoveUpFunction(global::Array<object> competitors, global::lorvinor.presenters.ftue.FtueSeedTargetListView view):base(0, 0){
 			unchecked
 			{
 				this.competitors = competitors;
@@ -71,7 +71,7 @@ namespace lorvinor.presenters.ftue
 		}
 		
 		
-		public global::haxe.root.Array<object> competitors;
+		public global::Array<object> competitors;
 		
 		public global::lorvinor.presenters.ftue.FtueSeedTargetListView view;
 	}
@@ -147,7 +147,7 @@ namespace lorvinor.presenters.ftue
 	
 	public class FtueSeedMoveUpStepFunction : global::haxe.lang.Function
 	{
-		public FtueSeedMoveUpStepFunction(int[] startIndex, global::haxe.root.Array<object> competitors, global::haxe.lang.Function callback, global::lorvinor.presenters.ftue.FtueSeedTargetListView view):base(0, 0){
+		public FtueSeedMoveUpStepFunction(int[] startIndex, global::Array<object> competitors, global::haxe.lang.Function callback, global::lorvinor.presenters.ftue.FtueSeedTargetListView view):base(0, 0){
 			unchecked
 			{
 				this.startIndex = startIndex;
@@ -177,7 +177,7 @@ namespace lorvinor.presenters.ftue
 		
 		public int[] startIndex;
 		
-		public global::haxe.root.Array<object> competitors;
+		public global::Array<object> competitors;
 		
 		public global::haxe.lang.Function callback;
 		

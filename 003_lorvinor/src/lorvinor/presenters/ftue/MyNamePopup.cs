@@ -185,7 +185,7 @@ namespace lorvinor.presenters.ftue
 		
 		public global::Evtero.Scene.V3.Widgets.TtfTextEditNode _name;
 		static MyNamePopup(){
-			global::lorvinor.presenters.ftue.MyNamePopup.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::haxe.root.Array<object>(new object[]{"Popups/sceneNamePopup.object"})}, new int[]{}, new double[]{})}, new int[]{}, new double[]{});
+			global::lorvinor.presenters.ftue.MyNamePopup.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"Popups/sceneNamePopup.object"})}, new int[]{}, new double[]{})}, new int[]{}, new double[]{});
 		}
 	}
 	

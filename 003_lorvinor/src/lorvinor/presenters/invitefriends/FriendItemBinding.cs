@@ -35,9 +35,9 @@ namespace lorvinor.presenters.invitefriends {
 		/// Binding the same type twice replaces the earlier entry.
 		/// </summary>
 		public virtual void bind<TDataType, TViewType>(global::System.Type dataType, global::System.Type viewType) {
-			this._dataTypeToViewType.h.@set(global::haxe.root.Type.getClassName(dataType), ((object) (viewType) ));
+			this._dataTypeToViewType.h.@set(global::Type.getClassName(dataType), ((object) (viewType) ));
 			global::haxe.ds.StringMap<object> bindings = this._dataViewBinding.h;
-			string className = global::haxe.root.Type.getClassName(dataType);
+			string className = global::Type.getClassName(dataType);
 			global::lorvinor.presenters.invitefriends.FriendItemBinding_bind_170__Fun binder;
 			// A single static binder is shared by every instance, which works because it holds no
 			// state.

@@ -5,7 +5,7 @@ namespace lorvinor.presenters.invitefriends {
 	/// Flat item array laid out row by row in two columns.
 	/// </summary>
 	public class FriendsListModel : global::Evtero.MVC.AbstractTableModel {
-		public FriendsListModel(global::haxe.root.Array items) {
+		public FriendsListModel(global::Array items) {
 			unchecked {
 				this._models = items;
 			}
@@ -13,7 +13,7 @@ namespace lorvinor.presenters.invitefriends {
 		}
 		
 		
-		public global::haxe.root.Array _models;
+		public global::Array _models;
 		
 		public override int RowsCount {
 			get {

@@ -22,7 +22,7 @@ namespace lorvinor.presenters.invitefriends
 	/// </summary>
 	public class IncitationFacebookFriendPresenter : UIControl, IScrollItem, System.IDisposable
 	{
-		public new static Object __meta__ = new haxe.lang.DynamicObject(new int[]{5541879},new Object[]{((Object) (new haxe.lang.DynamicObject(new int[]{68505250},new Object[]{new haxe.root.Array<object>(new Object[]{"Popups/InviteFriends/inviteFriendsItem1.object", 0})},new int[]{}, new double[]{})))},new int[]{}, new double[]{});
+		public new static Object __meta__ = new haxe.lang.DynamicObject(new int[]{5541879},new Object[]{((Object) (new haxe.lang.DynamicObject(new int[]{68505250},new Object[]{new global::Array<object>(new Object[]{"Popups/InviteFriends/inviteFriendsItem1.object", 0})},new int[]{}, new double[]{})))},new int[]{}, new double[]{});
 		public IncitationFacebookFriendPresenter(Evtero.Scene.V3.ContainerNode rootSceneObject, Evtero.Content.IHierarchicContentManager contentManager, sydenor.common.network.WebImageLoader webImageLoader, lorvinor.sound.SoundController soundController):base(rootSceneObject, contentManager){
 			unchecked
 			{
@@ -139,7 +139,7 @@ namespace lorvinor.presenters.invitefriends
 							loadedSignal._singleSlot = new global::momo.signals.SignalSlot<object>((object) handler, true);
 						}
 						else {
-							loadedSignal._slots = new haxe.root.Array<object>(new object[]{loadedSignal._singleSlot});
+							loadedSignal._slots = new global::Array<object>(new object[]{loadedSignal._singleSlot});
 							loadedSignal._singleSlot = default(global::momo.signals.SignalSlot<object>);
 						}
 					}

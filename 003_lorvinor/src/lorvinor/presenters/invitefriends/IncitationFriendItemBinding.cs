@@ -38,9 +38,9 @@ namespace lorvinor.presenters.invitefriends {
 		/// overwrites the first.
 		/// </summary>
 		public virtual void bind<TDataType, TViewType>(global::System.Type dataType, global::System.Type viewType) {
-			this._dataTypeToViewType.h.@set(global::haxe.root.Type.getClassName(dataType), ((object) (viewType) ));
+			this._dataTypeToViewType.h.@set(global::Type.getClassName(dataType), ((object) (viewType) ));
 			global::haxe.ds.StringMap<object> bindings = this._dataViewBinding.h;
-			string className = global::haxe.root.Type.getClassName(dataType);
+			string className = global::Type.getClassName(dataType);
 			global::lorvinor.presenters.invitefriends.IncitationFriendItemBinding_bind_206__Fun binder;
 			// Shared static binder with no state, created once and then reused by every binding
 			// instance.

@@ -212,7 +212,7 @@ namespace lorvinor.presenters.invitefriends {
 		
 		static IncitationInviteFriendsPopup() {
 			// Metadata that links this class to the scene file it is built from.
-			object o = ((object) (new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::haxe.lang.Array<object>(new object[]{"Popups/InviteFriends/sceneInviteFriends1_3x2.object"})}, new int[]{}, new double[]{})) );
+			object o = ((object) (new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"Popups/InviteFriends/sceneInviteFriends1_3x2.object"})}, new int[]{}, new double[]{})) );
 			global::lorvinor.presenters.invitefriends.IncitationInviteFriendsPopup.__meta__ = ((object) (new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{o}, new int[]{}, new double[]{})) );
 		}
 		

@@ -88,7 +88,7 @@ namespace lorvinor.presenters.invitefriends {
 					touchSignal._singleSlot = new global::momo.signals.SignalSlot<object>(((object) (clickHandler) ), false);
 				}
 				else {
-					touchSignal._slots = new global::haxe.root.Array<object>(new object[]{touchSignal._singleSlot});
+					touchSignal._slots = new global::Array<object>(new object[]{touchSignal._singleSlot});
 					touchSignal._singleSlot = null;
 				}
 			}
@@ -142,12 +142,12 @@ namespace lorvinor.presenters.invitefriends {
 		/// Example: 7 friends become 9 entries in 5 rows, and the last row holds the spare friend
 		/// plus placeholders. Six or fewer are shown unchanged.
 		/// </summary>
-		public virtual void setData(global::haxe.root.Array friendsData) {
-			global::haxe.root.Array dataToSet = friendsData;
+		public virtual void setData(global::Array friendsData) {
+			global::Array dataToSet = friendsData;
 			if (( ((int) (global::haxe.lang.Runtime.getField_f(friendsData, "length", 520590566, true)) ) > 6 )) {
 				// Placeholders use id "-1" and name "empty"; they are FacebookFriend instances, so
 				// tapping one still emits it.
-				dataToSet = ((global::haxe.root.Array) (global::haxe.lang.Runtime.callField(dataToSet, "concat", 1204816148, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{new global::haxe.root.Array<object>(new object[]{new global::lorvinor.facebook.FacebookFriend("-1", "empty", "empty", string.Empty), new global::lorvinor.facebook.FacebookFriend("-1", "empty", "empty", string.Empty)})})) ))) );
+				dataToSet = ((global::Array) (global::haxe.lang.Runtime.callField(dataToSet, "concat", 1204816148, ((global::Array) (new global::Array<object>(new object[]{new global::Array<object>(new object[]{new global::lorvinor.facebook.FacebookFriend("-1", "empty", "empty", string.Empty), new global::lorvinor.facebook.FacebookFriend("-1", "empty", "empty", string.Empty)})})) ))) );
 			}
 			
 			this._list.set_dataModel(new global::lorvinor.presenters.invitefriends.FriendsListModel(dataToSet));

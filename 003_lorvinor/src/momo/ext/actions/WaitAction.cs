@@ -20,7 +20,7 @@ namespace momo.ext.actions
 			base.Begin();
 			// The handler is registered with addOnce, so each Begin waits for exactly one
 			// dispatch.
-			global::haxe.lang.Runtime.callField(this._signal, "addOnce", 99598402, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{new global::momo.ext.actions.WaitAction_Begin_24__Fun(_gthis)})) ));
+			global::haxe.lang.Runtime.callField(this._signal, "addOnce", 99598402, ((global::Array) (new global::Array<object>(new object[]{new global::momo.ext.actions.WaitAction_Begin_24__Fun(_gthis)})) ));
 		}
 		
 		

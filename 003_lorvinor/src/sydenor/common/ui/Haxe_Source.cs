@@ -130,7 +130,7 @@ namespace sydenor.common.ui{
 		/// </summary>
 		public static   string getControlResourcePath<T, TAttr>(global::System.Type type, global::System.Type attrType, object attributeTag)
 		{
-			global::sydenor.common.ui.ScenePathProviderAttribute attribute = ((global::sydenor.common.ui.ScenePathProviderAttribute) (((object) (global::haxe.root.Type.createInstance<TAttr>(attrType, new global::haxe.root.Array<object>(new object[]{type}))) )) );
+			global::sydenor.common.ui.ScenePathProviderAttribute attribute = ((global::sydenor.common.ui.ScenePathProviderAttribute) (((object) (global::Type.createInstance<TAttr>(attrType, new global::Array<object>(new object[]{type}))) )) );
 			return ((string) (attribute.getPath(((object) (attributeTag) ))) );
 		}
 		
@@ -145,8 +145,8 @@ namespace sydenor.common.ui{
 			global::sydenor.common.resources.OwnedResource<object> ownedContentMgr = ((global::sydenor.common.resources.OwnedResource<object>) (this._resMgr.getOwnedContentManager(((string) (global::sydenor.common.resources.PathUtils.getFolderPath(((string) (resourceName) ))) ))) );
 			// Candidates in order of preference: every aspect variant of the platform file first,
 			// then every aspect variant of the generic file.
-			global::haxe.root.Array<object> paths = ((global::haxe.root.Array<object>) (this.resolveAllPaths(((string) (resourceName) ))) );
-			global::Evtero.Scene.V3.AbstractNode scene = ((global::Evtero.Scene.V3.AbstractNode) (this.createNode(((global::Evtero.Content.IContentManager) (((global::Evtero.Content.IHierarchicContentManager) (ownedContentMgr.resource) )) ), ((global::haxe.root.Array<object>) (paths) ), ((bool) (doInitialize) ))) );
+			global::Array<object> paths = ((global::Array<object>) (this.resolveAllPaths(((string) (resourceName) ))) );
+			global::Evtero.Scene.V3.AbstractNode scene = ((global::Evtero.Scene.V3.AbstractNode) (this.createNode(((global::Evtero.Content.IContentManager) (((global::Evtero.Content.IHierarchicContentManager) (ownedContentMgr.resource) )) ), ((global::Array<object>) (paths) ), ((bool) (doInitialize) ))) );
 			// No candidate loaded; the message names only the first, most specific, path.
 			if (((object) (scene) ) == null) {
 				throw global::haxe.lang.HaxeException.wrap(((object) (new global::sydenor.common.resources.ResourceException(((string) (global::haxe.lang.Runtime.concat("Couldn\'t load ", global::haxe.lang.Runtime.toString(((object) (paths[0]) )))) ), ((global::momo.cs.errors.CsException) (default(global::momo.cs.errors.CsException))) )) ));
@@ -160,18 +160,18 @@ namespace sydenor.common.ui{
 		/// "android" and ratios 16x9 then 4x3, "scene#@" gives sceneandroid16x9, sceneandroid4x3,
 		/// ..., then scene16x9, scene4x3, ...
 		/// </summary>
-		public virtual   global::haxe.root.Array<object> resolveAllPaths(string resourceName)
+		public virtual   global::Array<object> resolveAllPaths(string resourceName)
 		{
-			global::haxe.root.Array<object> result = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) );
+			global::Array<object> result = ((global::Array<object>) (new global::Array<object>(new object[]{})) );
 			{
 				int platformIndex = 0;
-				global::haxe.root.Array<object> platformPaths = ((global::haxe.root.Array<object>) (this.resolvePlatformPaths(((string) (resourceName) ))) );
+				global::Array<object> platformPaths = ((global::Array<object>) (this.resolvePlatformPaths(((string) (resourceName) ))) );
 				while (( platformIndex < platformPaths.length )) {
 					string platformResourceName = ((string) (global::haxe.lang.Runtime.toString(((object) (platformPaths[platformIndex]) ))) );
 					++platformIndex;
 					{
 						int aspectIndex = 0;
-						global::haxe.root.Array<object> aspectPaths = ((global::haxe.root.Array<object>) (this.resolveAspectPaths(((string) (platformResourceName) ))) );
+						global::Array<object> aspectPaths = ((global::Array<object>) (this.resolveAspectPaths(((string) (platformResourceName) ))) );
 						while (( aspectIndex < aspectPaths.length )) {
 							string aspectResourceName = ((string) (global::haxe.lang.Runtime.toString(((object) (aspectPaths[aspectIndex]) ))) );
 							++aspectIndex;
@@ -180,7 +180,7 @@ namespace sydenor.common.ui{
 					}
 				}
 			}
-			return ((global::haxe.root.Array<object>) (result) );
+			return ((global::Array<object>) (result) );
 		}
 		
 		
@@ -188,12 +188,12 @@ namespace sydenor.common.ui{
 		/// Returns the first path that loads, or null when none does; Initialize runs only on the
 		/// node that is returned.
 		/// </summary>
-		public virtual   global::Evtero.Scene.V3.AbstractNode createNode(global::Evtero.Content.IContentManager contentMgr, global::haxe.root.Array<object> pathsToSceneObject, bool initialize)
+		public virtual   global::Evtero.Scene.V3.AbstractNode createNode(global::Evtero.Content.IContentManager contentMgr, global::Array<object> pathsToSceneObject, bool initialize)
 		{
 			{
-				object pathIterator = ((object) (new global::_Array.ArrayIterator<object>(((global::haxe.root.Array<object>) (pathsToSceneObject) ))) );
-				while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(pathIterator, "hasNext", 407283053, default(global::haxe.root.Array<object>)))) {
-					string tmpResourceName = ((string) (global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(pathIterator, "next", 1224901875, default(global::haxe.root.Array<object>)))) );
+				object pathIterator = ((object) (new global::_Array.ArrayIterator<object>(((global::Array<object>) (pathsToSceneObject) ))) );
+				while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(pathIterator, "hasNext", 407283053, default(global::Array<object>)))) {
+					string tmpResourceName = ((string) (global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(pathIterator, "next", 1224901875, default(global::Array<object>)))) );
 					global::Evtero.Scene.V3.AbstractNode loaded = ((global::Evtero.Scene.V3.AbstractNode) (((object) (contentMgr.Load(typeof(global::Evtero.Scene.V3.AbstractNode), ((string) (tmpResourceName) ))) )) );
 					// A failed load must return null rather than throw, or later fallbacks are
 					// never tried.
@@ -213,18 +213,18 @@ namespace sydenor.common.ui{
 		/// "#" is replaced by the platform suffix first and removed second, so the platform file
 		/// wins over the generic one; with no "#" the one name is used as is.
 		/// </summary>
-		public virtual   global::haxe.root.Array<object> resolvePlatformPaths(string resourceName)
+		public virtual   global::Array<object> resolvePlatformPaths(string resourceName)
 		{
-			global::haxe.root.Array<object> result = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) );
+			global::Array<object> result = ((global::Array<object>) (new global::Array<object>(new object[]{})) );
 			// Every occurrence of "#" is replaced, not only the first.
 			if (( global::haxe.lang.StringExt.indexOf(((string) (resourceName) ), ((string) ("#") ), default(global::haxe.lang.Null<int>)) != -1 )) {
-				result.push(((object) (global::sydenor.common.resources.PathUtils.getFileName(((string) (global::haxe.root.StringTools.replace(((string) (resourceName) ), ((string) ("#") ), ((string) (this._platformType) ))) ))) ));
-				result.push(((object) (global::sydenor.common.resources.PathUtils.getFileName(((string) (global::haxe.root.StringTools.replace(((string) (resourceName) ), ((string) ("#") ), ((string) (string.Empty) ))) ))) ));
+				result.push(((object) (global::sydenor.common.resources.PathUtils.getFileName(((string) (global::StringTools.replace(((string) (resourceName) ), ((string) ("#") ), ((string) (this._platformType) ))) ))) ));
+				result.push(((object) (global::sydenor.common.resources.PathUtils.getFileName(((string) (global::StringTools.replace(((string) (resourceName) ), ((string) ("#") ), ((string) (string.Empty) ))) ))) ));
 			}
 			 else {
 				result.push(((object) (global::sydenor.common.resources.PathUtils.getFileName(((string) (resourceName) ))) ));
 			}
-			return ((global::haxe.root.Array<object>) (result) );
+			return ((global::Array<object>) (result) );
 		}
 		
 		
@@ -232,22 +232,22 @@ namespace sydenor.common.ui{
 		/// With no "@" there is one candidate; otherwise one per supported ratio, ordered by
 		/// closeness to the screen.
 		/// </summary>
-		public virtual   global::haxe.root.Array<object> resolveAspectPaths(string resourceName)
+		public virtual   global::Array<object> resolveAspectPaths(string resourceName)
 		{
-			global::haxe.root.Array<object> result = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) );
+			global::Array<object> result = ((global::Array<object>) (new global::Array<object>(new object[]{})) );
 			if (( global::haxe.lang.StringExt.indexOf(((string) (resourceName) ), ((string) ("@") ), default(global::haxe.lang.Null<int>)) == -1 )) {
 				result.push(((object) (global::sydenor.common.resources.PathUtils.getFileName(((string) (resourceName) ))) ));
 			}
 			 else {
 				// The array returned by the screen controller is pushed to directly; whether that
 				// changes the controller's own list depends on whether it returns a copy.
-				global::haxe.root.Array<object> aspectRatios = ((global::haxe.root.Array<object>) (this._screenController.get_allSupportedScreenRatiosByProximity()) );
+				global::Array<object> aspectRatios = ((global::Array<object>) (this._screenController.get_allSupportedScreenRatiosByProximity()) );
 				// A ratio of type 2 (3x2) is always appended as a last resort, so it may show up
 				// twice.
 				aspectRatios.push(((object) (new global::core.device.screen.AspectRatio(2, default(global::haxe.lang.Null<double>))) ));
-				object ratioIterator = ((object) (new global::_Array.ArrayIterator<object>(((global::haxe.root.Array<object>) (aspectRatios) ))) );
-				while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(ratioIterator, "hasNext", 407283053, default(global::haxe.root.Array<object>)))) {
-					global::core.device.screen.AspectRatio aspectRatio = ((global::core.device.screen.AspectRatio) (global::haxe.lang.Runtime.callField(ratioIterator, "next", 1224901875, default(global::haxe.root.Array<object>))) );
+				object ratioIterator = ((object) (new global::_Array.ArrayIterator<object>(((global::Array<object>) (aspectRatios) ))) );
+				while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(ratioIterator, "hasNext", 407283053, default(global::Array<object>)))) {
+					global::core.device.screen.AspectRatio aspectRatio = ((global::core.device.screen.AspectRatio) (global::haxe.lang.Runtime.callField(ratioIterator, "next", 1224901875, default(global::Array<object>))) );
 					string aspectString = default(string);
 					// Ratio types 0 and 1 both map to the 4x3 file; any type outside 0 to 4
 					// throws.
@@ -290,10 +290,10 @@ namespace sydenor.common.ui{
 					
 					// getFileName is applied before "@" is replaced, so any folder part is dropped
 					// here as well.
-					result.push(((object) (global::haxe.root.StringTools.replace(((string) (global::sydenor.common.resources.PathUtils.getFileName(((string) (resourceName) ))) ), ((string) ("@") ), ((string) (aspectString) ))) ));
+					result.push(((object) (global::StringTools.replace(((string) (global::sydenor.common.resources.PathUtils.getFileName(((string) (resourceName) ))) ), ((string) ("@") ), ((string) (aspectString) ))) ));
 				}
 			}
-			return ((global::haxe.root.Array<object>) (result) );
+			return ((global::Array<object>) (result) );
 		}
 		
 	}
@@ -334,7 +334,7 @@ namespace sydenor.common.ui{
 		}
 		
 		
-		public static new   object __hx_create(global::haxe.root.Array arr)
+		public static new   object __hx_create(global::Array arr)
 		{
 			return new global::sydenor.common.ui.SceneWithContentManagerResource(((global::Evtero.Scene.V3.AbstractNode) (arr[0]) ), ((global::sydenor.common.resources.OwnedResource<object>) (global::sydenor.common.resources.OwnedResource<object>.__hx_cast<object>(((global::sydenor.common.resources.OwnedResource) (arr[1]) ))) ));
 		}
@@ -395,7 +395,7 @@ namespace sydenor.common.ui{
 		}
 		
 		
-		public override   void __hx_getFields(global::haxe.root.Array<object> baseArr){
+		public override   void __hx_getFields(global::Array<object> baseArr){
 			baseArr.push("contentManagerResource");
 			baseArr.push("scene");
 			{
@@ -427,13 +427,13 @@ namespace sydenor.common.ui{
 			global::sydenor.common.ui.SceneResourceAttribute.PLATFORM_PATTERN = "#";
 			global::rtdti.data.TypeInfo info = new global::rtdti.data.TypeInfo(typeof(global::sydenor.common.ui.SceneResourceAttribute));
 			object typeParam = ((object) (new global::haxe.lang.DynamicObject(new int[]{902460965, 1292432058, 1710369184}, new object[]{"Dynamic", default(object), default(object)}, new int[]{}, new double[]{})) );
-			object constructorArg = ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "Class", default(object), new global::haxe.root.Array<object>(new object[]{((object) (typeParam) )})}, new int[]{1257939113}, new double[]{((double) (default(double)) )})) );
-			global::haxe.root.Array<object> constructorArgs = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{((object) (constructorArg) )})) );
-			global::haxe.lang.Runtime.setField(((object) (constructorArgs[0]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("Dynamic") )))) );
-			global::haxe.lang.Runtime.setField(((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(((object) (constructorArgs[0]) ), "typeParams", 1710369184, true)) ))))[0], "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("Dynamic") )))) );
-			info.__set_constructor_args(((global::haxe.root.Array<object>) (constructorArgs) ));
-			info.__set_implementation(new global::haxe.root.Array<object>(new object[]{((object) (global::haxe.root.Type.resolveClass(((string) ("sydenor.common.ui.ScenePathProviderAttribute") ))) ), ((object) (global::haxe.root.Type.resolveClass(((string) ("rtdti.IDescribable") ))) )}));
-			info.__set_owned_implementation(new global::haxe.root.Array<object>(new object[]{((object) (global::haxe.root.Type.resolveClass(((string) ("sydenor.common.ui.ScenePathProviderAttribute") ))) ), ((object) (global::haxe.root.Type.resolveClass(((string) ("rtdti.IDescribable") ))) )}));
+			object constructorArg = ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "Class", default(object), new global::Array<object>(new object[]{((object) (typeParam) )})}, new int[]{1257939113}, new double[]{((double) (default(double)) )})) );
+			global::Array<object> constructorArgs = ((global::Array<object>) (new global::Array<object>(new object[]{((object) (constructorArg) )})) );
+			global::haxe.lang.Runtime.setField(((object) (constructorArgs[0]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("Dynamic") )))) );
+			global::haxe.lang.Runtime.setField(((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(((object) (constructorArgs[0]) ), "typeParams", 1710369184, true)) ))))[0], "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("Dynamic") )))) );
+			info.__set_constructor_args(((global::Array<object>) (constructorArgs) ));
+			info.__set_implementation(new global::Array<object>(new object[]{((object) (global::Type.resolveClass(((string) ("sydenor.common.ui.ScenePathProviderAttribute") ))) ), ((object) (global::Type.resolveClass(((string) ("rtdti.IDescribable") ))) )}));
+			info.__set_owned_implementation(new global::Array<object>(new object[]{((object) (global::Type.resolveClass(((string) ("sydenor.common.ui.ScenePathProviderAttribute") ))) ), ((object) (global::Type.resolveClass(((string) ("rtdti.IDescribable") ))) )}));
 			object attributeNameMeta = ((object) (new global::haxe.lang.DynamicObject(new int[]{530322370, 974396597, 1138177110, 1583708216, 1906927075}, new object[]{false, false, false, true, true}, new int[]{}, new double[]{})) );
 			object attributeNameInfo = ((object) (new global::haxe.lang.DynamicObject(new int[]{184980900, 902460965, 1224700491, 1292432058, 1710369184}, new object[]{((object) (attributeNameMeta) ), "String", "ATTRIBUTE_NAME", default(object), default(object)}, new int[]{}, new double[]{})) );
 			object aspectPatternMeta = ((object) (new global::haxe.lang.DynamicObject(new int[]{530322370, 974396597, 1138177110, 1583708216, 1906927075}, new object[]{false, false, false, true, true}, new int[]{}, new double[]{})) );
@@ -442,24 +442,24 @@ namespace sydenor.common.ui{
 			object platformPatternInfo = ((object) (new global::haxe.lang.DynamicObject(new int[]{184980900, 902460965, 1224700491, 1292432058, 1710369184}, new object[]{((object) (platformPatternMeta) ), "String", "PLATFORM_PATTERN", default(object), default(object)}, new int[]{}, new double[]{})) );
 			object resourcePathMeta = ((object) (new global::haxe.lang.DynamicObject(new int[]{530322370, 974396597, 1138177110, 1583708216, 1906927075}, new object[]{false, false, false, false, false}, new int[]{}, new double[]{})) );
 			object resourcePathInfo = ((object) (new global::haxe.lang.DynamicObject(new int[]{184980900, 902460965, 1224700491, 1292432058, 1710369184}, new object[]{((object) (resourcePathMeta) ), "String", "_sceneObjectResourcePath", default(object), default(object)}, new int[]{}, new double[]{})) );
-			global::haxe.root.Array<object> varInfos = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{((object) (attributeNameInfo) ), ((object) (aspectPatternInfo) ), ((object) (platformPatternInfo) ), ((object) (resourcePathInfo) )})) );
-			global::haxe.lang.Runtime.setField(((object) (varInfos[0]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("String") )))) );
-			global::haxe.lang.Runtime.setField(((object) (varInfos[1]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("String") )))) );
-			global::haxe.lang.Runtime.setField(((object) (varInfos[2]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("String") )))) );
-			global::haxe.lang.Runtime.setField(((object) (varInfos[3]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("String") )))) );
-			info.__set_var_infos(((global::haxe.root.Array<object>) (varInfos) ));
+			global::Array<object> varInfos = ((global::Array<object>) (new global::Array<object>(new object[]{((object) (attributeNameInfo) ), ((object) (aspectPatternInfo) ), ((object) (platformPatternInfo) ), ((object) (resourcePathInfo) )})) );
+			global::haxe.lang.Runtime.setField(((object) (varInfos[0]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("String") )))) );
+			global::haxe.lang.Runtime.setField(((object) (varInfos[1]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("String") )))) );
+			global::haxe.lang.Runtime.setField(((object) (varInfos[2]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("String") )))) );
+			global::haxe.lang.Runtime.setField(((object) (varInfos[3]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("String") )))) );
+			info.__set_var_infos(((global::Array<object>) (varInfos) ));
 			object getPathMeta = ((object) (new global::haxe.lang.DynamicObject(new int[]{530322370, 974396597, 1138177110, 1583708216, 1906927075}, new object[]{false, false, false, false, false}, new int[]{}, new double[]{})) );
-			global::haxe.root.Array<object> getPathArgs = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "Dynamic", default(object), default(object)}, new int[]{1257939113}, new double[]{((double) (default(double)) )})})) );
+			global::Array<object> getPathArgs = ((global::Array<object>) (new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "Dynamic", default(object), default(object)}, new int[]{1257939113}, new double[]{((double) (default(double)) )})})) );
 			object getPathInfo = ((object) (new global::haxe.lang.DynamicObject(new int[]{184980900, 902460965, 1081380189, 1224700491, 1292432058, 1710369184}, new object[]{((object) (getPathMeta) ), "String", ((object) (getPathArgs) ), "getPath", default(object), default(object)}, new int[]{}, new double[]{})) );
-			global::haxe.root.Array<object> funcInfos = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{((object) (getPathInfo) )})) );
-			global::haxe.lang.Runtime.setField(((object) (funcInfos[0]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("String") )))) );
-			global::haxe.lang.Runtime.setField(((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(((object) (funcInfos[0]) ), "args", 1081380189, true)) ))))[0], "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("Dynamic") )))) );
-			info.__set_func_infos(((global::haxe.root.Array<object>) (funcInfos) ));
+			global::Array<object> funcInfos = ((global::Array<object>) (new global::Array<object>(new object[]{((object) (getPathInfo) )})) );
+			global::haxe.lang.Runtime.setField(((object) (funcInfos[0]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("String") )))) );
+			global::haxe.lang.Runtime.setField(((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(((object) (funcInfos[0]) ), "args", 1081380189, true)) ))))[0], "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("Dynamic") )))) );
+			info.__set_func_infos(((global::Array<object>) (funcInfos) ));
 			object ctorMeta = ((object) (new global::haxe.lang.DynamicObject(new int[]{530322370, 974396597, 1138177110, 1583708216, 1906927075}, new object[]{false, false, false, false, false}, new int[]{}, new double[]{})) );
 			object ctorInfo = ((object) (new global::haxe.lang.DynamicObject(new int[]{184980900, 902460965, 1055698607, 1224700491, 1292432058, 1710369184, 1778332550}, new object[]{((object) (ctorMeta) ), "ScreenConstructor", false, "ctor", default(object), default(object), true}, new int[]{}, new double[]{})) );
-			global::haxe.root.Array<object> propInfos = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{((object) (ctorInfo) )})) );
-			global::haxe.lang.Runtime.setField(((object) (propInfos[0]) ), "type", 1292432058, ((object) (global::haxe.root.Type.resolveClass(((string) ("Dynamic") )))) );
-			info.__set_prop_infos(((global::haxe.root.Array<object>) (propInfos) ));
+			global::Array<object> propInfos = ((global::Array<object>) (new global::Array<object>(new object[]{((object) (ctorInfo) )})) );
+			global::haxe.lang.Runtime.setField(((object) (propInfos[0]) ), "type", 1292432058, ((object) (global::Type.resolveClass(((string) ("Dynamic") )))) );
+			info.__set_prop_infos(((global::Array<object>) (propInfos) ));
 			global::sydenor.common.ui.SceneResourceAttribute.typeInfo = ((global::rtdti.data.TypeInfo) (info) );
 		}
 		
@@ -482,11 +482,11 @@ namespace sydenor.common.ui{
 		public static   void __hx_ctor_sf_common_ui_SceneResourceAttribute(global::sydenor.common.ui.SceneResourceAttribute instance, global::System.Type cls)
 		{
 			object typeMeta = ((object) (global::haxe.rtti.Meta.getType(((global::System.Type) (cls) ))) );
-			global::haxe.root.Array<object> attrParams = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(typeMeta, "SceneResourceAttribute", 68505250, false))) )) );
+			global::Array<object> attrParams = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(typeMeta, "SceneResourceAttribute", 68505250, false))) )) );
 			instance._sceneObjectResourcePath = ((string) (global::haxe.lang.Runtime.toString(((object) (attrParams[0]) ))) );
 			// The second parameter is optional; when it is missing or not a number, ctor falls
 			// back to 0.
-			global::haxe.lang.Null<int> parsedCtor = global::haxe.root.Std.parseInt(((string) (global::haxe.root.Std.@string(((object) (global::haxe.lang.Runtime.toString(((object) (attrParams[1]) ))) ))) ));
+			global::haxe.lang.Null<int> parsedCtor = global::Std.parseInt(((string) (global::Std.@string(((object) (global::haxe.lang.Runtime.toString(((object) (attrParams[1]) ))) ))) ));
 			if (parsedCtor.hasValue) {
 				instance.ctor = ((int) (parsedCtor.value) );
 			}
@@ -502,7 +502,7 @@ namespace sydenor.common.ui{
 		}
 		
 		
-		public static new   object __hx_create(global::haxe.root.Array arr)
+		public static new   object __hx_create(global::Array arr)
 		{
 			return new global::sydenor.common.ui.SceneResourceAttribute(((global::System.Type) (arr[0]) ));
 		}
@@ -603,7 +603,7 @@ namespace sydenor.common.ui{
 		}
 		
 		
-		public override   object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs){
+		public override   object __hx_invokeField(string field, int hash, global::Array dynargs){
 			if (( hash == 483693915 )) {
 				return ((object) (this.getPath(((object) (dynargs[0]) ))) );
 			}
@@ -611,7 +611,7 @@ namespace sydenor.common.ui{
 		}
 		
 		
-		public override   void __hx_getFields(global::haxe.root.Array<object> baseArr){
+		public override   void __hx_getFields(global::Array<object> baseArr){
 			baseArr.push("_sceneObjectResourcePath");
 			baseArr.push("ctor");
 			{

@@ -1,5 +1,4 @@
 using System;
-using PokerFrame.haxe.root;
 using lorvinor.presenters.popup;
 
 namespace lorvinor.presenters.popup.leagueend

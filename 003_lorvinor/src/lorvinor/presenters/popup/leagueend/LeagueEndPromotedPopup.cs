@@ -1,5 +1,4 @@
 using System;
-using PokerFrame.haxe.root;
 using lorvinor;
 using lorvinor.controllers;
 using lorvinor.models;

@@ -1,5 +1,4 @@
 using System;
-using PokerFrame.haxe.root;
 
 namespace lorvinor.presenters.popup.leagueend
 {
