@@ -4,7 +4,7 @@ namespace momo.debug
 	/// Routes log messages to every registered printer, provided the message level passes the bit
 	/// filter.
 	/// </summary>
-	public class DebugLogger : global::haxe.lang.HxObject
+	public class DebugLogger : global::haxe.lang.HxObject, global::momo.debug._Debug.ILogger
 	{
 		/// <summary>
 		/// Builds an uninitialised logger for the Haxe runtime's reflective creation; the printer

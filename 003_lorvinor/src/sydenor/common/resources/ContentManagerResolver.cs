@@ -292,7 +292,7 @@ namespace sydenor.common.resources
 		{
 			// This casts _game to SlotsGame and needs its screen controller to exist already. It
 			// is called lazily from web loads and cache deletion.
-			global::SlotsGame slots = ((global::SlotsGame) (((object) (this._game) )) );
+			global::sydenor.common.SlotsGame slots = ((global::sydenor.common.SlotsGame) (((object) (this._game) )) );
 			if (((object) (slots.get_screenController()) ) == null)
 			{
 				throw global::haxe.lang.HaxeException.wrap("Screen controller should be initialized by now.");

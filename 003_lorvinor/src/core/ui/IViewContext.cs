@@ -1,0 +1,11 @@
+namespace core.ui
+{
+	/// <summary>
+	/// The place a controller shows its views in.
+	/// </summary>
+	public interface IViewContext<TView>
+	{
+		TView get_view();
+		
+	}
+}

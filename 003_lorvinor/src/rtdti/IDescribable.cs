@@ -1,0 +1,9 @@
+namespace rtdti
+{
+	/// <summary>
+	/// A class that carries a generated TypeInfo in its static typeInfo field.
+	/// </summary>
+	public interface IDescribable
+	{
+	}
+}
