@@ -23,7 +23,7 @@ namespace momo.debug
 		
 		public static  void __hx_ctor_momo_debug_DebugLogger(global::momo.debug.DebugLogger __temp_me117, global::haxe.lang.Function haxeTraceMethod)
 		{
-			global::haxe.root.Array<object> tmp = new global::haxe.root.Array<object>(new object[]{});
+			global::Array<object> tmp = new global::Array<object>(new object[]{});
 			__temp_me117._printers = tmp;
 			
 			// All sixteen low bits are set, so any level flag within 1..65535 passes until the
@@ -40,7 +40,7 @@ namespace momo.debug
 		}
 		
 		
-		public static new object __hx_create(global::haxe.root.Array arr)
+		public static new object __hx_create(global::Array arr)
 		{
 			return new global::momo.debug.DebugLogger(((global::haxe.lang.Function) (arr[0]) ));
 		}
@@ -48,7 +48,7 @@ namespace momo.debug
 		
 		public  int filter;
 		
-		public  global::haxe.root.Array<object> _printers;
+		public  global::Array<object> _printers;
 		
 		public  global::haxe.lang.Function _haxeTrace;
 		
@@ -75,7 +75,7 @@ namespace momo.debug
 			
 			int _g = 0;
 			
-			global::haxe.root.Array<object> _g1 = this._printers;
+			global::Array<object> _g1 = this._printers;
 			
 			// The length is read again on every pass, so a printer added during logging also gets
 			// the current message.
@@ -128,7 +128,7 @@ namespace momo.debug
 				
 				case 1891451064:
 				{
-					this._printers = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (value)))) );
+					this._printers = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (value)))) );
 					return value;
 				}
 				
@@ -211,7 +211,7 @@ namespace momo.debug
 		}
 		
 		
-		public override  object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs)
+		public override  object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
 			switch (hash)
 			{
@@ -240,7 +240,7 @@ namespace momo.debug
 		}
 		
 		
-		public override  void __hx_getFields(global::haxe.root.Array<object> baseArr)
+		public override  void __hx_getFields(global::Array<object> baseArr)
 		{
 			baseArr.push("_haxeTrace");
 			baseArr.push("_printers");
