@@ -136,7 +136,7 @@ namespace lorvinor {
             /// Repeats go through the base helper with this class's factory, so a retried request
             /// is rebuilt the same way as the first one.
             /// </summary>
-            public override  void repeatRequest(global::lorvinor.data.dto.PFRequestMessage request) {
+            public override  void repeatRequest(global::lorvinor.servercommunication.PFRequestMessage request) {
                 this.baseRepeatRequest(request, this._requestFactory);
             }
             
@@ -148,33 +148,33 @@ namespace lorvinor {
             /// </summary>
             public virtual  void getLobby(double userId, string version, string mverId) {
                 global::lorvinor.data.dto.GetLobbyRequestDTO reqDTO = new global::lorvinor.data.dto.GetLobbyRequestDTO(userId, version, mverId);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createGetLobbyRequest(((lorvinor.data.dto.GetLobbyRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createGetLobbyRequest(((lorvinor.data.dto.GetLobbyRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onGetLobbySuccessCb", 353605475), new global::haxe.lang.Closure(this, "onGetLobbyErrorCb", 473075304));
             }
             
             
             public virtual  void claimBonus(double userId) {
                 global::lorvinor.data.dto.ClaimBonusRequestDTO reqDTO = new global::lorvinor.data.dto.ClaimBonusRequestDTO(userId);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createClaimBonusRequest(((lorvinor.data.dto.ClaimBonusRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createClaimBonusRequest(((lorvinor.data.dto.ClaimBonusRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onClaimBonusSuccessCb", 2050363232), new global::haxe.lang.Closure(this, "onClaimBonusErrorCb", 709238053));
             }
             
             
             public virtual  void getPrizePool(int leagueNumber, double subLeagueId, string leagueEndTime) {
                 global::lorvinor.data.dto.GetPrizePoolRequestDTO reqDTO = new global::lorvinor.data.dto.GetPrizePoolRequestDTO(leagueNumber, subLeagueId, leagueEndTime);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createGetPrizePoolRequest(((lorvinor.data.dto.GetPrizePoolRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createGetPrizePoolRequest(((lorvinor.data.dto.GetPrizePoolRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onGetPrizePoolSuccessCb", 1794828139), new global::haxe.lang.Closure(this, "onGetPrizePoolErrorCb", 447237232));
             }
             
             
             public virtual  void getLeaguesInfo(double userId) {
                 global::lorvinor.data.dto.GetLeaguesInfoRequestDTO reqDTO = new global::lorvinor.data.dto.GetLeaguesInfoRequestDTO(userId);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createGetLeaguesInfoRequest(((lorvinor.data.dto.GetLeaguesInfoRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createGetLeaguesInfoRequest(((lorvinor.data.dto.GetLeaguesInfoRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onGetLeaguesInfoSuccessCb", 1114279623), new global::haxe.lang.Closure(this, "onGetLeaguesInfoErrorCb", 1730946252));
             }
             
             
-            public virtual  void onGetLobbySuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLobbySuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 // Parses into LobbyDTO. A response that cannot be handled as that type is routed
                 // to onGetLobbyError.
                 this.handleDTOResponse(response, typeof(global::lorvinor.data.dto.LobbyDTO), this.onGetLobbyData, this.onGetLobbyError);
@@ -185,40 +185,40 @@ namespace lorvinor {
             /// Lobby errors use the plain error handler. They are emitted to listeners and never
             /// raise the multisession popup here, unlike the bonus and league errors.
             /// </summary>
-            public virtual  void onGetLobbyErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLobbyErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleErrorResponse(response, this.onGetLobbyError);
             }
             
             
-            public virtual  void onClaimBonusSuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onClaimBonusSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleDTOResponse(response, typeof(global::lorvinor.data.dto.ClaimBonusResponseDTO), this.onClaimBonusData, this.onClaimBonusError);
             }
             
             
-            public virtual  void onClaimBonusErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onClaimBonusErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 // Auth failures on a bonus claim trigger the reconnect flow instead of reaching
                 // onClaimBonusError.
                 this.handleMultisessionErrorResponse(response, this.onClaimBonusError);
             }
             
             
-            public virtual  void onGetPrizePoolSuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetPrizePoolSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 // The prize pool arrives as a raw number, not a DTO, which is why its data signal
                 // carries double. No error signal is passed here.
                 this.handleRawResponse(response, this.onGetPrizePoolData, null);
             }
             
             
-            public virtual  void onGetPrizePoolErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetPrizePoolErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
             }
             
             
-            public virtual  void onGetLeaguesInfoSuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLeaguesInfoSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleDTOResponse(response, typeof(global::lorvinor.data.dto.GetLeaguesInfoResponseDTO), this.onGetLeaguesInfoData, this.onGetLeaguesInfoError);
             }
             
             
-            public virtual  void onGetLeaguesInfoErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLeaguesInfoErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleMultisessionErrorResponse(response, this.onGetLeaguesInfoError);
             }
             
@@ -227,7 +227,7 @@ namespace lorvinor {
             /// Splits failures in two. Auth errors go to the app-wide reconnect event, and
             /// listeners of onError get nothing. Every other error is emitted on onError.
             /// </summary>
-            public virtual  void handleMultisessionErrorResponse(global::lorvinor.data.dto.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
+            public virtual  void handleMultisessionErrorResponse(global::lorvinor.servercommunication.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
                 // buildErrorData must return non-null here, because isAuthError reads its fields
                 // without checking.
                 global::lorvinor.servercommunication.commerrors.PFCommError errorData = this.buildErrorData(response);
@@ -241,7 +241,7 @@ namespace lorvinor {
             }
             
             
-            public virtual  void emitErrorDataFromResponse(global::lorvinor.data.dto.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
+            public virtual  void emitErrorDataFromResponse(global::lorvinor.servercommunication.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
                 // A null signal is skipped, so callers may pass null to ignore errors.
                 if (onError != null) {
                     // Emits through a dynamic field call. The single argument is the PFCommError
@@ -549,56 +549,56 @@ namespace lorvinor {
                     
                     case 1730946252:
                     {
-                        this.onGetLeaguesInfoErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLeaguesInfoErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 1114279623:
                     {
-                        this.onGetLeaguesInfoSuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLeaguesInfoSuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 447237232:
                     {
-                        this.onGetPrizePoolErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetPrizePoolErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 709238053:
                     {
-                        this.onClaimBonusErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onClaimBonusErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 2050363232:
                     {
-                        this.onClaimBonusSuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onClaimBonusSuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 473075304:
                     {
-                        this.onGetLobbyErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLobbyErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 1794828139:
                     {
-                        this.onGetPrizePoolSuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetPrizePoolSuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 353605475:
                     {
-                        this.onGetLobbySuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLobbySuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
@@ -627,14 +627,14 @@ namespace lorvinor {
                     
                     case 2124704234:
                     {
-                        this.emitErrorDataFromResponse(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
+                        this.emitErrorDataFromResponse(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
                         break;
                     }
                     
                     
                     case 145665380:
                     {
-                        this.handleMultisessionErrorResponse(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
+                        this.handleMultisessionErrorResponse(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
                         break;
                     }
                     

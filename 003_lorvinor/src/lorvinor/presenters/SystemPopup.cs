@@ -11,7 +11,7 @@ namespace lorvinor.presenters {
 	/// Generic popup with a title, text, close button and up to two buttons; each choice closes it
 	/// with its own result code.
 	/// </summary>
-	public class SystemPopup : lorvinor.presenters.popup.BasePopup<lorvinor.presenters.popup.SystemPopupResult> {
+	public class SystemPopup : lorvinor.presenters.popup.BasePopup<lorvinor.presenters.SystemPopupResult> {
 		
 		static SystemPopup() {
 			object sceneMeta = new haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"CommonPopups/sceneGenericPopup.object"})}, new int[0], new double[0]);
@@ -102,7 +102,7 @@ namespace lorvinor.presenters {
 		}
 		
 		
-		public virtual void setData(lorvinor.presenters.popup.SystemPopupData data) {
+		public virtual void setData(lorvinor.presenters.SystemPopupData data) {
 			this.setTitle(data.title);
 			this.setContent(data.content);
 			// An empty title keeps the button's existing label from the scene; null is not empty
@@ -126,19 +126,19 @@ namespace lorvinor.presenters {
 		
 		public virtual void onClose() {
 			// Result codes: 0 close, 1 first button, 2 second button.
-			lorvinor.presenters.popup.SystemPopupResult result = new lorvinor.presenters.popup.SystemPopupResult(0);
+			lorvinor.presenters.SystemPopupResult result = new lorvinor.presenters.SystemPopupResult(0);
 			this.doClose(result);
 		}
 		
 		
 		public virtual void onFirstAction() {
-			lorvinor.presenters.popup.SystemPopupResult result = new lorvinor.presenters.popup.SystemPopupResult(1);
+			lorvinor.presenters.SystemPopupResult result = new lorvinor.presenters.SystemPopupResult(1);
 			this.doClose(result);
 		}
 		
 		
 		public virtual void onSecondAction() {
-			lorvinor.presenters.popup.SystemPopupResult result = new lorvinor.presenters.popup.SystemPopupResult(2);
+			lorvinor.presenters.SystemPopupResult result = new lorvinor.presenters.SystemPopupResult(2);
 			this.doClose(result);
 		}
 		

@@ -130,7 +130,7 @@ namespace lorvinor.servercommunication{
 		/// <summary>
 		/// Creates Headers for PFHttpRequests
 		/// </summary>
-		public virtual global::RequestHeaders createHeaders(string component, bool isAuthHeaders) {
+		public virtual global::lorvinor.servercommunication.RequestHeaders createHeaders(string component, bool isAuthHeaders) {
 			object requestHeaders = null;
 			// The date is read once and shared by the signature and the header, so they cannot
 			// differ.
@@ -149,7 +149,7 @@ namespace lorvinor.servercommunication{
 			
 			// The runtime type is whichever header class was chosen above, so the cast only holds
 			// while both header classes derive from RequestHeaders.
-			return ((global::RequestHeaders) (requestHeaders) );
+			return ((global::lorvinor.servercommunication.RequestHeaders) (requestHeaders) );
 		}
 		
 		
@@ -194,7 +194,7 @@ namespace lorvinor.servercommunication{
 			global::haxe.lang.Null<bool> isAuthorizationHeader1 = ( ( ! (isAuthorizationHeader.hasValue) ) ? new global::haxe.lang.Null<bool>(true, true) : isAuthorizationHeader );
 			global::lorvinor.servercommunication.PFRequestMethod method = global::lorvinor.servercommunication.PFRequestMethod.POST;
 			string apiMethod1 =  apiMethod ;
-			global::RequestHeaders headers = this.createHeaders(apiMethod1, isAuthorizationHeader1.value);
+			global::lorvinor.servercommunication.RequestHeaders headers = this.createHeaders(apiMethod1, isAuthorizationHeader1.value);
 			if ( ! ( string.Equals( global::haxe.lang.StringExt.charAt(url,  (url.Length - 1) ) , "/" ) ) ) {
 				url = ( url + "/" );
 			}

@@ -6,7 +6,7 @@ namespace lorvinor.presenters.popup {
 	/// A generic popup offering to send logs; the owner subscribes to actionButtonClicked to handle
 	/// OK.
 	/// </summary>
-	public class SendLogsPopup : global::lorvinor.presenters.popup.SystemPopup {
+	public class SendLogsPopup : global::lorvinor.presenters.SystemPopup {
 		
 		public static object __meta__;
 		

@@ -5,7 +5,7 @@ namespace lorvinor.presenters.popup {
 	/// <summary>
 	/// Asks for confirmation before signing out, using the generic system popup scene.
 	/// </summary>
-	public class SignOutPopup : global::lorvinor.presenters.popup.SystemPopup {
+	public class SignOutPopup : global::lorvinor.presenters.SystemPopup {
 		
 		public static object __meta__;
 		
@@ -20,7 +20,7 @@ namespace lorvinor.presenters.popup {
 			unchecked {
 				// The null arguments leave the other popup data fields unset, and the button
 				// labels are set in setupButtons instead.
-				this.setData(new global::lorvinor.presenters.popup.SystemPopupData("Are you sure?", "You\'ll miss out on a lot of very cool stuff", default(string), default(string)));
+				this.setData(new global::lorvinor.presenters.SystemPopupData("Are you sure?", "You\'ll miss out on a lot of very cool stuff", default(string), default(string)));
 			}
 		}
 		

@@ -1,0 +1,39 @@
+using haxe.lang;
+
+namespace lorvinor.controllers {
+	public class LoadImagesController_loadBackgrounds_365__Fun : global::haxe.lang.Function {
+		public LoadImagesController_loadBackgrounds_365__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
+			this.handleError = handleError;
+		}
+
+		public global::haxe.lang.Function handleError;
+
+		/// <summary>
+		/// Hands the error to the wrapped handler.
+		/// </summary>
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
+			this.handleError.__hx_invoke1_o(0.0, err);
+			return default(object);
+		}
+	}
+}
+
+
+namespace lorvinor.controllers {
+	public class LoadImagesController_loadBackgrounds_534__Fun : global::haxe.lang.Function {
+		public LoadImagesController_loadBackgrounds_534__Fun() : base(1, 0) {
+		}
+
+		public static global::lorvinor.controllers.LoadImagesController_loadBackgrounds_534__Fun __hx_current;
+
+		/// <summary>
+		/// Default error handler: the error is thrown again from a timer, outside the code that caught it.
+		/// </summary>
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
+			global::hxasync.utils.TimerUtil.delay(new global::lorvinor.controllers.LoadImagesController_loadBackgrounds_539__Fun(err), 0);
+			return default(object);
+		}
+	}
+}
