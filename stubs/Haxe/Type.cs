@@ -133,6 +133,16 @@ public class Type
 		return Activator.CreateInstance(cl, a);
 	}
 
+	public static T createInstance<T>(System.Type cl, global::Array args)
+	{
+		return (T)createInstance(cl, args);
+	}
+
+	public static System.Type getClass<T>(T o)
+	{
+		return getClass((object)o);
+	}
+
 	public static object createEmptyInstance(System.Type cl)
 	{
 		MethodInfo create = cl.GetMethod("__hx_createEmpty", BindingFlags.Public | BindingFlags.Static, null, System.Type.EmptyTypes, null);

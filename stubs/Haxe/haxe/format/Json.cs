@@ -44,7 +44,7 @@ namespace haxe.format
 							{
 								case ' ': case '\r': case '\n': case '\t': break;
 								case '}':
-									if (field != null || (comma && !empty)) throw error("Unexpected '}'");
+									if (field != null || (!comma && !empty)) throw error("Unexpected '}'");
 									return obj;
 								case ':':
 									if (field == null) throw error("Unexpected ':'");

@@ -30,6 +30,14 @@ namespace haxe.lang
 	/// <summary>Base of the classes compiled from Haxe: generated overrides answer their own fields by hash, the rest falls here.</summary>
 	public class HxObject : IHxObject
 	{
+		public HxObject()
+		{
+		}
+
+		public HxObject(EmptyObject empty)
+		{
+		}
+
 		public virtual bool __hx_deleteField(string field, int hash)
 		{
 			return false;

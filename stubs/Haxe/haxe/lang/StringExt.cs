@@ -1,4 +1,4 @@
-// Stands in for haxe.lang.StringExt and haxe.lang.StringBuf of the Haxe C# runtime: Haxe's String methods on C# strings.
+// Stands in for haxe.lang.StringExt (Haxe's Array<String> is Array<object> on this target) and haxe.lang.StringBuf of the Haxe C# runtime: Haxe's String methods on C# strings.
 using System.Text;
 
 namespace haxe.lang
@@ -35,15 +35,15 @@ namespace haxe.lang
 			return -1;
 		}
 
-		public static global::Array<string> split(string me, string delimiter)
+		public static global::Array<object> split(string me, string delimiter)
 		{
 			if (delimiter.Length == 0)
 			{
-				string[] chars = new string[me.Length];
+				object[] chars = new object[me.Length];
 				for (int i = 0; i < me.Length; i++) chars[i] = me[i].ToString();
-				return new global::Array<string>(chars);
+				return new global::Array<object>(chars);
 			}
-			return new global::Array<string>(me.Split(new string[] { delimiter }, System.StringSplitOptions.None));
+			return new global::Array<object>(me.Split(new string[] { delimiter }, System.StringSplitOptions.None));
 		}
 
 		public static string substr(string me, int pos, Null<int> len)
