@@ -22,7 +22,7 @@ namespace sydenor.common.resources
 		
 		public static void __hx_ctor_sf_common_resources_ContentManagerResolver(global::sydenor.common.resources.ContentManagerResolver self, global::Evtero.Game game, object packageConfig, global::evtero.platform.mobile.content.IFileCacheManager cacheManager)
 		{
-			self.assetsMobilePath = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("https://assets-cdn.example/mobile_assets/", "grounds"), "/");
+			self.assetsMobilePath = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::System.Environment.GetEnvironmentVariable("VELVADEX_ASSETS_URL") ?? "https://assets-cdn.example/mobile_assets/", "grounds"), "/");
 			self._contentById = new global::haxe.ds.StringMap<object>();
 			// Constructing the object always replaces the static instance, even outside init.
 			global::sydenor.common.resources.ContentManagerResolver.instance = self;
@@ -292,7 +292,7 @@ namespace sydenor.common.resources
 		{
 			// This casts _game to SlotsGame and needs its screen controller to exist already. It
 			// is called lazily from web loads and cache deletion.
-			global::SlotsGame slots = ((global::SlotsGame) (((object) (this._game) )) );
+			global::sydenor.common.SlotsGame slots = ((global::sydenor.common.SlotsGame) (((object) (this._game) )) );
 			if (((object) (slots.get_screenController()) ) == null)
 			{
 				throw global::haxe.lang.HaxeException.wrap("Screen controller should be initialized by now.");
