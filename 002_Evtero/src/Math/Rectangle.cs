@@ -118,6 +118,14 @@ namespace Evtero
 				(int)(from.Height + (to.Height - from.Height) * amount));
 		}
 
+		/// <summary>
+		/// The same rectangle as the GL binding takes it.
+		/// </summary>
+		public static implicit operator OpenTK.Math.Rectangle(Rectangle r)
+		{
+			return new OpenTK.Math.Rectangle(r.X, r.Y, r.Width, r.Height);
+		}
+
 		public static bool operator ==(Rectangle a, Rectangle b) { return a.X == b.X && a.Y == b.Y && a.Width == b.Width && a.Height == b.Height; }
 		public static bool operator !=(Rectangle a, Rectangle b) { return !(a == b); }
 		public bool Equals(Rectangle other) { return this == other; }
