@@ -77,6 +77,16 @@ namespace Evtero.Renderers
         }
 
         /// <summary>
+        /// GetScale for content of the size bounds in an area of size; an axis of the area left at
+        /// zero takes the content's own.
+        /// </summary>
+        public static Vector2D CalculateScale(StretchMode mode, StretchDirection direction, SizeF size, SizeF bounds)
+        {
+            return GetScale(mode, direction, bounds.Width, bounds.Height,
+                size.Width != 0 ? size.Width : bounds.Width, size.Height != 0 ? size.Height : bounds.Height);
+        }
+
+        /// <summary>
         /// Offset of content of the given size aligned in an area; None places it at the start.
         /// </summary>
         public static Vector2D GetOffset(HAlignment h, VAlignment v, float contentWidth, float contentHeight, float width, float height)
@@ -87,6 +97,17 @@ namespace Evtero.Renderers
             if (v == VAlignment.Center) y = (height - contentHeight) * 0.5f;
             else if (v == VAlignment.Bottom) y = height - contentHeight;
             return new Vector2D(x, y);
+        }
+    }
+
+    public static class Alignment
+    {
+        /// <summary>
+        /// Offset of content of the size bounds aligned in an area of size.
+        /// </summary>
+        public static Vector2D CalculateOffset(HAlignment h, VAlignment v, SizeF size, SizeF bounds)
+        {
+            return Stretch.GetOffset(h, v, bounds.Width, bounds.Height, size.Width, size.Height);
         }
     }
 }
