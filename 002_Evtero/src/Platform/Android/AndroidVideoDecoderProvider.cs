@@ -1,4 +1,4 @@
-using Evtero.Internal.NativeBindings.Bink.BinkNativeWrapper;
+using static Evtero.Internal.NativeBindings.Bink.BinkNativeWrapper;
 using Evtero.Media;
 
 namespace Evtero.Platform.Android

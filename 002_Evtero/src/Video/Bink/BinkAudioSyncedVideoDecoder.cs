@@ -7,7 +7,7 @@ using Evtero.Dev;
 
 namespace Evtero.Video.Bink
 {
-	public class BinkAudioSyncedVideoDecoder : BinkVideoDecoderBase, IAudioSyncedVideoDecoder
+	public partial class BinkAudioSyncedVideoDecoder : BinkVideoDecoderBase, IAudioSyncedVideoDecoder
 	{
 		readonly BinkVideoDecoderThread _thread;
 		readonly SubmixVoice _voice;

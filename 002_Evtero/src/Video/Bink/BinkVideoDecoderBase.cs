@@ -8,7 +8,7 @@ using Evtero.Internal.NativeBindings.Bink;
 
 namespace Evtero.Video.Bink
 {
-	public class BinkVideoDecoderBase : Disposable
+	public partial class BinkVideoDecoderBase : Disposable
 	{
 		/// <summary>
 		/// Reads three bytes and moves the stream forward, so callers must rewind before opening. A
