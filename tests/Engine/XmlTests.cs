@@ -2,15 +2,16 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Evtero.Xml;
+using XmlDocument = Evtero.Xml.Xml;
 using Xunit;
 
 namespace Tests.Engine
 {
     public class XmlTests
     {
-        static Xml Parse(string text)
+        static XmlDocument Parse(string text)
         {
-            return Xml.Load(new MemoryStream(Encoding.UTF8.GetBytes(text)));
+            return XmlDocument.Load(new MemoryStream(Encoding.UTF8.GetBytes(text)));
         }
 
         [Fact]
