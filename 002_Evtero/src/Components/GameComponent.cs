@@ -14,6 +14,11 @@ namespace Evtero.Components
 
 		public readonly Game Game;
 
+		/// <summary>
+		/// Name the component is found by.
+		/// </summary>
+		public string Id;
+
 		bool _active = true;
 		bool _visible = true;
 		bool _hidden;
@@ -31,6 +36,7 @@ namespace Evtero.Components
 
 		protected static PropertyMap RegisterProperties(PropertyMap map)
 		{
+			map.Register<GameComponent, string>("Id", (o, v) => o.Id = v, o => o.Id);
 			map.Register<GameComponent, bool>("Active", (o, v) => o.Active = v, o => o.Active, true);
 			map.Register<GameComponent, bool>("Visible", (o, v) => o.Visible = v, o => o.Visible, true);
 			map.Register<GameComponent, bool>("Hidden", (o, v) => o.Hidden = v, o => o.Hidden, false);
@@ -58,6 +64,24 @@ namespace Evtero.Components
 		public bool IsInitialized
 		{
 			get { return _initialized; }
+		}
+
+		/// <summary>
+		/// True while the component is initialized, that is, part of the running game.
+		/// </summary>
+		public bool InGame()
+		{
+			return _initialized;
+		}
+
+		public RenderSupport RenderSupport
+		{
+			get { return Game.RenderSupport; }
+		}
+
+		public IGraphicsDevice GraphicsDevice
+		{
+			get { return Game.GraphicsDevice; }
 		}
 
 		public bool Active

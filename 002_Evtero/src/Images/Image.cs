@@ -16,6 +16,10 @@ namespace Evtero.Images
 		public abstract int GetHeight();
 		public abstract IntPtr GetData();
 
+		protected override void Dispose(bool disposing)
+		{
+		}
+
 		static bool StartsWith(Stream stream, params byte[] signature)
 		{
 			var header = new byte[signature.Length];

@@ -86,6 +86,15 @@ namespace Evtero.Json
 	/// </summary>
 	public static class JsonDeserializer
 	{
+		/// <summary>
+		/// A JSON value that is not an object gives T's default.
+		/// </summary>
+		public static T Deserialize<T>(object value)
+		{
+			var dict = value as Dictionary<string, object>;
+			return dict != null ? Deserialize<T>(dict) : default(T);
+		}
+
 		public static T Deserialize<T>(Dictionary<string, object> dict)
 		{
 			return (T)Deserialize(typeof(T), dict);

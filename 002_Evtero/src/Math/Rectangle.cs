@@ -45,6 +45,14 @@ namespace Evtero
 			set { Width = value.Width; Height = value.Height; }
 		}
 
+		/// <summary>
+		/// The top-left corner.
+		/// </summary>
+		public Vector2D Position
+		{
+			get { return new Vector2D(X, Y); }
+		}
+
 		public Point Location
 		{
 			get { return new Point(X, Y); }
@@ -182,6 +190,23 @@ namespace Evtero
 		/// matrix around the position.
 		/// </summary>
 		public static void BoundingRectangle(Vector2D position, Vector2D origin, Rectangle rect, Matrix2D transform, out RectangleF result)
+		{
+			float x0 = rect.X - origin.X, y0 = rect.Y - origin.Y;
+			float x1 = x0 + rect.Width, y1 = y0 + rect.Height;
+			float minX = float.MaxValue, minY = float.MaxValue, maxX = float.MinValue, maxY = float.MinValue;
+			for (int i = 0; i < 4; i++)
+			{
+				var v = new Vector2D((i & 1) == 0 ? x0 : x1, (i & 2) == 0 ? y0 : y1);
+				Matrix2D.Multiply(ref transform, ref v, out v);
+				if (v.X < minX) minX = v.X;
+				if (v.Y < minY) minY = v.Y;
+				if (v.X > maxX) maxX = v.X;
+				if (v.Y > maxY) maxY = v.Y;
+			}
+			result = new RectangleF(position.X + minX, position.Y + minY, maxX - minX, maxY - minY);
+		}
+
+		public static void BoundingRectangle(ref Vector2D position, ref Vector2D origin, ref RectangleF rect, ref Matrix2D transform, out RectangleF result)
 		{
 			float x0 = rect.X - origin.X, y0 = rect.Y - origin.Y;
 			float x1 = x0 + rect.Width, y1 = y0 + rect.Height;

@@ -257,7 +257,7 @@ namespace Evtero.Text
 		/// Quick unclipped, unscaled line with no kerning or spacing; null or empty text or no map
 		/// gives the shared empty line.
 		/// </summary>
-		public static RenderGlyphLine StringToRenderGlyphLine(string text, AbstractGlyphMap glyphMap)
+		public static RenderGlyphLine StringToRenderGlyphLine(this string text, AbstractGlyphMap glyphMap)
 		{
 			if (string.IsNullOrEmpty(text) || glyphMap == null)
 			{
