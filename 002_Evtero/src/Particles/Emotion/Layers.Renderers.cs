@@ -1,7 +1,6 @@
 using OpenTK.Graphics.ES11;
 using OpenTK.Graphics.ES11.Compatibility;
 using Evtero.Graphics;
-using Evtero.Image.Internal;
 using Evtero.Utils;
 
 namespace Evtero.Particles.Emotion

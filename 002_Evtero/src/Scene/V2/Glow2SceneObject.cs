@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using OpenTK.Graphics.ES20;
-using Evtero.Buffers;
-using Evtero.Nodes;
 using Evtero.Graphics;
 using Evtero.Renderers;
-using Evtero.Scene.V2.Graphics;
 using Evtero.Models;
 using Evtero.Components;
 

@@ -1,6 +1,5 @@
 using System.Drawing;
 using Evtero.Graphics;
-using Evtero.Collections;
 using Evtero.Components;
 using Evtero.Renderers;
 

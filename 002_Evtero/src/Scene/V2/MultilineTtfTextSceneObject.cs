@@ -1,5 +1,4 @@
 using System.Drawing;
-using Evtero.Collections;
 using Evtero.Components;
 using Evtero.Content;
 using Evtero.Graphics;

@@ -1,7 +1,6 @@
 using Evtero.Components;
 using Evtero.Content;
 using Evtero.Graphics;
-using Evtero.IO;
 using Evtero.Renderers;
 
 namespace Evtero.Scene.V2

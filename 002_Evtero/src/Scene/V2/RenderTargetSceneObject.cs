@@ -1,6 +1,5 @@
 using Evtero.Renderers;
 using Evtero.Graphics;
-using Evtero.Common;
 using Evtero.Components;
 using Evtero.Models;
 

@@ -1,6 +1,5 @@
 using Evtero.Components;
 using Evtero.Content;
-using Evtero.Mathematics;
 using Evtero.Particles.Emotion;
 using System;
 

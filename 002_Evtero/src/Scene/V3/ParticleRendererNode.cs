@@ -1,7 +1,6 @@
 using System;
 using Evtero.Components;
 using Evtero.Graphics;
-using Evtero.Mathematics;
 using Evtero.Models;
 using Evtero.Particles.Emotion;
 

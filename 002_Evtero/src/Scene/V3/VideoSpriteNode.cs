@@ -4,7 +4,6 @@ using Evtero.Models;
 using Evtero.Scene;
 using Evtero.Video;
 using Evtero.Graphics;
-using Evtero.Annotations;
 using Evtero.Components;
 using Evtero.Content;
 

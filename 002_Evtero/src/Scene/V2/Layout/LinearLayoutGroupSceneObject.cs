@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Evtero.Components;
 using Evtero.Layouts;
 using Evtero.Layouts.Segments;
-using Evtero.V2;
+using Evtero.Scene.V2;
 
 namespace Evtero.Scene.V2.Layout
 {

@@ -1,4 +1,3 @@
-using Evtero.Buffers;
 using Evtero.Models;
 using Evtero.Layouts;
 using Evtero.Layouts.Elements;

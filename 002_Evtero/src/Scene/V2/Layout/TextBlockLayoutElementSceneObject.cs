@@ -1,6 +1,6 @@
 using Evtero.Components;
 using Evtero.Layouts;
-using Evtero.V2;
+using Evtero.Scene.V2;
 
 namespace Evtero.Scene.V2.Layout
 {

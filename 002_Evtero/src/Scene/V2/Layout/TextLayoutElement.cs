@@ -1,5 +1,5 @@
 using Evtero.Layouts;
-using Evtero.V2;
+using Evtero.Scene.V2;
 
 namespace Evtero.Scene.V2.Layout
 {

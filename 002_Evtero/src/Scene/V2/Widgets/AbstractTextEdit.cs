@@ -3,7 +3,6 @@ namespace Evtero.Scene.V2.Widgets {
 	using Evtero.Events;
 	using Evtero.Input;
 	using Evtero.Renderers;
-	using Evtero.Resources;
 	using Evtero.Utils;
 	using System;
 

@@ -3,7 +3,6 @@ namespace Evtero.Scene.V2.Widgets {
 	using Evtero.Content;
 	using Evtero.Graphics;
 	using Evtero.Renderers;
-	using Evtero.Resources;
 	using Evtero.Utils;
 	using OpenTK;
 	using System;

@@ -3,7 +3,6 @@ namespace Evtero.Scene.V2.Widgets {
 	using Evtero.Events;
 	using Evtero.Graphics;
 	using Evtero.Input;
-	using Evtero.Resources;
 	using Evtero.Utils;
 	using OpenTK;
 

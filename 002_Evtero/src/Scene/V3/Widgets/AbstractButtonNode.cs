@@ -1,11 +1,10 @@
 using System;
-using Evtero.V3;
+using Evtero.Scene.V3;
 using Evtero.Media;
 using Evtero.Models;
 using Evtero.Scene;
 using Evtero.Graphics;
 using Evtero.Renderers;
-using Evtero.Annotations;
 using Evtero.Components;
 
 namespace Evtero.Scene.V3.Widgets

@@ -1,10 +1,9 @@
-using Evtero.V3;
+using Evtero.Scene.V3;
 using Evtero.Media;
 using Evtero.Models;
 using Evtero.Scene;
 using Evtero.Graphics;
 using Evtero.Renderers;
-using Evtero.Annotations;
 using Evtero.Components;
 using Evtero.Utils;
 

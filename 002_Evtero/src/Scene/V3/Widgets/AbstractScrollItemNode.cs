@@ -6,7 +6,6 @@ using Evtero.Models;
 using Evtero.Scene;
 using Evtero.Graphics;
 using Evtero.Renderers;
-using Evtero.Annotations;
 using Evtero.Components;
 
 namespace Evtero.Scene.V3.Widgets

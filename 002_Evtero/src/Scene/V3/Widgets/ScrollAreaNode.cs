@@ -1,5 +1,4 @@
 using System;
-using Evtero.Collections;
 using Evtero.Components;
 using Evtero.Events;
 using Evtero.Graphics;

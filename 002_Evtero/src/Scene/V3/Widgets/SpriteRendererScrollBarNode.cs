@@ -1,4 +1,3 @@
-using Evtero.Collections;
 using Evtero.Components;
 using Evtero.Content;
 using Evtero.Graphics;

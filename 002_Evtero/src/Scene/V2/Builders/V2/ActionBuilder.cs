@@ -8,7 +8,6 @@ using Evtero.Graphics;
 using Evtero.Renderers;
 using Evtero.Resource.Scene.V2;
 using Evtero.Scene.Builders.V2;
-using Evtero.Scene.V2.ObjectLimiter;
 using Evtero.Utils;
 using Evtero.Utils.Tweeners;
 

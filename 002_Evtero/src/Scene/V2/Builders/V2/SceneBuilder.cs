@@ -6,8 +6,6 @@ using Evtero.Graphics;
 using Evtero.Resource.Scene.V2;
 using Evtero.Scene.Outputs;
 using Evtero.Scene.V2.Widgets;
-using Evtero.Components.Sound;
-using Evtero.Scene.V2.Miniscreens;
 
 namespace Evtero.Scene.V2.Builders.V2
 {

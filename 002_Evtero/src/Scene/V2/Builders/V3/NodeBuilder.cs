@@ -5,7 +5,7 @@ using Evtero.Scene.V2.Layout;
 using Evtero.Scene.V2.Widgets;
 using Evtero.Utils;
 #pragma warning disable 612
-using Evtero.Widget;
+using Evtero.Scene.V3.Widgets;
 #pragma warning restore 612
 using Evtero.Resource.Scene.V3;
 using OpenTK;
