@@ -119,10 +119,14 @@ namespace Evtero.Components
 			get { return _holders.Values; }
 		}
 
-		public void Register<TObject, T>(string name, Action<TObject, T> setter, Func<TObject, T> getter, T defaultValue = default(T))
+		/// <summary>
+		/// Returns the map, so registrations can be chained.
+		/// </summary>
+		public PropertyMap Register<TObject, T>(string name, Action<TObject, T> setter, Func<TObject, T> getter, T Default = default(T))
 			where TObject : class, IReflectComponent
 		{
-			_holders[name] = new PropertyHolder<TObject, T>(name, setter, getter, defaultValue);
+			_holders[name] = new PropertyHolder<TObject, T>(name, setter, getter, Default);
+			return this;
 		}
 
 		/// <summary>
@@ -231,14 +235,16 @@ namespace Evtero.Components
 			get { return _holders.Count; }
 		}
 
-		public void Register<TObject>(string name, Action<TObject> method) where TObject : class, IReflectComponent
+		public MethodMap Register<TObject>(string name, Action<TObject> method) where TObject : class, IReflectComponent
 		{
 			_holders[name] = new MethodHolder<TObject>(name, method);
+			return this;
 		}
 
-		public void Register<TObject, T>(string name, Action<TObject, T> method) where TObject : class, IReflectComponent
+		public MethodMap Register<TObject, T>(string name, Action<TObject, T> method) where TObject : class, IReflectComponent
 		{
 			_holders[name] = new MethodHolder<TObject, T>(name, method);
+			return this;
 		}
 
 		/// <summary>

@@ -54,6 +54,22 @@ namespace Evtero
 				(byte)(from.A + (to.A - from.A) * amount));
 		}
 
+		/// <summary>
+		/// Channel by channel, saturating at 255.
+		/// </summary>
+		public static Color operator +(Color a, Color b)
+		{
+			return new Color(System.Math.Min(255, a.R + b.R), System.Math.Min(255, a.G + b.G), System.Math.Min(255, a.B + b.B), System.Math.Min(255, a.A + b.A));
+		}
+
+		/// <summary>
+		/// Channel by channel, as fractions of 255: white leaves a colour as it is.
+		/// </summary>
+		public static Color operator *(Color a, Color b)
+		{
+			return new Color(a.R * b.R / 255, a.G * b.G / 255, a.B * b.B / 255, a.A * b.A / 255);
+		}
+
 		public static bool operator ==(Color a, Color b) { return a.R == b.R && a.G == b.G && a.B == b.B && a.A == b.A; }
 		public static bool operator !=(Color a, Color b) { return !(a == b); }
 		public bool Equals(Color other) { return this == other; }
@@ -126,6 +142,9 @@ namespace Evtero
 		{
 			result = new ColorF(a.R / s, a.G / s, a.B / s, a.A / s);
 		}
+
+		public static ColorF operator +(ColorF a, ColorF b) { return new ColorF(a.R + b.R, a.G + b.G, a.B + b.B, a.A + b.A); }
+		public static ColorF operator *(ColorF a, ColorF b) { return new ColorF(a.R * b.R, a.G * b.G, a.B * b.B, a.A * b.A); }
 
 		public static bool operator ==(ColorF a, ColorF b) { return a.R == b.R && a.G == b.G && a.B == b.B && a.A == b.A; }
 		public static bool operator !=(ColorF a, ColorF b) { return !(a == b); }

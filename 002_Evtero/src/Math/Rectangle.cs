@@ -206,7 +206,7 @@ namespace Evtero
 			result = new RectangleF(position.X + minX, position.Y + minY, maxX - minX, maxY - minY);
 		}
 
-		public static void BoundingRectangle(ref Vector2D position, ref Vector2D origin, ref RectangleF rect, ref Matrix2D transform, out RectangleF result)
+		public static void BoundingRectangle(ref Vector2D position, ref Vector2D origin, ref Rectangle rect, ref Matrix2D transform, out RectangleF result)
 		{
 			float x0 = rect.X - origin.X, y0 = rect.Y - origin.Y;
 			float x1 = x0 + rect.Width, y1 = y0 + rect.Height;

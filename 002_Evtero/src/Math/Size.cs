@@ -31,6 +31,8 @@ namespace Evtero
 			return new Size((int)(from.Width + (to.Width - from.Width) * amount), (int)(from.Height + (to.Height - from.Height) * amount));
 		}
 
+		public static Size operator +(Size a, Size b) { return new Size(a.Width + b.Width, a.Height + b.Height); }
+
 		public static bool operator ==(Size a, Size b) { return a.Width == b.Width && a.Height == b.Height; }
 		public static bool operator !=(Size a, Size b) { return !(a == b); }
 		public bool Equals(Size other) { return this == other; }
@@ -54,6 +56,11 @@ namespace Evtero
 		}
 
 		public SizeF(Size size) : this(size.Width, size.Height) { }
+
+		public static implicit operator SizeF(Size size)
+		{
+			return new SizeF(size.Width, size.Height);
+		}
 
 		public static bool operator ==(SizeF a, SizeF b) { return a.Width == b.Width && a.Height == b.Height; }
 		public static bool operator !=(SizeF a, SizeF b) { return !(a == b); }

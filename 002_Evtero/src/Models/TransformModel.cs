@@ -139,6 +139,14 @@ namespace Evtero.Models
 			get { return this.worldColor; }
 		}
 
+		/// <summary>
+		/// World values of a model with no parent: its own.
+		/// </summary>
+		public void CalculateWorldParams()
+		{
+			CalculateWorldParams(Identity);
+		}
+
 		public void CalculateWorldParams(TransformModel parentModel)
 		{
 			// Recompute when this model or its parent changed; the change passes on to children.

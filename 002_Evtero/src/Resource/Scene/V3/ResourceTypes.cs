@@ -66,3 +66,23 @@ namespace Evtero.Resource.Scene.V3
 		MultiMask
 	}
 }
+
+namespace Evtero.Resource.Scene.V3
+{
+	/// <summary>
+	/// Codes of the action kinds in a binary scene; Count is the number of them.
+	/// </summary>
+	public static class ActionTypes
+	{
+		public const int Empty = 0;
+		public const int Method = 1;
+		public const int Discrete = 2;
+		public const int LinearInterpolate = 3;
+		public const int Interpolate = 4;
+		public const int Sequence = 5;
+		public const int Parallel = 6;
+		public const int Repeat = 7;
+		public const int Timed = 8;
+		public const int Count = 9;
+	}
+}
