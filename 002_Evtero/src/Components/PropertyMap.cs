@@ -122,11 +122,20 @@ namespace Evtero.Components
 		/// <summary>
 		/// Returns the map, so registrations can be chained.
 		/// </summary>
-		public PropertyMap Register<TObject, T>(string name, Action<TObject, T> setter, Func<TObject, T> getter, T Default = default(T))
+		public PropertyMap Register<TObject, T>(string name, Action<TObject, T> setter, Func<TObject, T> getter, T defaultValue = default(T))
 			where TObject : class, IReflectComponent
 		{
-			_holders[name] = new PropertyHolder<TObject, T>(name, setter, getter, Default);
+			_holders[name] = new PropertyHolder<TObject, T>(name, setter, getter, defaultValue);
 			return this;
+		}
+
+		/// <summary>
+		/// The same, for callers that name the default value Default.
+		/// </summary>
+		public PropertyMap Register<TObject, T>(string name, Action<TObject, T> setter, Func<TObject, T> getter, T Default, bool replace = true)
+			where TObject : class, IReflectComponent
+		{
+			return Register(name, setter, getter, defaultValue: Default);
 		}
 
 		/// <summary>
