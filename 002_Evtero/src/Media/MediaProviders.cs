@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Evtero.Audio;
 using Evtero.BitmapFont;
 using Evtero.Graphics;
 using Evtero.Images;
@@ -25,7 +26,8 @@ namespace Evtero.Media
 	}
 
 	/// <summary>
-	/// The engine's own providers (fonts, JSON resources) and the platform's (images, video).
+	/// The engine's own providers (fonts, JSON resources, WAVE sound) and the platform's (images,
+	/// video).
 	/// </summary>
 	public class DefaultMediaProviders : MediaProviders
 	{
@@ -37,6 +39,7 @@ namespace Evtero.Media
 			_platform = platform;
 			_providers[typeof(IFontProvider)] = new DefaultFontProvider();
 			_providers[typeof(IResourceProvider)] = new DefaultResourceProvider();
+			_providers[typeof(IAudioDecoderProvider)] = new WaveAudioDecoderProvider();
 		}
 
 		public void SetProvider<T>(T provider) where T : class
