@@ -4,7 +4,7 @@ namespace lorvinor.logic.pushnotifications
 	/// Forwards push and local notification calls to the shared PushNotificationLogic instance and
 	/// re-emits token changes as a signal.
 	/// </summary>
-	public class MobilePushNotificationService : IPushNotificationService
+	public class MobilePushNotificationService : global::haxe.lang.HxObject, IPushNotificationService
 	{
 		public VelvaDex.Haxe.PushNotifications.PushNotificationLogic _logic;
 		public momo.signals.SignalBase1<object> notificationTokenUpdated;

@@ -3,7 +3,7 @@ namespace lorvinor.logic.rateapp
 	/// <summary>
 	/// Thin wrapper that opens the store rating page through RateUsLogic.
 	/// </summary>
-	public class MobileRateAppLogic : hxautofac.IInjectable, IRateAppLogic
+	public class MobileRateAppLogic : global::haxe.lang.HxObject, hxautofac.IInjectable, IRateAppLogic
 	{
 		public VelvaDex.Haxe.RateUs.RateUsLogic _logic;
 

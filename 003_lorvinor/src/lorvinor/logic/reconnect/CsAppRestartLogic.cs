@@ -1,6 +1,6 @@
 namespace lorvinor.logic.reconnect
 {
-	public class CsAppRestartLogic : hxautofac.IInjectable, IAppRestartLogic
+	public class CsAppRestartLogic : global::haxe.lang.HxObject, hxautofac.IInjectable, IAppRestartLogic
 	{
 		public VelvaDex.Haxe.AppRestartLogic.AppRestartLogic _logic;
 

@@ -1,6 +1,6 @@
 namespace lorvinor.logic.reconnect
 {
-	public class SaAppRestartLogic : hxautofac.IInjectable, IAppRestartLogic
+	public class SaAppRestartLogic : global::haxe.lang.HxObject, hxautofac.IInjectable, IAppRestartLogic
 	{
 		/// <summary>
 		/// Performs no restart; it only logs that the app reconnected.
