@@ -208,4 +208,26 @@ namespace momo.ext
 		
 		public  global::momo.ext.ReversibleProgressAnimator _g;
 	}
+	
+	
+	public class ReversibleProgressAnimator_animateFrom_51__Fun : global::haxe.lang.Function
+	{
+		public ReversibleProgressAnimator_animateFrom_51__Fun() : base(3, 1)
+		{
+		}
+		
+		
+		public static  global::momo.ext.ReversibleProgressAnimator_animateFrom_51__Fun __hx_current;
+		
+		public override  double __hx_invoke3_f(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2, double __fn_float3, object __fn_dyn3)
+		{
+			double amount = ( (( __fn_dyn3 == global::haxe.lang.Runtime.undefined )) ? (__fn_float3) : (global::haxe.lang.Runtime.toDouble(__fn_dyn3)) );
+			
+			double end = ( (( __fn_dyn2 == global::haxe.lang.Runtime.undefined )) ? (__fn_float2) : (global::haxe.lang.Runtime.toDouble(__fn_dyn2)) );
+			
+			double start = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (__fn_float1) : (global::haxe.lang.Runtime.toDouble(__fn_dyn1)) );
+			
+			return global::Evtero.Utils.MathHelper.LinearFloatInterpolationDelegate.Invoke(((float) (start) ), ((float) (end) ), ((float) (amount) ));
+		}
+	}
 }
