@@ -40,7 +40,7 @@ namespace core.controllers.infra
 			{
 				global::xlog.LogManager._instance = new global::xlog.LogManager();
 			}
-			_log = global::xlog.LogManager._instance.getLogger("ControllerBase", null);
+			_log = global::xlog.LogManager._instance.getLogger("ControllerBase", default(global::haxe.lang.Null<int>));
 		}
 
 		public ControllerBase()
