@@ -43,7 +43,7 @@ namespace momo.ext
 		
 		public  double _updateFreq;
 		
-		public  global::momo.system.Animator _animator;
+		public  global::evtero.ext.utils.Animator _animator;
 		
 		/// <summary>
 		/// Any running count is cancelled before a new one starts.
@@ -65,7 +65,7 @@ namespace momo.ext
 			// The counter is held in a one-element array so the callback can update it.
 			int[] last = new int[]{0};
 			
-			this._animator = new global::momo.system.Animator(this._framePulse);
+			this._animator = new global::evtero.ext.utils.Animator(this._framePulse);
 			
 			this._animator.interpolation<int>(delta, 0, countTo, ((global::haxe.lang.Function) (new global::momo.ext.TimerAnimator_startCount_27__Fun(last, _gthis)) ), ((global::haxe.lang.Function) (( (global::momo.ext.TimerAnimator_startCount_32__Fun.__hx_current != null) ) ? (global::momo.ext.TimerAnimator_startCount_32__Fun.__hx_current) : (global::momo.ext.TimerAnimator_startCount_32__Fun.__hx_current = new global::momo.ext.TimerAnimator_startCount_32__Fun())) ), null, null);
 		}
@@ -97,7 +97,7 @@ namespace momo.ext
 			{
 				case 1351119558:
 				{
-					this._animator = ((global::momo.system.Animator) (value) );
+					this._animator = ((global::evtero.ext.utils.Animator) (value) );
 					return value;
 				}
 				

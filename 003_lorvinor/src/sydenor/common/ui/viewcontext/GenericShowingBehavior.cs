@@ -4,7 +4,7 @@ namespace sydenor.common.ui.viewcontext {
 	/// Configurable showing behaviour. Bits in flags pick effects: 1 fade, 2 scale, 4 snapshot. For
 	/// example, setFlags(5) gives fade plus snapshot.
 	/// </summary>
-	public class GenericShowingBehavior : haxe.lang.HxObject, global::sydenor.common.ui.viewcontext.IShowingBehavior {
+	public class GenericShowingBehavior : haxe.lang.HxObject, global::sydenor.common.ui.IShowingBehavior {
 		public GenericShowingBehavior(haxe.lang.EmptyObject empty) {
 		}
 		
