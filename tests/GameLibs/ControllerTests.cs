@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Tests.GameLibs
+{
+	public class ControllerTests
+	{
+		[Fact]
+		public void ChildrenFollowTheParentAndStopCancelsTheTokenBeforeOnStop()
+		{
+			var log = new List<string>();
+			var parent = new Recording("parent", log);
+			var child = new Recording("child", log);
+			parent.addController(child);
+			parent.initialize();
+			parent.start();
+			var late = new Recording("late", log);
+			late.initialize();
+			parent.addController(late);
+
+			parent.stop();
+			parent.Dispose();
+
+			Assert.Equal(new[] { "child init", "parent start", "child start", "late init", "late start",
+				"child stop", "late stop", "parent stop cancelled=True",
+				"child dispose", "late dispose", "parent dispose" }, log.FindAll(l => !l.StartsWith("parent init")));
+			Assert.Null(child.parent);
+		}
+
+		[Fact]
+		public void StartBeforeInitializeThrows()
+		{
+			var controller = new Recording("c", new List<string>());
+			Assert.ThrowsAny<System.Exception>(() => controller.start());
+		}
+
+		class Recording : core.controllers.infra.ControllerBase<object, object>
+		{
+			readonly string _name;
+			readonly List<string> _log;
+			public Recording(string name, List<string> log) { _name = name; _log = log; }
+			public override bool get_shouldLogLifecycle() => false;
+			public override void onInitialize() => _log.Add(_name + " init");
+			public override void onStart() => _log.Add(_name + " start");
+			public override void onStop() => _log.Add(_name == "parent" ? "parent stop cancelled=" + get_stopToken().get_isCancellationRequested() : _name + " stop");
+			public override void onDispose() => _log.Add(_name + " dispose");
+		}
+	}
+}
