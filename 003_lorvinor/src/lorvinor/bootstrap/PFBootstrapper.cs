@@ -341,7 +341,7 @@ namespace lorvinor.bootstrap
 				builder.RegisterType(typeof(FacebookServerCommunicator)).ExternallyOwned();
 				builder.RegisterType(typeof(WebImageLoader)).SingleInstance();
 				// SoundController is registered here as a single instance. The namespace scan in
-				// registerViews leaves out pf.sound types ending in "Controller", so it cannot be
+				// registerViews leaves out lorvinor.sound types ending in "Controller", so it cannot be
 				// registered a second time with a different lifetime.
 				builder.RegisterType(typeof(SoundController)).SingleInstance();
 				builder.RegisterType(typeof(Balance)).As(new Type[]{typeof(IBalance)}).SingleInstance();
@@ -393,15 +393,15 @@ namespace lorvinor.bootstrap
 			{
 				string typeNamespace = t == null ? null : t.Namespace;
 				string fullName = t == null ? null : t.FullName;
-				// Types in pf.presenters, or any namespace starting with that text, are taken,
+				// Types in lorvinor.presenters, or any namespace starting with that text, are taken,
 				// except those whose full name ends in "Factory".
-				if (typeNamespace != null && typeNamespace.StartsWith("pf.presenters") && (fullName == null || !fullName.EndsWith("Factory")))
+				if (typeNamespace != null && typeNamespace.StartsWith("lorvinor.presenters") && (fullName == null || !fullName.EndsWith("Factory")))
 				{
 					return true;
 				}
-				// Types in pf.sound are taken, except those ending in "Controller", such as the
+				// Types in lorvinor.sound are taken, except those ending in "Controller", such as the
 				// single SoundController. A type with no namespace is never taken.
-				return typeNamespace != null && typeNamespace.StartsWith("pf.sound") && (fullName == null || !fullName.EndsWith("Controller"));
+				return typeNamespace != null && typeNamespace.StartsWith("lorvinor.sound") && (fullName == null || !fullName.EndsWith("Controller"));
 			});
 		}
 		

@@ -100,3 +100,49 @@ namespace lorvinor.bootstrap {
 		}
 	}
 }
+
+
+namespace lorvinor.bootstrap {
+	/// <summary>
+	/// Runs after the global services are on the builder: adds the views and commands, builds the
+	/// container and ends the registration task.
+	/// </summary>
+	public class PFBootstrapper_register_33__Fun : global::haxe.lang.Function {
+		public PFBootstrapper_register_33__Fun(global::Autofac.ContainerBuilder builder, global::lorvinor.bootstrap.PFBootstrapper _g, global::haxe.lang.Function reject, global::hxasync.TaskCompletionSource<Unit> tcs, global::haxe.lang.Function rejectTask) : base(1, 0) {
+			this.builder = builder;
+			this._g = _g;
+			this.reject = reject;
+			this.tcs = tcs;
+			this.rejectTask = rejectTask;
+		}
+
+		public global::Autofac.ContainerBuilder builder;
+
+		public global::lorvinor.bootstrap.PFBootstrapper _g;
+
+		public global::haxe.lang.Function reject;
+
+		public global::hxasync.TaskCompletionSource<Unit> tcs;
+
+		public global::haxe.lang.Function rejectTask;
+
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			global::hxasync.Task<Unit> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<Unit>) ((object) (__fn_float1) )) : ((global::hxasync.Task<Unit>) (__fn_dyn1) ));
+			if (task.get_isFaulted() || task.get_isCancelled()) {
+				this.reject.__hx_invoke1_o(0.0, task.get_error());
+			}
+			else {
+				this._g.registerViews(this.builder);
+				this._g.registerCommands(this.builder);
+				this._g.set_container(this.builder.Build(global::Autofac.Builder.ContainerBuildOptions.None));
+				try {
+					this.tcs.setResult(null);
+				}
+				catch (global::System.Exception exception) {
+					global::haxe.lang.Exceptions.exception = exception;
+				}
+			}
+			return default(object);
+		}
+	}
+}

@@ -6,7 +6,7 @@ namespace lorvinor.controllers{
 		/// handler, otherwise its result completes the controller.
 		/// </summary>
 		public class BasePopupController_onStart_33__Fun<P, T> : haxe.lang.Function {
-		public BasePopupController_onStart_33__Fun(lorvinor.controllers.BasePopupController<T, P> _g, haxe.lang.Function ___tryCatch) : base(1, 0) {
+		public BasePopupController_onStart_33__Fun(sm.shared.BasePopupController<T, P> _g, haxe.lang.Function ___tryCatch) : base(1, 0) {
 			this._g = _g;
 			this.___tryCatch = ___tryCatch;
 		}
@@ -28,7 +28,7 @@ namespace lorvinor.controllers{
 		}
 		
 		
-		public lorvinor.controllers.BasePopupController<T, P> _g;
+		public sm.shared.BasePopupController<T, P> _g;
 		
 		public haxe.lang.Function ___tryCatch;
 		

@@ -1,5 +1,6 @@
 using System;
 using haxe.lang;
+using sm.shared;
 namespace lorvinor.controllers{
 		/// <summary>
 		/// Rethrows the captured error when invoked, wrapping it so it travels through Haxe

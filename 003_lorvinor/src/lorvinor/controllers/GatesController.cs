@@ -35,11 +35,11 @@ namespace lorvinor.controllers {
 				haxe.lang.Function onError = new global::lorvinor.controllers.GatesController_onInitialize_39__Fun_0(___tryCatch);
 				haxe.lang.Function onSuccess = new global::lorvinor.controllers.GatesController_onInitialize_33__Fun(_gthis, ___tryCatch);
 				hxasync.Task<global::lorvinor.controllers.GatesPopupController> _g = default(hxasync.Task<global::lorvinor.controllers.GatesPopupController>);
-				hxasync.Task<global::lorvinor.controllers.GatesPopupController> hx__t = this._controllerFactory.createEx<global::lorvinor.controllers.GatesPopupController>(typeof(global::lorvinor.controllers.GatesPopupController), default(haxe.lang.Null<global::sm.shared.V>)).withContext(this.get_viewContext()).buildAsync();
+				hxasync.Task<global::lorvinor.controllers.GatesPopupController> hx__t = this._controllerFactory.createEx<global::lorvinor.controllers.GatesPopupController>(typeof(global::lorvinor.controllers.GatesPopupController), null).withContext(this.get_viewContext()).buildAsync();
 				_g = hxasync.tools.AsyncCallStack.csWrap<global::lorvinor.controllers.GatesPopupController>(hx__t);
-				hxasync.Task<object> hx__t1 = _g.continueWith<object>(onSuccess, default(System.Threading.Tasks.TaskContinuationOptions), default(hxasync.Unit));
+				hxasync.Task<object> hx__t1 = _g.continueWith<object>(onSuccess, default(System.Threading.Tasks.TaskContinuationOptions), null);
 				// The second continuation forwards errors raised inside the success handler.
-				hx__t1.continueWith<object>(onError, default(System.Threading.Tasks.TaskContinuationOptions), default(hxasync.Unit));
+				hx__t1.continueWith<object>(onError, default(System.Threading.Tasks.TaskContinuationOptions), null);
 			}
 			catch (System.Exception __temp_catchallException370){
 				haxe.lang.Exceptions.exception = __temp_catchallException370;

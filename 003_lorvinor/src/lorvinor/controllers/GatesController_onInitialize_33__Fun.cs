@@ -25,12 +25,12 @@ namespace lorvinor.controllers {
 				haxe.lang.Function onError = new global::lorvinor.controllers.GatesController_onInitialize_39__Fun(this.___tryCatch);
 				haxe.lang.Function onSuccess = new global::lorvinor.controllers.GatesController_onInitialize_33__Fun_0(this._g, this.___tryCatch);
 				hxasync.Task<global::lorvinor.controllers.GatesLoginPopupController> _g = default(hxasync.Task<global::lorvinor.controllers.GatesLoginPopupController>);
-				hxasync.Task<global::lorvinor.controllers.GatesLoginPopupController> hx__t = this._g._controllerFactory.createEx<global::lorvinor.controllers.GatesLoginPopupController>(typeof(global::lorvinor.controllers.GatesLoginPopupController), default(haxe.lang.Null<global::sm.shared.V>)).withContext(this._g.get_viewContext()).buildAsync();
+				hxasync.Task<global::lorvinor.controllers.GatesLoginPopupController> hx__t = this._g._controllerFactory.createEx<global::lorvinor.controllers.GatesLoginPopupController>(typeof(global::lorvinor.controllers.GatesLoginPopupController), null).withContext(this._g.get_viewContext()).buildAsync();
 				_g = hxasync.tools.AsyncCallStack.csWrap<global::lorvinor.controllers.GatesLoginPopupController>(hx__t);
-				hxasync.Task<object> hx__t1 = _g.continueWith<object>(onSuccess, default(System.Threading.Tasks.TaskContinuationOptions), default(hxasync.Unit));
+				hxasync.Task<object> hx__t1 = _g.continueWith<object>(onSuccess, default(System.Threading.Tasks.TaskContinuationOptions), null);
 				// Chained the same way as the first step, so errors thrown by the success handler
 				// also reach the error path.
-				hx__t1.continueWith<object>(onError, default(System.Threading.Tasks.TaskContinuationOptions), default(hxasync.Unit));
+				hx__t1.continueWith<object>(onError, default(System.Threading.Tasks.TaskContinuationOptions), null);
 			}
 			
 			return null;

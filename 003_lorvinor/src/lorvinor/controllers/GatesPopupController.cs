@@ -5,7 +5,7 @@ namespace lorvinor.controllers {
 	/// Popup holding the animated lobby gate, which tracks whether it is open so animations are not
 	/// replayed.
 	/// </summary>
-	public class GatesPopupController : global::lorvinor.controllers.BasePopupController<global::Unit, global::lorvinor.presenters.GatesPopup> {
+	public class GatesPopupController : global::sm.shared.BasePopupController<global::Unit, global::lorvinor.presenters.GatesPopup> {
 		
 		public    GatesPopupController(global::Evtero.Game game, global::sm.shared.UIFactory uiFactory) : base(game, uiFactory) {
 			// Gates start open, so the first useful call is close.
@@ -64,8 +64,8 @@ namespace lorvinor.controllers {
 				// Showing stops when the controller's stop token fires.
 				hxasync.Task<core.OperationResult<Unit>> hx__t = this.get_viewContext().show<global::Unit>(this._popup, this.get_stopToken(), new sydenor.common.ui.viewcontext.GenericShowingBehavior(default(sydenor.common.ui.viewcontext.FadeSettings)));
 				_g1 = hxasync.tools.AsyncCallStack.csWrap<core.OperationResult<Unit>>(hx__t);
-				hxasync.Task<object> hx__t1 = _g1.continueWith<object>(onSuccess, default(System.Threading.Tasks.TaskContinuationOptions), default(hxasync.Unit));
-				hx__t1.continueWith<object>(onError, default(System.Threading.Tasks.TaskContinuationOptions), default(hxasync.Unit));
+				hxasync.Task<object> hx__t1 = _g1.continueWith<object>(onSuccess, default(System.Threading.Tasks.TaskContinuationOptions), null);
+				hx__t1.continueWith<object>(onError, default(System.Threading.Tasks.TaskContinuationOptions), null);
 			}
 			catch (System.Exception __temp_catchallException418){
 				haxe.lang.Exceptions.exception = __temp_catchallException418;

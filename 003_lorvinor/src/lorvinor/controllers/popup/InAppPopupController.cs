@@ -1,5 +1,6 @@
 using System;
 using haxe.lang;
+using sm.shared;
 using hxasync;
 
 using lorvinor.presenters.popup;

@@ -1,5 +1,5 @@
 namespace lorvinor.controllers.popup {
-	public class LeagueInfoPopupController : lorvinor.controllers.popup.BasePopupController<Unit,lorvinor.presenters.popup.leagueinfo.LeagueInfoPopup> {
+	public class LeagueInfoPopupController : sm.shared.BasePopupController<Unit,lorvinor.presenters.popup.leagueinfo.LeagueInfoPopup> {
 		public LeagueInfoPopupController(Evtero.Game game, sm.shared.UIFactory uiFactory) : base(((Evtero.Game) (game) ), ((sm.shared.UIFactory) (uiFactory) )) {
 			unchecked {
 			}

@@ -1,5 +1,5 @@
 namespace lorvinor.controllers.popup {
-	public class ReconnectPopupController : lorvinor.controllers.popup.BasePopupController<Unit,lorvinor.presenters.popup.ReconnectPopup> {
+	public class ReconnectPopupController : sm.shared.BasePopupController<Unit,lorvinor.presenters.popup.ReconnectPopup> {
 		public ReconnectPopupController(Evtero.Game game, sm.shared.UIFactory uiFactory) : base(((Evtero.Game) (game) ), ((sm.shared.UIFactory) (uiFactory) )) {
 			unchecked {
 			}

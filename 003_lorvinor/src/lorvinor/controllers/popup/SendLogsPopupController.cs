@@ -1,6 +1,4 @@
 using System;
-using Haxe;
-using Haxe.Root;
 
 namespace lorvinor.controllers.popup {
 	public class SendLogsPopupController : sm.shared.BasePopupController<Unit, lorvinor.presenters.popup.SendLogsPopup> {

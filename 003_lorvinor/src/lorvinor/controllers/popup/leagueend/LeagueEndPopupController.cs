@@ -57,7 +57,7 @@ namespace lorvinor.controllers.popup.leagueend
 			};
 			Action<object> setError = (error) =>
 			{
-				setResult(hxasync.tools.AsyncCallStack.errorResult(error));
+				setResult(hxasync.tools.AsyncCallStack.errorResult<LeagueEndedPopupResult>(error));
 			};
 			try
 			{
