@@ -51,6 +51,14 @@ namespace Evtero
 			set { X = value.X; Y = value.Y; }
 		}
 
+		/// <summary>
+		/// True for a rectangle that was never set (negative width or height).
+		/// </summary>
+		public bool IsInvalid
+		{
+			get { return Width < 0 || Height < 0; }
+		}
+
 		public bool IsEmpty
 		{
 			get { return Width == 0 && Height == 0 && X == 0 && Y == 0; }
@@ -108,6 +116,14 @@ namespace Evtero
 				(int)(from.Y + (to.Y - from.Y) * amount),
 				(int)(from.Width + (to.Width - from.Width) * amount),
 				(int)(from.Height + (to.Height - from.Height) * amount));
+		}
+
+		/// <summary>
+		/// The same rectangle as the GL binding takes it.
+		/// </summary>
+		public static implicit operator OpenTK.Math.Rectangle(Rectangle r)
+		{
+			return new OpenTK.Math.Rectangle(r.X, r.Y, r.Width, r.Height);
 		}
 
 		public static bool operator ==(Rectangle a, Rectangle b) { return a.X == b.X && a.Y == b.Y && a.Width == b.Width && a.Height == b.Height; }
