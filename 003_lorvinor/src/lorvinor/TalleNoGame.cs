@@ -238,7 +238,7 @@ namespace lorvinor
 			{
 				// This method passes itself as the completion callback, so the next package starts
 				// only after the previous one finishes loading.
-				sydenor.common.resources.ContentManagerResolver.instance.load(packageName, new haxe.lang.Closure(this, "loadNextResourcePackage", 212919839), default(sydenor.common.resources.ResProgress), default(haxe.lang.Function));
+				sydenor.common.resources.ContentManagerResolver.instance.load(packageName, new haxe.lang.Closure(this, "loadNextResourcePackage", 212919839), default(global::Array<object>), default(global::Array<object>));
 			}
 			else
 			{

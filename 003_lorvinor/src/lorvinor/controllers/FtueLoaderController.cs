@@ -107,7 +107,7 @@ namespace lorvinor.controllers
         {
             // A missing index defaults to 0.
             int i = ( ( ! (index.hasValue) ) ? (0) : (index.@value) );
-            this._contentResolver.load(global::haxe.lang.Runtime.toString(this._packages[i]), new global::haxe.lang.Closure(this, "onLoadComplete", 1663061182), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+            this._contentResolver.load(global::haxe.lang.Runtime.toString(this._packages[i]), new global::haxe.lang.Closure(this, "onLoadComplete", 1663061182), default(global::Array<object>), default(global::Array<object>));
         }
         
         
