@@ -120,8 +120,8 @@ namespace GameServer
 			return fields;
 		}
 
-		// A string "${name}" or "${name:default}" takes the request's field (a number stays a number), a missing,
-		// empty or zero field takes the default; "${in:seconds}" is the date that many seconds from now;
+		// A string "${name}" or "${name|other:default}" takes the request's first field of those names (a number stays a
+		// number), or else the default; "${in:seconds}" is the date that many seconds from now;
 		// "@name" is the answer of that name (a part several answers share).
 		private JsonNode Fill(JsonNode node, JsonObject fields)
 		{
@@ -145,12 +145,17 @@ namespace GameServer
 		private static JsonNode Placeholders(string text, JsonObject fields)
 		{
 			bool whole = text.StartsWith("${") && text.IndexOf('}') == text.Length - 1;
-			string filled = Regex.Replace(text, @"\$\{(\w+)(?::([^}]*))?\}", match =>
+			string filled = Regex.Replace(text, @"\$\{([\w|]+)(?::([^}]*))?\}", match =>
 			{
 				string name = match.Groups[1].Value, fallback = match.Groups[2].Value;
 				if (name == "in") return DateTime.Now.AddSeconds(double.Parse(fallback, CultureInfo.InvariantCulture)).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-				string found = fields[name]?.ToString();
-				return string.IsNullOrEmpty(found) || found == "0" ? fallback : found;
+				foreach (string field in name.Split('|'))
+				{
+					string found = fields[field]?.ToString();
+					if (!string.IsNullOrEmpty(found) && found != "0")
+						return found;
+				}
+				return fallback;
 			});
 			return whole && !text.StartsWith("${in:") && double.TryParse(filled, NumberStyles.Float, CultureInfo.InvariantCulture, out double number)
 				? JsonValue.Create(number) : JsonValue.Create(filled);
