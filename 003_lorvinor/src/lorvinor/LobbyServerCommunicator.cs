@@ -31,7 +31,7 @@ namespace lorvinor {
                     // position, 0 to 4. The order here must match the constructor's parameters and
                     // the indexes read in __hx_create and __instantiate__, or arguments are cast
                     // to the wrong types.
-                    global::haxe.lang.Array<object> _g1 = new global::haxe.lang.Array<object>(new object[]{((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "RequestManager", null, null}, new int[]{1257939113}, new double[]{0.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "EventDispatcher", null, null}, new int[]{1257939113}, new double[]{1.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IAnalyticsTracker", null, null}, new int[]{1257939113}, new double[]{2.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IPlatformDataProvider", null, null}, new int[]{1257939113}, new double[]{3.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "LobbyRequestFactory", null, null}, new int[]{1257939113}, new double[]{4.0})) )});
+                    global::Array<object> _g1 = new global::Array<object>(new object[]{((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "RequestManager", null, null}, new int[]{1257939113}, new double[]{0.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "EventDispatcher", null, null}, new int[]{1257939113}, new double[]{1.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IAnalyticsTracker", null, null}, new int[]{1257939113}, new double[]{2.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "IPlatformDataProvider", null, null}, new int[]{1257939113}, new double[]{3.0})) ), ((object) (new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "LobbyRequestFactory", null, null}, new int[]{1257939113}, new double[]{4.0})) )});
                     // The type names are resolved by string at startup. Renaming or moving one of
                     // these classes without updating the string leaves the entry's type
                     // unresolved.
@@ -43,31 +43,31 @@ namespace lorvinor {
                     // Interface names listed here are resolved into types by the loop below. The
                     // same list is built twice: once for the implemented interfaces and once for
                     // the ones this class owns.
-                    global::haxe.lang.Array<object> _g2 = new global::haxe.lang.Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
-                    global::haxe.lang.Array<object> _g3 = new global::haxe.lang.Array<object>(new object[]{});
+                    global::Array<object> _g2 = new global::Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
+                    global::Array<object> _g3 = new global::Array<object>(new object[]{});
                     {
                         int _g5 = 0;
-                        global::haxe.lang.Array<object> _g4 = _g2;
+                        global::Array<object> _g4 = _g2;
                         while ((_g5 < _g4.length)) {
                             string i = global::haxe.lang.Runtime.toString(_g4[_g5]);
                             _g5 = (_g5 + 1);
                             _g3.push(global::Type.resolveClass(i));
                         }
                     }
-                    global::haxe.lang.Array<object> _g6 = new global::haxe.lang.Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
-                    global::haxe.lang.Array<object> _g7 = new global::haxe.lang.Array<object>(new object[]{});
+                    global::Array<object> _g6 = new global::Array<object>(new object[]{((object) ("hxautofac.IInjectable") )});
+                    global::Array<object> _g7 = new global::Array<object>(new object[]{});
                     {
                         int _g9 = 0;
-                        global::haxe.lang.Array<object> _g8 = _g6;
+                        global::Array<object> _g8 = _g6;
                         while ((_g9 < _g8.length)) {
                             string i1 = global::haxe.lang.Runtime.toString(_g8[_g9]);
                             _g9 = (_g9 + 1);
                             _g7.push(global::Type.resolveClass(i1));
                         }
                     }
-                    global::haxe.lang.Array<object> _g10 = new global::haxe.lang.Array<object>(new object[]{});
-                    global::haxe.lang.Array<object> _g11 = new global::haxe.lang.Array<object>(new object[]{});
-                    global::haxe.lang.Array<object> _g12 = new global::haxe.lang.Array<object>(new object[]{});
+                    global::Array<object> _g10 = new global::Array<object>(new object[]{});
+                    global::Array<object> _g11 = new global::Array<object>(new object[]{});
+                    global::Array<object> _g12 = new global::Array<object>(new object[]{});
                     {
                         // The metadata is published only after every list is complete. That way
                         // the container never sees a partly filled TypeInfo.
@@ -123,12 +123,12 @@ namespace lorvinor {
             /// Reflective creation. It reads the same argument positions as the injection metadata,
             /// so both must change together.
             /// </summary>
-            public static new object __hx_create(global::haxe.lang.Array arr) {
+            public static new object __hx_create(global::Array arr) {
                 return new global::lorvinor.servercommunication.LobbyServerCommunicator(((global::lorvinor.servercommunication.RequestManager) (arr[0]) ), ((global::lorvinor.events.EventDispatcher) (arr[1]) ), ((global::lorvinor.controllers.analytics.IAnalyticsTracker) (arr[2]) ), ((global::lorvinor.data.providers.IPlatformDataProvider) (arr[3]) ), ((global::lorvinor.servercommunication.LobbyRequestFactory) (arr[4]) ));
             }
             
             
-            public static new object __instantiate__(global::haxe.lang.Array constructorArgs) {
+            public static new object __instantiate__(global::Array constructorArgs) {
                 return new global::lorvinor.servercommunication.LobbyServerCommunicator(((global::lorvinor.servercommunication.RequestManager) (constructorArgs[0]) ), ((global::lorvinor.events.EventDispatcher) (constructorArgs[1]) ), ((global::lorvinor.controllers.analytics.IAnalyticsTracker) (constructorArgs[2]) ), ((global::lorvinor.data.providers.IPlatformDataProvider) (constructorArgs[3]) ), ((global::lorvinor.servercommunication.LobbyRequestFactory) (constructorArgs[4]) ));
             }
                 
@@ -136,7 +136,7 @@ namespace lorvinor {
             /// Repeats go through the base helper with this class's factory, so a retried request
             /// is rebuilt the same way as the first one.
             /// </summary>
-            public override  void repeatRequest(global::lorvinor.data.dto.PFRequestMessage request) {
+            public override  void repeatRequest(global::lorvinor.servercommunication.PFRequestMessage request) {
                 this.baseRepeatRequest(request, this._requestFactory);
             }
             
@@ -148,33 +148,33 @@ namespace lorvinor {
             /// </summary>
             public virtual  void getLobby(double userId, string version, string mverId) {
                 global::lorvinor.data.dto.GetLobbyRequestDTO reqDTO = new global::lorvinor.data.dto.GetLobbyRequestDTO(userId, version, mverId);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createGetLobbyRequest(((lorvinor.data.dto.GetLobbyRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createGetLobbyRequest(((lorvinor.data.dto.GetLobbyRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onGetLobbySuccessCb", 353605475), new global::haxe.lang.Closure(this, "onGetLobbyErrorCb", 473075304));
             }
             
             
             public virtual  void claimBonus(double userId) {
                 global::lorvinor.data.dto.ClaimBonusRequestDTO reqDTO = new global::lorvinor.data.dto.ClaimBonusRequestDTO(userId);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createClaimBonusRequest(((lorvinor.data.dto.ClaimBonusRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createClaimBonusRequest(((lorvinor.data.dto.ClaimBonusRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onClaimBonusSuccessCb", 2050363232), new global::haxe.lang.Closure(this, "onClaimBonusErrorCb", 709238053));
             }
             
             
             public virtual  void getPrizePool(int leagueNumber, double subLeagueId, string leagueEndTime) {
                 global::lorvinor.data.dto.GetPrizePoolRequestDTO reqDTO = new global::lorvinor.data.dto.GetPrizePoolRequestDTO(leagueNumber, subLeagueId, leagueEndTime);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createGetPrizePoolRequest(((lorvinor.data.dto.GetPrizePoolRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createGetPrizePoolRequest(((lorvinor.data.dto.GetPrizePoolRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onGetPrizePoolSuccessCb", 1794828139), new global::haxe.lang.Closure(this, "onGetPrizePoolErrorCb", 447237232));
             }
             
             
             public virtual  void getLeaguesInfo(double userId) {
                 global::lorvinor.data.dto.GetLeaguesInfoRequestDTO reqDTO = new global::lorvinor.data.dto.GetLeaguesInfoRequestDTO(userId);
-                global::lorvinor.data.dto.PFRequestMessage request = this._requestFactory.createGetLeaguesInfoRequest(((lorvinor.data.dto.GetLeaguesInfoRequestDTO) (reqDTO) ));
+                global::lorvinor.servercommunication.PFRequestMessage request = this._requestFactory.createGetLeaguesInfoRequest(((lorvinor.data.dto.GetLeaguesInfoRequestDTO) (reqDTO) ));
                 this.processRequest(request, new global::haxe.lang.Closure(this, "onGetLeaguesInfoSuccessCb", 1114279623), new global::haxe.lang.Closure(this, "onGetLeaguesInfoErrorCb", 1730946252));
             }
             
             
-            public virtual  void onGetLobbySuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLobbySuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 // Parses into LobbyDTO. A response that cannot be handled as that type is routed
                 // to onGetLobbyError.
                 this.handleDTOResponse(response, typeof(global::lorvinor.data.dto.LobbyDTO), this.onGetLobbyData, this.onGetLobbyError);
@@ -185,40 +185,40 @@ namespace lorvinor {
             /// Lobby errors use the plain error handler. They are emitted to listeners and never
             /// raise the multisession popup here, unlike the bonus and league errors.
             /// </summary>
-            public virtual  void onGetLobbyErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLobbyErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleErrorResponse(response, this.onGetLobbyError);
             }
             
             
-            public virtual  void onClaimBonusSuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onClaimBonusSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleDTOResponse(response, typeof(global::lorvinor.data.dto.ClaimBonusResponseDTO), this.onClaimBonusData, this.onClaimBonusError);
             }
             
             
-            public virtual  void onClaimBonusErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onClaimBonusErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 // Auth failures on a bonus claim trigger the reconnect flow instead of reaching
                 // onClaimBonusError.
                 this.handleMultisessionErrorResponse(response, this.onClaimBonusError);
             }
             
             
-            public virtual  void onGetPrizePoolSuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetPrizePoolSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 // The prize pool arrives as a raw number, not a DTO, which is why its data signal
                 // carries double. No error signal is passed here.
                 this.handleRawResponse(response, this.onGetPrizePoolData, null);
             }
             
             
-            public virtual  void onGetPrizePoolErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetPrizePoolErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
             }
             
             
-            public virtual  void onGetLeaguesInfoSuccessCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLeaguesInfoSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleDTOResponse(response, typeof(global::lorvinor.data.dto.GetLeaguesInfoResponseDTO), this.onGetLeaguesInfoData, this.onGetLeaguesInfoError);
             }
             
             
-            public virtual  void onGetLeaguesInfoErrorCb(global::lorvinor.data.dto.PFResponseMessage response) {
+            public virtual  void onGetLeaguesInfoErrorCb(global::lorvinor.servercommunication.PFResponseMessage response) {
                 this.handleMultisessionErrorResponse(response, this.onGetLeaguesInfoError);
             }
             
@@ -227,7 +227,7 @@ namespace lorvinor {
             /// Splits failures in two. Auth errors go to the app-wide reconnect event, and
             /// listeners of onError get nothing. Every other error is emitted on onError.
             /// </summary>
-            public virtual  void handleMultisessionErrorResponse(global::lorvinor.data.dto.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
+            public virtual  void handleMultisessionErrorResponse(global::lorvinor.servercommunication.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
                 // buildErrorData must return non-null here, because isAuthError reads its fields
                 // without checking.
                 global::lorvinor.servercommunication.commerrors.PFCommError errorData = this.buildErrorData(response);
@@ -241,12 +241,12 @@ namespace lorvinor {
             }
             
             
-            public virtual  void emitErrorDataFromResponse(global::lorvinor.data.dto.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
+            public virtual  void emitErrorDataFromResponse(global::lorvinor.servercommunication.PFResponseMessage response, global::momo.signals.SignalBase1 onError) {
                 // A null signal is skipped, so callers may pass null to ignore errors.
                 if (onError != null) {
                     // Emits through a dynamic field call. The single argument is the PFCommError
                     // built from the response.
-                    global::haxe.lang.Runtime.callField(((object) (onError) ), "emit", 1125490259, ((global::haxe.lang.Array) (new global::haxe.lang.Array<object>(new object[]{((object) (this.buildErrorData(response)) )})) ));
+                    global::haxe.lang.Runtime.callField(((object) (onError) ), "emit", 1125490259, ((global::Array) (new global::Array<object>(new object[]{((object) (this.buildErrorData(response)) )})) ));
                 }
             }
             
@@ -529,7 +529,7 @@ namespace lorvinor {
             /// Dynamic calls convert loose arguments to the declared parameter types before
             /// calling. The number of dynargs read must match each method's arity.
             /// </summary>
-            public override  object __hx_invokeField(string field, int hash, global::haxe.lang.Array dynargs) {
+            public override  object __hx_invokeField(string field, int hash, global::Array dynargs) {
                 switch (hash) {
                     case 2124243836:
                     {
@@ -549,56 +549,56 @@ namespace lorvinor {
                     
                     case 1730946252:
                     {
-                        this.onGetLeaguesInfoErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLeaguesInfoErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 1114279623:
                     {
-                        this.onGetLeaguesInfoSuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLeaguesInfoSuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 447237232:
                     {
-                        this.onGetPrizePoolErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetPrizePoolErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 709238053:
                     {
-                        this.onClaimBonusErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onClaimBonusErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 2050363232:
                     {
-                        this.onClaimBonusSuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onClaimBonusSuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 473075304:
                     {
-                        this.onGetLobbyErrorCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLobbyErrorCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 1794828139:
                     {
-                        this.onGetPrizePoolSuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetPrizePoolSuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
                     
                     case 353605475:
                     {
-                        this.onGetLobbySuccessCb(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ));
+                        this.onGetLobbySuccessCb(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ));
                         break;
                     }
                     
@@ -627,14 +627,14 @@ namespace lorvinor {
                     
                     case 2124704234:
                     {
-                        this.emitErrorDataFromResponse(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
+                        this.emitErrorDataFromResponse(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
                         break;
                     }
                     
                     
                     case 145665380:
                     {
-                        this.handleMultisessionErrorResponse(((global::lorvinor.data.dto.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
+                        this.handleMultisessionErrorResponse(((global::lorvinor.servercommunication.PFResponseMessage) (dynargs[0]) ), ((global::momo.signals.SignalBase1) (dynargs[1]) ));
                         break;
                     }
                     
@@ -662,7 +662,7 @@ namespace lorvinor {
             /// Lists this class's fields before the base class's. Any new field needs a line here
             /// as well as cases in the get and set switches.
             /// </summary>
-            public override  void __hx_getFields(global::haxe.lang.Array<object> baseArr) {
+            public override  void __hx_getFields(global::Array<object> baseArr) {
                 baseArr.push("_requestFactory");
                 baseArr.push("onGetLeaguesInfoError");
                 baseArr.push("onGetLeaguesInfoData");
