@@ -37,7 +37,7 @@ namespace AndroidHost
 		// Returns 0 when the app ran its time, 1 when no launcher activity was found or the app crashed.
 		public int Run(double seconds, IEnumerable<string> inputs)
 		{
-			Type launcher = FindLauncherActivity();
+			System.Type launcher = FindLauncherActivity();
 			if (launcher == null)
 			{
 				Console.WriteLine("AndroidHost: no launcher activity (ActivityAttribute MainLauncher = true) found");
@@ -89,14 +89,14 @@ namespace AndroidHost
 			}
 		}
 
-		private static Type FindLauncherActivity()
+		private static System.Type FindLauncherActivity()
 		{
 			foreach (Assembly assembly in LoadedAssemblies())
 			{
-				Type[] types;
+				System.Type[] types;
 				try { types = assembly.GetTypes(); }
 				catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-				foreach (Type type in types)
+				foreach (System.Type type in types)
 				{
 					ActivityAttribute attribute = type.GetCustomAttribute<ActivityAttribute>(false);
 					if (attribute != null && attribute.MainLauncher && typeof(Activity).IsAssignableFrom(type))
@@ -165,8 +165,8 @@ namespace AndroidHost
 		{
 			if (view == null)
 				return null;
-			Type[] types = arguments.Select(a => a.GetType()).ToArray();
-			for (Type type = view.GetType(); type != null; type = type.BaseType)
+			System.Type[] types = arguments.Select(a => a.GetType()).ToArray();
+			for (System.Type type = view.GetType(); type != null; type = type.BaseType)
 			{
 				MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, types, null);
 				if (method != null)
