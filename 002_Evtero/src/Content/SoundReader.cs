@@ -2,6 +2,7 @@ using Evtero.Audio;
 using Evtero.Media;
 using Evtero.Platform;
 using System.IO;
+using Evtero.Utils;
 namespace Evtero.Content
 {
     /// <summary>

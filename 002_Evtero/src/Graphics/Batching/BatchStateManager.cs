@@ -40,6 +40,14 @@ namespace Evtero.Graphics.Batching
 			_renderSupport = renderSupport;
 		}
 
+		/// <summary>
+		/// The render support whose device and batches draw the frame.
+		/// </summary>
+		public RenderSupport RenderSupport
+		{
+			get { return _renderSupport; }
+		}
+
 		public void AddBatch(IBatch batch)
 		{
 			_batches.Add(batch);

@@ -1,5 +1,6 @@
 namespace Evtero.Scene.V2;
 
+using System;
 using Components;
 using Renderers;
 using Graphics;

@@ -1,4 +1,5 @@
 using Evtero.Components;
+using Evtero.Models;
 using Evtero.Video;
 
 namespace Evtero.Scene.V2

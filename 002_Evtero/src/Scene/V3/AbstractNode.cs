@@ -12,7 +12,7 @@ namespace Evtero.Scene.V3
     /// Update takes the parent's transform and the custom models handed down the tree; Draw draws
     /// the node itself. Events go down through SendEvent and up through ProcessEvent.
     /// </summary>
-    public abstract class AbstractNode : GameComponent, IEventListener
+    public class AbstractNode : GameComponent, IEventListener
     {
         public static readonly AbstractModel[] EmptyModelCollection = new AbstractModel[ModelsRegistrator.DefaultModelsRegistrator.ModelsCount];
         public static readonly PropertyMap PropertyMap = RegisterProperties(new PropertyMap());
@@ -23,9 +23,14 @@ namespace Evtero.Scene.V3
         AbstractNode _parent;
 
         public readonly TransformModel TransformModel;
+
+        /// <summary>
+        /// The transform this node follows instead of its parent's, when the scene gives one.
+        /// </summary>
+        public TransformModel ParentTransformModel;
         public Rectangle BoundingRect;
 
-        protected AbstractNode(Game game)
+        public AbstractNode(Game game)
             : base(game)
         {
             TransformModel = new TransformModel();
@@ -284,7 +289,7 @@ namespace Evtero.Scene.V3
 
         public virtual void Update(GameTime time, TransformModel transformModel, AbstractModel[] customModels)
         {
-            TransformModel.CalculateWorldParams(transformModel);
+            TransformModel.CalculateWorldParams(ParentTransformModel ?? transformModel);
         }
 
         public override void Draw(GameTime time, RenderSupport renderSupport)

@@ -1,3 +1,4 @@
+using System;
 using Evtero.Components;
 using Evtero.Graphics;
 using Evtero.Models;

@@ -1,5 +1,6 @@
 using System;
 using Evtero.Components;
+using Evtero.Models;
 using Evtero.Graphics;
 using Evtero.Video;
 

@@ -19,7 +19,7 @@ namespace Evtero.Scene.V2.Layout
                 return SceneObject.BoundingRect.Size;
             }
 
-            return Size.Empty;
+            return Evtero.Size.Empty;
         }
 
         protected override void OnElementRectChanged()

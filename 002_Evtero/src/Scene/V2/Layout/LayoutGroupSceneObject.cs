@@ -19,7 +19,7 @@ namespace Evtero.Scene.V2.Layout
         private readonly List<SceneObject> _sceneObjects;
         public readonly LayoutGroup LayoutGroup;
 
-        public LayoutGroupSceneObject(Game game, AbstractStrategy strategy)
+        public LayoutGroupSceneObject(Game game, Layouts.Elements.AbstractStrategy strategy)
             : base(game, new LayoutGroup(strategy))
         {
             _sceneObjects = new List<SceneObject>(5);

@@ -17,7 +17,7 @@ namespace Evtero.Scene.V2.Layout
             var sheet = renderer.SpriteFrameSheet;
             // Without a frame sheet the preferred size is empty, so the sprite takes no space in
             // layout.
-            return sheet?.FrameArray[renderer.Frame].Dimension ?? Size.Empty;
+            return sheet?.FrameArray[renderer.Frame].Dimension ?? Evtero.Size.Empty;
         }
 
         protected override void OnElementRectChanged()

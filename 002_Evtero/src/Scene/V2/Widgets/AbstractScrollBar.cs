@@ -1,6 +1,7 @@
 namespace Evtero.Scene.V2.Widgets {
 	using Evtero.Components;
 	using Evtero.Graphics;
+	using Evtero.Scene.V3.Widgets;
 	using Evtero.Utils;
 	using OpenTK;
 	using System;

@@ -2,6 +2,7 @@ namespace Evtero.Scene.V2.Widgets {
 	using Evtero.Components;
 	using Evtero.Graphics;
 	using Evtero.MVC;
+	using Index = Evtero.MVC.Index;
 	using Evtero.Utils;
 	using OpenTK;
 	using System;

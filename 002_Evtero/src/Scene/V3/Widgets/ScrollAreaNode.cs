@@ -31,7 +31,7 @@ namespace Evtero.Scene.V3.Widgets
 		public float WheelSensitivity;
 		public static float DefaultWheelSensitivity = 1;
 		public ScrollAreaNode(Game game, Size contentSize) :
-			base(game, ZOrderType.DefaultZ)
+			base(game)
 		{
 			WheelSensitivity = DefaultWheelSensitivity;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Evtero.Dev;
+using Evtero.Components;
 using Evtero.Content;
 using Evtero.Graphics;
 using Evtero.Resource.Scene.V2;

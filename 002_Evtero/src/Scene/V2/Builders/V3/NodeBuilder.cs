@@ -1,4 +1,5 @@
 using System;
+using Evtero.Components;
 using Evtero.Content;
 using Evtero.Scene.Builders.V3;
 using Evtero.Scene.V2.Layout;
@@ -412,4 +413,25 @@ namespace Evtero.Scene.V2.Builders.V3
         #endregion
     }
     #endregion
+}
+
+namespace Evtero.Scene.V2.Builders.V3
+{
+    /// <summary>
+    /// The scene objects built so far, and the slot now being built.
+    /// </summary>
+    public class NodeArray
+    {
+        public SceneObject[] Nodes;
+        public int CurrentIndex;
+    }
+
+    /// <summary>
+    /// Scene objects built for a scene, children before parents, and the root, which is built last.
+    /// </summary>
+    public class NodeBuilderResult
+    {
+        public SceneObject[] Nodes = Evtero.Utils.EmptyArray<SceneObject>.Instance;
+        public SceneObject Root;
+    }
 }

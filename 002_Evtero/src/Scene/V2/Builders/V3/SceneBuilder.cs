@@ -16,6 +16,8 @@ using Evtero.Rules;
 using Evtero.Scene.Builders.V3;
 using Evtero.Scene.Outputs;
 using Evtero.Scene.V2.Layout;
+using SpriteLayoutElement = Evtero.Scene.V2.Layout.SpriteLayoutElement;
+using TextLayoutElement = Evtero.Scene.V2.Layout.TextLayoutElement;
 using Evtero.Scene.V2.Outputs;
 using Evtero.Scene.V2.Widgets;
 using Evtero.Utils;
