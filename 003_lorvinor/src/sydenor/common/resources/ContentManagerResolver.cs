@@ -1008,7 +1008,7 @@ namespace sydenor.common.resources
 			// Both completion handlers ignore the loader argument and forward only the shared data
 			// map. The map is filled by the per-path handlers that addPathToBatch registers, so it
 			// is complete once the batch reports completion.
-			global::evtero.platform.mobile.loaders.Loader<global::Evtero.Unit> loader = ((global::evtero.platform.mobile.loaders.Loader<global::Evtero.Unit>) (global::evtero.platform.mobile.loaders.Loader<object>.__hx_cast<global::Evtero.Unit>((( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((global::evtero.platform.mobile.loaders.Loader) (((object) (__fn_float1) )) )) : (((global::evtero.platform.mobile.loaders.Loader) (__fn_dyn1) )))) );
+			global::evtero.platform.mobile.loaders.Loader<global::Unit> loader = ((global::evtero.platform.mobile.loaders.Loader<global::Unit>) (global::evtero.platform.mobile.loaders.Loader<object>.__hx_cast<global::Unit>((( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((global::evtero.platform.mobile.loaders.Loader) (((object) (__fn_float1) )) )) : (((global::evtero.platform.mobile.loaders.Loader) (__fn_dyn1) )))) );
 			global::momo.debug.Debug._logger.__log("::loadPack:: - complete", 8, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"loadMobilePack", "sf.common.resources.ContentManagerResolver", "ContentManagerResolver.hx"}, new int[]{1981972957}, new double[]{((double) (324) )}));
 			this.cb.__hx_invoke1_o(((double) (0) ), this.data);
 			return null;
@@ -1018,5 +1018,83 @@ namespace sydenor.common.resources
 		public global::haxe.ds.StringMap<object> data;
 		
 		public global::haxe.lang.Function cb;
+	}
+}
+
+
+namespace sydenor.common.resources
+{
+	public class ContentManagerResolver_loadMobilePack_323__Fun : global::haxe.lang.Function
+	{
+		
+		public ContentManagerResolver_loadMobilePack_323__Fun(global::haxe.ds.StringMap<object> data, global::haxe.lang.Function cb) : base(1, 0)
+		{
+			this.data = data;
+			this.cb = cb;
+		}
+		
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+		{
+			global::momo.debug.Debug._logger.__log("::loadPack:: - complete", 8, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"loadMobilePack", "sf.common.resources.ContentManagerResolver", "ContentManagerResolver.hx"}, new int[]{1981972957}, new double[]{((double) (324) )}));
+			this.cb.__hx_invoke1_o(((double) (0) ), this.data);
+			return null;
+		}
+		
+		
+		public global::haxe.ds.StringMap<object> data;
+		
+		public global::haxe.lang.Function cb;
+	}
+	
+	
+	/// <summary>
+	/// Stores the package a loader brought under its path.
+	/// </summary>
+	public class ContentManagerResolver_addPathToBatch_336__Fun : global::haxe.lang.Function
+	{
+		
+		public ContentManagerResolver_addPathToBatch_336__Fun(string path, global::haxe.ds.StringMap<object> data) : base(1, 0)
+		{
+			this.path = path;
+			this.data = data;
+		}
+		
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+		{
+			global::evtero.platform.mobile.loaders.Loader<global::Evtero.Resource.Package.BinaryPackage> loader = ((global::evtero.platform.mobile.loaders.Loader<global::Evtero.Resource.Package.BinaryPackage>) (__fn_dyn1) );
+			this.data.@set(this.path, loader.result);
+			return null;
+		}
+		
+		
+		public string path;
+		
+		public global::haxe.ds.StringMap<object> data;
+	}
+	
+	
+	public class ContentManagerResolver_addPathToBatch_345__Fun : global::haxe.lang.Function
+	{
+		
+		public ContentManagerResolver_addPathToBatch_345__Fun(string path, global::haxe.ds.StringMap<object> data) : base(1, 0)
+		{
+			this.path = path;
+			this.data = data;
+		}
+		
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+		{
+			global::evtero.platform.mobile.loaders.Loader<global::Evtero.Resource.Package.BinaryPackage> loader = ((global::evtero.platform.mobile.loaders.Loader<global::Evtero.Resource.Package.BinaryPackage>) (__fn_dyn1) );
+			this.data.@set(this.path, loader.result);
+			return null;
+		}
+		
+		
+		public string path;
+		
+		public global::haxe.ds.StringMap<object> data;
 	}
 }

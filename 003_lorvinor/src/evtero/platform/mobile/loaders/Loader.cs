@@ -49,6 +49,12 @@ namespace evtero.platform.mobile.loaders
 		
 		public global::momo.signals.SignalBase1<object> completed;
 		
+		public virtual global::momo.signals.SignalBase1<object> get_completed()
+		{
+			return this.completed;
+		}
+		
+		
 		public virtual void load()
 		{
 		}
@@ -91,6 +97,14 @@ namespace evtero.platform.mobile.loaders
 	public interface Loader : global::haxe.lang.IHxObject, global::haxe.lang.IGenericObject
 	{
 		object evtero_platform_mobile_loaders_Loader_cast<T_c>();
+		
+		void load();
+		
+		void cancel();
+		
+		double get_progress();
+		
+		global::momo.signals.SignalBase1<object> get_completed();
 		
 	}
 }
