@@ -15,7 +15,6 @@ namespace evtero.ext.scene._FadeSceneObject {
 
 	using Evtero.Models;
 
-	using Evtero.Resources.Structures;
 
 	using Evtero.Scene.V3;
 
@@ -27,6 +26,16 @@ namespace evtero.ext.scene._FadeSceneObject {
 	/// Values outside 0..1 wrap in the byte cast rather than clamp.
 	/// </summary>
 	public class FadeSceneObjectBG : AbstractNode {
+		
+		/// <summary>
+		/// A black quad of alpha fade over the fade rectangle: drawn with the vertex-colour effect
+		/// on a white texture of its own, which it disposes.
+		/// </summary>
+		public FadeSceneObjectBG(Evtero.Game game,double fade) : base(game) {
+			this.fade = fade;
+			this._effect = game.RenderSupport.EffectFactory.CreateEffect(Evtero.Graphics.VertexColor.InterfaceMask);
+			this._texture = new Evtero.Graphics.TextureManager(game.Platform.LoadingThreadEnvironment, game.GraphicsDevice).GetResource(new Evtero.Graphics.TextureDescription { Color = new Evtero.Color(((byte) (255) ), ((byte) (255) ), ((byte) (255) ), ((byte) (255) )), Size = new Evtero.Size(1, 1) });
+		}
 		
 		public double fade;
 		
