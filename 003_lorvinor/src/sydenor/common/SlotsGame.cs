@@ -3,12 +3,13 @@ namespace sydenor.common
 	/// <summary>
 	/// The game's base: it holds the resource manager and the screen controller that the game
 	/// sets up in initializeResources once its essential packages are loaded, and the touch
-	/// translator that maps touches into the game's coordinates.
+	/// translator that maps touches into the game's coordinates, and its navigation stack.
 	/// </summary>
 	public abstract class SlotsGame : global::Evtero.Game
 	{
 		public SlotsGame(global::Evtero.Platform.IPlatform platform) : base(platform)
 		{
+			this._navigationStack = new global::core.NavigationStack();
 		}
 		
 		
@@ -17,6 +18,8 @@ namespace sydenor.common
 		public global::sydenor.common.screen.ScreenController _screenController;
 		
 		public object _touchTranslator;
+		
+		public global::core.NavigationStack _navigationStack;
 		
 		public virtual void initializeResources()
 		{
@@ -43,6 +46,12 @@ namespace sydenor.common
 		public virtual global::sydenor.common.resources.ResourceManager set_resourceManager(global::sydenor.common.resources.ResourceManager value)
 		{
 			return this._resourceManager = value;
+		}
+		
+		
+		public virtual global::core.NavigationStack get_navigationStack()
+		{
+			return this._navigationStack;
 		}
 		
 		
