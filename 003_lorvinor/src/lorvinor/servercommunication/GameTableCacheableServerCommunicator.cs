@@ -1443,6 +1443,9 @@ namespace lorvinor.servercommunication
 		/// </summary>
 		public global::lorvinor.data.dto.PokerRoundInfoDTO _cachedCurrentPokerRoundInfo;
 		
+		public double _pingDuration;
+		
+		
 		public bool _awaitingCurrentPokerRoundResponse;
 		
 		public bool _emitCurrentPokerRoundResponse;

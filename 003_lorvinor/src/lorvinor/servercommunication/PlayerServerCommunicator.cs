@@ -116,7 +116,7 @@ namespace lorvinor.servercommunication {
 			this.onPostReportInvitationError.emit(null);
 		}
 		public virtual void postUpdatePopupConsumption(double userId, double version) {
-			lorvinor.data.dto.UpdatePopupConsumptionRequestDTO dto = new lorvinor.data.dto.UpdatePopupConsumptionRequestDTO(userId, version);
+			lorvinor.data.dto.UpdatePopupConsumptionRequestDTO dto = new lorvinor.data.dto.UpdatePopupConsumptionRequestDTO(userId, global::lorvinor.data.VersionConverter.convertVersion(version));
 			PFRequestMessage request = this._requestFactory.createPostUpdatePopupConsumption(dto);
 			this.processRequest(request, new haxe.lang.Closure(this, "onPostUpdatePopupConsumptionSuccessCb", 1935552331), new haxe.lang.Closure(this, "onUpdatePopupConsumptionErrorCb", 663324752));
 		}

@@ -46,7 +46,7 @@ namespace lorvinor.data.dto {
 					// never merged.
 					this.Notifications = new global::Array<object>(new object[]{});
 					int _g1 = 0;
-					while ((global::haxe.lang.Runtime.compare(((object) (_g1) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((global::Array) (_hx_tmp) ), "length", ((long) (520590566) ), true)) )) )) < 0)) {
+					while ((global::haxe.lang.Runtime.compare(((object) (_g1) ), ((object) (((int) (global::haxe.lang.Runtime.getField_f(((global::Array) (_hx_tmp) ), "length", 520590566, true)) )) )) < 0)) {
 						object val = ((object) (_hx_tmp[_g1]) );
 						 ++ _g1;
 						global::lorvinor.data.dto.PlayerSettingDTO _hx_tmp1 = default(global::lorvinor.data.dto.PlayerSettingDTO);

@@ -32,7 +32,7 @@ namespace lorvinor.data.dto{
 				__temp_me309.screen = screen;
 				// version is held as a string, so the dynamic setter accepts a string here and not
 				// a number.
-				__temp_me309.version = global::VersionConverter.convertVersion(version);
+				__temp_me309.version = global::lorvinor.data.VersionConverter.convertVersion(version);
 				__temp_me309.urlId = urlId;
 				__temp_me309.platform = platform;
 				__temp_me309.useBonus = useBonus;
