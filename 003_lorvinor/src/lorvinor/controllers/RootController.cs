@@ -127,7 +127,7 @@ namespace lorvinor.controllers
 			// popups and views created through the view context are drawn on top.
 			sceneContent.DrawOrder = int.MaxValue;
 			this._rootScene.AddChild(sceneContent);
-			this.viewContext = this._viewContextFactory.create(sceneContent, "ViewContext");
+			this.set_viewContext(this._viewContextFactory.create(sceneContent, "ViewContext"));
 
 			this.addController(this._serverPopupController);
 
@@ -160,7 +160,7 @@ namespace lorvinor.controllers
 				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_SHOWED", this.onFastPurchaseShowed);
 				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_HIDDEN", this.onFastPurchaseHidden);
 
-				this._serviceCommunicator.onPingData.add(this.onPingSuccess);
+				this._serviceCommunicator.onPingData.add(new Closure(this, "onPingSuccess", 1417208440));
 
 				// This must run before the login and preloader start, so the popup sound scope
 				// exists before any popup can be shown.
@@ -204,13 +204,13 @@ namespace lorvinor.controllers
 			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_SHOWED", this.onFastPurchaseShowed);
 			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_HIDDEN", this.onFastPurchaseHidden);
 			
-			this._serviceCommunicator.onPingData.remove(this.onPingSuccess);
+			this._serviceCommunicator.onPingData.remove(new Closure(this, "onPingSuccess", 1417208440));
 		}
 		
 		public override void onDispose()
 		{
 			this._rootScene.Dispose();
-			this.viewContext.Dispose();
+			((global::System.IDisposable) (this.get_viewContext()) ).Dispose();
 		}
 		
 		//---------------Actions----------------
@@ -249,7 +249,7 @@ namespace lorvinor.controllers
 			try
 			{
 				this._analyticsTracker.trackEvent("Preloader_Reached", null);
-				this._controllerFactory.createEx(typeof(PreloaderController), null)
+				this._controllerFactory.createEx<PreloaderController>(typeof(PreloaderController), null)
 					.withCanvas(this._rootScene)
 					.buildAsync()
 					.csWrap()
@@ -312,10 +312,10 @@ namespace lorvinor.controllers
 			var tcs = new TaskCompletionSource<Unit>();
             try
             {
-                GetPostTrackingDataController getPostTrackingDataController = _controllerFactory.createEx(typeof(GetPostTrackingDataController), null).withCanvas(_rootScene).build();
+                GetPostTrackingDataController getPostTrackingDataController = _controllerFactory.createEx<GetPostTrackingDataController>(typeof(GetPostTrackingDataController), null).withCanvas(_rootScene).build();
                 addController(getPostTrackingDataController);
 
-				getPostTrackingDataController.result
+				getPostTrackingDataController.get_result()
 					.csWrap()
 					.continueWith((result) =>
 					{
@@ -334,8 +334,8 @@ namespace lorvinor.controllers
 			var tcs = new TaskCompletionSource<Unit>();
             try
             {
-				this._controllerFactory.createEx(typeof(LoginController), null)
-				.withContext(this.viewContext)
+				this._controllerFactory.createEx<LoginController>(typeof(LoginController), null)
+				.withContext(this.get_viewContext())
 				.withCanvas(_rootScene)
 				.buildAsync()
 				.csWrap()
@@ -391,7 +391,7 @@ namespace lorvinor.controllers
 				this._preloaderController.resetResult();
 				this._preloaderController.addResourceToLoad("Ftue");
 
-				this._preloaderController.result
+				this._preloaderController.get_result()
 					.csWrap()
 					.continueWith(_ => {
 				   	    tcs.setResult(null);
@@ -409,7 +409,7 @@ namespace lorvinor.controllers
 			var tcs = new TaskCompletionSource<Unit>();
             try
             {
-				this._controllerFactory.createEx(typeof(PlayerSettingsController), null)
+				this._controllerFactory.createEx<PlayerSettingsController>(typeof(PlayerSettingsController), null)
 				.buildAsync()
 				.csWrap()
 				.continueWith(UserSettingsControllerLoginCallback(tcs));
@@ -433,8 +433,8 @@ namespace lorvinor.controllers
                 if (this._preloaderController == null)
                     showSpinnerOverlay();
 
-                this._controllerFactory.createEx(typeof(GetLobbyController), null)
-				.withContext(this.viewContext)
+                this._controllerFactory.createEx<GetLobbyController>(typeof(GetLobbyController), null)
+				.withContext(this.get_viewContext())
 				.withCanvas(_rootScene)
 				.buildAsync()
 				.csWrap()
@@ -469,12 +469,12 @@ namespace lorvinor.controllers
 			try
 			{
                 
-				ContinueGameController continueGameController = this._controllerFactory.createEx(typeof(ContinueGameController), null).withContext(this.viewContext).build();
+				ContinueGameController continueGameController = this._controllerFactory.createEx<ContinueGameController>(typeof(ContinueGameController), null).withContext(this.get_viewContext()).build();
                 
 				continueGameController.gameId = gameId;
 				this.addController(continueGameController);
                 
-				continueGameController.result
+				continueGameController.get_result()
 					.csWrap()
 					.continueWith(ContinueGameControllerResultCallback(continueGameController));
 			}
@@ -506,12 +506,12 @@ namespace lorvinor.controllers
                 }
                 else
                 {
-                    ContinueFtueGameController continueGameController = this._controllerFactory.createEx(typeof(ContinueFtueGameController), null).withContext(this.viewContext).build();
+                    ContinueFtueGameController continueGameController = this._controllerFactory.createEx<ContinueFtueGameController>(typeof(ContinueFtueGameController), null).withContext(this.get_viewContext()).build();
                 
 				    continueGameController.gameId = gameId;
 				    this.addController(continueGameController);
                 
-				    continueGameController.result
+				    continueGameController.get_result()
 					    .csWrap()
 					    .continueWith(ContinueFtueGameControllerResultCallback(ftueData, ftueController, continueGameController, tcs));
                 }
@@ -535,8 +535,8 @@ namespace lorvinor.controllers
 					// The league list is replaced with a fresh empty array before the seed table
 					// opens, so it holds no earlier entries.
 					_sessionDataProvider.leaguePlayersList = new Array<object>();
-					this._controllerFactory.createEx(typeof(FtueSeedGameTableController), null)
-					.withContext(this.viewContext)
+					this._controllerFactory.createEx<FtueSeedGameTableController>(typeof(FtueSeedGameTableController), null)
+					.withContext(this.get_viewContext())
 					.withCanvas(_rootScene)
 					.buildAsync()
 					.csWrap()
@@ -564,7 +564,7 @@ namespace lorvinor.controllers
 				_analyticsTracker.trackRetention();
 				this._paymentEventsPrefix = "Lobby";
 
-				this._controllerFactory.createEx(typeof(LobbyController), null).withContext(this.viewContext).withCanvas(_rootScene)
+				this._controllerFactory.createEx<LobbyController>(typeof(LobbyController), null).withContext(this.get_viewContext()).withCanvas(_rootScene)
 					.buildAsync().csWrap().continueWith(LobbyControllerLoginCallback(result, reloaded, ftueData, data, closeGatesOnLogin));
 			}
 			catch (Exception e)
@@ -581,7 +581,7 @@ namespace lorvinor.controllers
 				// next exit, not on the one already handled.
 				lobbyController.resetResult();
                 
-				lobbyController.result
+				lobbyController.get_result()
 					.csWrap()
 					.continueWith(ResumeLobbyCallback(lobbyController));
 			}
@@ -600,8 +600,8 @@ namespace lorvinor.controllers
             {
 				this.showSpinnerOverlay();
 
-                this._controllerFactory.createEx(typeof(LoginController), null)
-					.withContext(this.viewContext)
+                this._controllerFactory.createEx<LoginController>(typeof(LoginController), null)
+					.withContext(this.get_viewContext())
 					.withCanvas(_rootScene)
 					.buildAsync()
 					.csWrap()
@@ -620,7 +620,7 @@ namespace lorvinor.controllers
             try
             {
 				this.showSpinnerOverlay();
-				this._controllerFactory.createEx(typeof(LogoutController), null)
+				this._controllerFactory.createEx<LogoutController>(typeof(LogoutController), null)
 					.withCanvas(_rootScene)
 					.buildAsync()
 					.csWrap()
@@ -646,15 +646,15 @@ namespace lorvinor.controllers
 					PFLog.LOGS.shift();
 				}
 
-				GetStoreController getStoreController = this._controllerFactory.createEx(typeof(GetStoreController), null)
-				.withContext(this.viewContext)
+				GetStoreController getStoreController = this._controllerFactory.createEx<GetStoreController>(typeof(GetStoreController), null)
+				.withContext(this.get_viewContext())
 				.build();
 
 				// This is a background preload, so the store request shows no spinner of its own.
 				getStoreController.showSpinnerOverlay = false;
 				addController(getStoreController);
 
-				getStoreController.result
+				getStoreController.get_result()
 					.csWrap()
 					.continueWith(GetStoreControllerCallback(getStoreController));
 
@@ -677,10 +677,10 @@ namespace lorvinor.controllers
 					PFLog.LOGS.shift();
 				}
 				
-				this._controllerFactory.createEx(typeof(RegisterGameController), null).set(() =>
+				this._controllerFactory.createEx<RegisterGameController>(typeof(RegisterGameController), null).set(() =>
 				{
 					return lobbyResult;
-				}).withContext(this.viewContext)
+				}).withContext(this.get_viewContext())
 				.buildAsync()
 				.csWrap()
 				.continueWith(GameTableControllerRegistrationCallback(lobbyResult));
@@ -697,8 +697,8 @@ namespace lorvinor.controllers
 			{
 				this._paymentEventsPrefix = "Gamescene";
 				
-				this._controllerFactory.createEx(typeof(GameTableController), null)
-				.withContext(this.viewContext)
+				this._controllerFactory.createEx<GameTableController>(typeof(GameTableController), null)
+				.withContext(this.get_viewContext())
 				.withCanvas(_rootScene)
 				.buildAsync()
 				.csWrap()
@@ -714,7 +714,7 @@ namespace lorvinor.controllers
 		{
 			try
 			{
-				this._controllerFactory.createEx(typeof(DefaultSplashScreenController), null).withCanvas(_rootScene).buildAsync().csWrap().continueWith(SplashScreenControllerCallback(gameResult));
+				this._controllerFactory.createEx<DefaultSplashScreenController>(typeof(DefaultSplashScreenController), null).withCanvas(_rootScene).buildAsync().csWrap().continueWith(SplashScreenControllerCallback(gameResult));
 			}
 			catch (Exception e)
 			{
@@ -733,7 +733,7 @@ namespace lorvinor.controllers
 				// task resolves with a null controller, and callers must handle null.
 				if(ftueData.progress <= 50)
 				{
-					this._controllerFactory.createEx(typeof(lorvinor.controllers.ftue.FtueController), null).withContext(this.viewContext).buildAsync().csWrap().continueWith(FtueControllerCallback(ftueData, tcs));
+					this._controllerFactory.createEx<lorvinor.controllers.ftue.FtueController>(typeof(lorvinor.controllers.ftue.FtueController), null).withContext(this.get_viewContext()).buildAsync().csWrap().continueWith(FtueControllerCallback(ftueData, tcs));
 				}
                 else
                 {
@@ -813,7 +813,7 @@ namespace lorvinor.controllers
 					PFLog.LOGS.shift();
 				}
 
-				this._gatesController.result.csWrap().continueWith(_ =>
+				this._gatesController.get_result().csWrap().continueWith(_ =>
 				{
                     tcs.setResult(null);
 
@@ -852,7 +852,7 @@ namespace lorvinor.controllers
 						PFLog.LOGS.shift();
 					}
 
-					this._gatesController.result.csWrap().continueWith(_ =>
+					this._gatesController.get_result().csWrap().continueWith(_ =>
                     {
                         tcs.setResult(null);
 						return default(Unit);
@@ -899,7 +899,7 @@ namespace lorvinor.controllers
 				if(this._gatesController != null)
 				{
 					this._gatesController.closeLoginGates();
-					this._gatesController.result.csWrap().continueWith(_ =>
+					this._gatesController.get_result().csWrap().continueWith(_ =>
 					{
                         tcs.setResult(null);
 						return default(Unit);
@@ -949,12 +949,12 @@ namespace lorvinor.controllers
 				int state = this._userDataProvider.userData.getAuthData().VersionStatus;
 				if(state == 1 || state == 2)
 				{
-					UpdateMobileClientPopupController updateClientController = (UpdateMobileClientPopupController) this._controllerFactory.createEx(typeof(UpdateMobileClientPopupController), null).withContext(this.viewContext).build();
+					UpdateMobileClientPopupController updateClientController = (UpdateMobileClientPopupController) this._controllerFactory.createEx<UpdateMobileClientPopupController>(typeof(UpdateMobileClientPopupController), null).withContext(this.get_viewContext()).build();
 					// Only status 1 makes the update optional.
 					updateClientController.isOptional = (state == 1);
 					this.addController(updateClientController);
 
-					updateClientController.result.csWrap().continueWith((systemPopupResult) =>
+					updateClientController.get_result().csWrap().continueWith((systemPopupResult) =>
 					{
 						tcs.setResult(null);
 						return default(Unit);
@@ -988,14 +988,14 @@ namespace lorvinor.controllers
 				// empty link resolve straight away without any server call.
 				if (!string.Equals(Runtime.toString((dynamic)this._platformDataProvider.deeplink), null) && !string.Equals(Runtime.toString((dynamic)this._platformDataProvider.deeplink), ""))
 				{
-					ClaimSpecialActionController claimSpecialAction = this._controllerFactory.createEx(typeof(ClaimSpecialActionController), null).withContext(this.viewContext).build();
+					ClaimSpecialActionController claimSpecialAction = this._controllerFactory.createEx<ClaimSpecialActionController>(typeof(ClaimSpecialActionController), null).withContext(this.get_viewContext()).build();
 					claimSpecialAction.actionName = "ProceedDeeplink";
 					// The parameters are sent as one comma-separated "key,value" string with the
 					// link as the value.
 					claimSpecialAction.actionParams = "deeplinkurl," + Runtime.toString((dynamic)this._platformDataProvider.deeplink);
 					addController(claimSpecialAction);
 
-					claimSpecialAction.result.csWrap().continueWith((result) =>
+					claimSpecialAction.get_result().csWrap().continueWith((result) =>
 					{
 						tcs.setResult(null);
 					});
@@ -1059,10 +1059,10 @@ namespace lorvinor.controllers
 					PFLog.LOGS.shift();
 				}
 
-				UpdateFtuePopupConsumptionController fptc = this._controllerFactory.createEx(typeof(UpdateFtuePopupConsumptionController), null).withContext(viewContext).build();
+				UpdateFtuePopupConsumptionController fptc = this._controllerFactory.createEx<UpdateFtuePopupConsumptionController>(typeof(UpdateFtuePopupConsumptionController), null).withContext(this.get_viewContext()).build();
 				fptc.version = version;
 				addController(fptc);
-				fptc.result.csWrap().continueWith((result) =>
+				fptc.get_result().csWrap().continueWith((result) =>
 				{
 					tcs.setResult(null);
 					return default(Unit);
@@ -1081,13 +1081,13 @@ namespace lorvinor.controllers
 			var tcs = new TaskCompletionSource<SystemPopupResult>();
             try
             {
-                var errorPopupController = this._controllerFactory.createEx(typeof(ErrorPopupController), null).withContext(this.viewContext).build();
+                var errorPopupController = this._controllerFactory.createEx<ErrorPopupController>(typeof(ErrorPopupController), null).withContext(this.get_viewContext()).build();
                 
                 errorPopupController.setErrorData(error);
                 
                 this.addController(errorPopupController);
 
-                errorPopupController.result.csWrap().continueWith((systemPopupResult) => {
+                errorPopupController.get_result().csWrap().continueWith((systemPopupResult) => {
 				
 					tcs.setResult(systemPopupResult);
 					return default(Unit);
@@ -1111,7 +1111,7 @@ namespace lorvinor.controllers
 					
 					_reconnectPopupShown = true;
 
-					ReconnectPopupController reconnectPopupController = (ReconnectPopupController) this._controllerFactory.createEx(typeof(ReconnectPopupController), null).withContext(this.viewContext).build();
+					ReconnectPopupController reconnectPopupController = (ReconnectPopupController) this._controllerFactory.createEx<ReconnectPopupController>(typeof(ReconnectPopupController), null).withContext(this.get_viewContext()).build();
 
 					if(data == null) {   
 						// A null payload, as passed by a failed login, falls back to this generic
@@ -1141,15 +1141,15 @@ namespace lorvinor.controllers
 
 		virtual public void showSpinnerOverlay()
 		{
-			// The flag is set before the overlay is attached, so the spinner is visible from its
+			// The factory hands the overlay out with its spinner on, so it is visible from its
 			// first frame.
-			_spinnerOverlay.showSpinner = true;
-			_spinnerOverlay.addTo(viewContext.view);
+			_spinnerOverlay = _spinnerOverlayFactory.get_spinner();
+			_spinnerOverlay.addTo(((global::sydenor.common.ui.IViewContext) (this.get_viewContext()) ).get_view());
 		}
 		
 		virtual public void hideSpinerOverlay()
 		{
-			_spinnerOverlay.removeFrom(viewContext.view);
+			_spinnerOverlay.removeFrom(((global::sydenor.common.ui.IViewContext) (this.get_viewContext()) ).get_view());
 		}
 
 		//ANALYTICS EVENTS
