@@ -20,6 +20,84 @@ namespace Evtero.Utils
 		}
 	}
 
+	public class Vector2EqualityComparer : IEqualityComparer<Vector2D>
+	{
+		public bool Equals(Vector2D x, Vector2D y)
+		{
+			return x.Equals(y);
+		}
+
+		public int GetHashCode(Vector2D obj)
+		{
+			return obj.GetHashCode();
+		}
+	}
+
+	public class SizeEqualityComparer : IEqualityComparer<Size>
+	{
+		public bool Equals(Size x, Size y)
+		{
+			return x.Equals(y);
+		}
+
+		public int GetHashCode(Size obj)
+		{
+			return obj.GetHashCode();
+		}
+	}
+
+	public class PointEqualityComparer : IEqualityComparer<Point>
+	{
+		public bool Equals(Point x, Point y)
+		{
+			return x.Equals(y);
+		}
+
+		public int GetHashCode(Point obj)
+		{
+			return obj.GetHashCode();
+		}
+	}
+
+	public class ColorEqualityComparer : IEqualityComparer<Color>
+	{
+		public bool Equals(Color x, Color y)
+		{
+			return x.Equals(y);
+		}
+
+		public int GetHashCode(Color obj)
+		{
+			return obj.GetHashCode();
+		}
+	}
+
+	public class ColorFEqualityComparer : IEqualityComparer<ColorF>
+	{
+		public bool Equals(ColorF x, ColorF y)
+		{
+			return x.Equals(y);
+		}
+
+		public int GetHashCode(ColorF obj)
+		{
+			return obj.GetHashCode();
+		}
+	}
+
+	public class RectangleEqualityComparer : IEqualityComparer<Rectangle>
+	{
+		public bool Equals(Rectangle x, Rectangle y)
+		{
+			return x.Equals(y);
+		}
+
+		public int GetHashCode(Rectangle obj)
+		{
+			return obj.GetHashCode();
+		}
+	}
+
 	public class EqualityComparersFactory : IEqualityComparersFactory
 	{
 		public static IEqualityComparersFactory DefaultFactory = new EqualityComparersFactory();
