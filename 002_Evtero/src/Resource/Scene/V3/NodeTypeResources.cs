@@ -1,12 +1,21 @@
-using Evtero.Resource.Scene.V2;
 using Evtero.Utils;
 
 namespace Evtero.Resource.Scene.V3
 {
 	/// <summary>
-	/// A property or method of a node type, by name.
+	/// A property of a node type, by name; its index in the node type is the member index
+	/// connectors use.
 	/// </summary>
-	public class MemberTypeResource
+	public class PropertyTypeResource
+	{
+		public string Name;
+	}
+
+	/// <summary>
+	/// A method of a node type, by name; its index in the node type is the member index
+	/// method actions use.
+	/// </summary>
+	public class MethodTypeResource
 	{
 		public string Name;
 	}
@@ -18,26 +27,28 @@ namespace Evtero.Resource.Scene.V3
 	public class NodeTypeResource
 	{
 		public int Type;
-		public MemberTypeResource[] PropertyTypes;
-		public MemberTypeResource[] MethodTypes;
+		public PropertyTypeResource[] PropertyTypes;
+		public MethodTypeResource[] MethodTypes;
 	}
 
 	/// <summary>
-	/// Textures a renderer node puts out, each to an output of the given type.
+	/// Textures a renderer node puts out: each goes to the node at OutputNodeIndices[i], through
+	/// an output of type OutputTypes[i] (a TextureOutputType code).
 	/// </summary>
 	public class TextureOutputResource
 	{
 		public int TargetRendererNodeIndex;
 		public int[] OutputTypes;
+		public int[] OutputNodeIndices;
 	}
 
 	/// <summary>
-	/// The effects of a node.
+	/// The effect of a node, as the EffectInterfaceType codes of the interfaces it combines.
 	/// </summary>
 	public class EffectResource
 	{
 		public int NodeIndex;
-		public EffectsResource Effects;
+		public UnsafeIntArray Effects;
 	}
 
 	/// <summary>
