@@ -47,7 +47,7 @@ namespace Tests.Scenes
             }
         }
 
-        class SceneGame : Game
+        class SceneGame : Evtero.Game
         {
             public SceneGame(IPlatform platform) : base(platform) { }
             protected override void OnInitialize() { }

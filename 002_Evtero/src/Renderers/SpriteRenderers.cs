@@ -31,7 +31,7 @@ namespace Evtero.Renderers
             return new SizeF(Size.Width != 0 ? Size.Width : frame.Dimension.Width, Size.Height != 0 ? Size.Height : frame.Dimension.Height);
         }
 
-        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var frame = CurrentFrame;
             if (frame == null) return;
@@ -39,7 +39,7 @@ namespace Evtero.Renderers
             DrawFrame(frame, position, origin, transform, color, quadBatch);
         }
 
-        protected abstract void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch);
+        protected abstract void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch);
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ namespace Evtero.Renderers
         public StretchMode StretchMode;
         public StretchDirection StretchDirection;
 
-        protected override void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        protected override void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var area = AreaSize(frame);
             var scale = Stretch.GetScale(StretchMode, StretchDirection, frame.Dimension.Width, frame.Dimension.Height, area.Width, area.Height);
@@ -70,7 +70,7 @@ namespace Evtero.Renderers
     /// </summary>
     public class NinePatchRenderer : AbstractSpriteRenderer
     {
-        protected override void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        protected override void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var area = AreaSize(frame);
             var src = frame.SourceRectangle;
@@ -103,7 +103,7 @@ namespace Evtero.Renderers
     {
         public Vector2D Offset;
 
-        protected override void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        protected override void DrawFrame(SpriteFrame frame, Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var area = AreaSize(frame);
             float tw = frame.SourceRectangle.Width, th = frame.SourceRectangle.Height;

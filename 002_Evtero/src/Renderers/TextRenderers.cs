@@ -21,12 +21,12 @@ namespace Evtero.Renderers
         VAlignment VerticalAlignment { get; set; }
         Size Size { get; set; }
         Size TextBounds { get; }
-        void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch);
+        void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch);
     }
 
     static class TextQuads
     {
-        public static void Draw(Texture2D texture, RenderQuad[] quads, int count, Vector2D scale, Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public static void Draw(Texture2D texture, RenderQuad[] quads, int count, Vector2D scale, Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             if (texture == null || count == 0) return;
             quadBatch.BeginBatch(texture, count);
@@ -40,7 +40,7 @@ namespace Evtero.Renderers
             }
         }
 
-        public static void DrawLayers(Texture2D texture, RenderQuad[,] quads, int count, Vector2D scale, Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public static void DrawLayers(Texture2D texture, RenderQuad[,] quads, int count, Vector2D scale, Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             int layers = quads.GetLength(0);
             count = Math.Min(count, quads.GetLength(1));
@@ -150,7 +150,7 @@ namespace Evtero.Renderers
             }
         }
 
-        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var line = _renderProvider.GetRenderGlyphLine();
             TextQuads.DrawLayers(line.Texture, line.RenderSubGlyphs, line.Count, line.Scale, position, origin, transform, color, quadBatch);
@@ -216,7 +216,7 @@ namespace Evtero.Renderers
             }
         }
 
-        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             for (int i = 0; i < _layers.Length; i++) _layers[i].Draw(position, origin, transform, color, quadBatch);
         }
@@ -336,7 +336,7 @@ namespace Evtero.Renderers
             }
         }
 
-        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var block = _renderProvider.GetRenderGlyphBlock();
             var lines = block.RenderGlyphLines;

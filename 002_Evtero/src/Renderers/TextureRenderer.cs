@@ -19,7 +19,7 @@ namespace Evtero.Renderers
         public StretchMode StretchMode;
         public StretchDirection StretchDirection;
 
-        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, QuadBatch quadBatch)
+        public void Draw(Vector2D position, Vector2D origin, Matrix2D transform, Color color, IQuadBatch quadBatch)
         {
             var texture = Texture;
             if (texture == null) return;

@@ -10,7 +10,7 @@ namespace Evtero.Text
 		/// the n-th layer of sub-glyphs. The batch must have been begun with the line's texture.
 		/// </summary>
 		public static void Render(this RenderGlyphLine line, int start, int count, int layer, Vector2D position, Vector2D origin,
-			Matrix2D transform, Color color, QuadBatch quadBatch)
+			Matrix2D transform, Color color, IQuadBatch quadBatch)
 		{
 			if (line.Texture == null) return;
 			if (layer > 0 && layer > line.RenderSubGlyphs.GetLength(0)) return;

@@ -37,7 +37,7 @@ namespace Evtero.Graphics.Batching
 	/// Collects textured quads of one texture and draws them in one call when the texture or
 	/// the states change, or when it is full.
 	/// </summary>
-	public unsafe class QuadBatch : Disposable, IBatch
+	public unsafe class QuadBatch : Disposable, IBatch, IQuadBatch
 	{
 		public const int MaxQuads = QuadIndices.MaxVertices / 4;
 
@@ -130,6 +130,14 @@ namespace Evtero.Graphics.Batching
 			Corner(v + 1, 0, 0, ref origin, ref transform, x, y, color, u0, v0);
 			Corner(v + 2, width, 0, ref origin, ref transform, x, y, color, u1, v0);
 			Corner(v + 3, width, height, ref origin, ref transform, x, y, color, u1, v1);
+		}
+
+		/// <summary>
+		/// A quad over the destination rectangle, with texture coordinates (u0, v0)-(u1, v1).
+		/// </summary>
+		public void AddQuad(RectangleF destination, float u0, float v0, float u1, float v1, Vector2D origin, Matrix2D transform, Color color)
+		{
+			AddQuad(destination.X, destination.Y, destination.Width, destination.Height, origin, transform, color, u0, v0, u1, v1);
 		}
 
 		/// <summary>

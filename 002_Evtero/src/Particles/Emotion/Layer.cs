@@ -237,7 +237,7 @@ namespace Evtero.Particles.Emotion
 			return type != null ? (LayerRenderer)Activator.CreateInstance(type) : new LayerRenderer();
 		}
 
-		public virtual void Render(Layer layer, Vector2D offset, Matrix2D transform, ColorF color, QuadBatch quadBatch)
+		public virtual void Render(Layer layer, Vector2D offset, Matrix2D transform, ColorF color, IQuadBatch quadBatch)
 		{
 			var sheet = layer.Sprite;
 			if (sheet == null || sheet.Count == 0 || layer.Count == 0) return;
