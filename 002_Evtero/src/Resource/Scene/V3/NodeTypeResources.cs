@@ -23,21 +23,23 @@ namespace Evtero.Resource.Scene.V3
 	}
 
 	/// <summary>
-	/// Textures a renderer node puts out, each to an output of the given type.
+	/// Textures a renderer node puts out, each to the node at the same index of OutputNodeIndices
+	/// through an output of the given type.
 	/// </summary>
 	public class TextureOutputResource
 	{
 		public int TargetRendererNodeIndex;
 		public int[] OutputTypes;
+		public int[] OutputNodeIndices;
 	}
 
 	/// <summary>
-	/// The effects of a node.
+	/// The effects of a node: the effect interface codes it composes.
 	/// </summary>
 	public class EffectResource
 	{
 		public int NodeIndex;
-		public EffectsResource Effects;
+		public UnsafeIntArray Effects;
 	}
 
 	/// <summary>

@@ -289,8 +289,8 @@ namespace Evtero.Scene.V2.Builders.V3
             for (int i = 0; i < nodeTypeResources.Length; ++i)
             {
                 NodeTypeResource nodeTypeResource = nodeTypeResources[i];
-                PropertyTypeResource[] propertyTypeResources = nodeTypeResource.PropertyTypes;
-                MethodTypeResource[] methodTypeResources = nodeTypeResource.MethodTypes;
+                MemberTypeResource[] propertyTypeResources = nodeTypeResource.PropertyTypes;
+                MemberTypeResource[] methodTypeResources = nodeTypeResource.MethodTypes;
 
                 NodeReflectInfo info = new NodeReflectInfo
                 {

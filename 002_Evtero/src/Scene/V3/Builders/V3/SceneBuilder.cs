@@ -61,15 +61,15 @@ namespace Evtero.Scene.V3.Builders.V3
 		static Action<object, string, IEventListener[]>[] GetTranslatorsFunc()
 		{
 			var translatorFunc =
-				new Action<object, string, IEventListener[]>[ParameterType.ValueMax];
+				new Action<object, string, IEventListener[]>[(int)ParameterType.ValueMax];
 
-			translatorFunc[ParameterType.Bool] =
+			translatorFunc[(int)ParameterType.Bool] =
 				SignalEventTranslator.Register<bool>;
 
-			translatorFunc[ParameterType.Int] =
+			translatorFunc[(int)ParameterType.Int] =
 				SignalEventTranslator.Register<int>;
 
-			translatorFunc[ParameterType.String] =
+			translatorFunc[(int)ParameterType.String] =
 				SignalEventTranslator.Register<string>;
 
 			return translatorFunc;
