@@ -1,6 +1,7 @@
 using System;
 using Evtero;
 using Evtero.Particles;
+using Evtero.Particles.Emotion;
 using Xunit;
 
 namespace Tests.Scenes
@@ -41,6 +42,29 @@ namespace Tests.Scenes
 
             system.Step(1000);
             Assert.Equal(0, system.ParticlesCount);
+        }
+        [Fact]
+        public void DyingParticlesBurstTheirDeathLayerUpToItsLimit()
+        {
+            var root = new EmitterResource { LifeTime = 0.1f, EmissionRate = 50f, Speed = 10f };
+            var sparks = new EmitterResource { LifeTime = 1f, InitialParticleCount = 3, ParticleLimit = 5 };
+            var effect = new EmotionParticle(new[]
+            {
+                new EmotionParticleLayer(root, null, null, default(ParticlesFlags), 10, -1, 1),
+                new EmotionParticleLayer(sparks, null, null, default(ParticlesFlags), 10, -1, -1)
+            });
+            var system = new EmotionParticleSystem(new Random(1));
+            var layer = ParticleLayerBuilder.BuildLayers(effect, 1u);
+            system.RootLayer = layer;
+            system.Begin();
+
+            system.Update(Vector2D.Zero, Vector2D.Zero, Matrix2D.Identity, 120);
+            Assert.Equal(2, layer.ParticlesCount);
+            Assert.Equal(0, layer.DeathLayer.ParticlesCount);
+
+            system.Update(Vector2D.Zero, Vector2D.Zero, Matrix2D.Identity, 200);
+            Assert.Equal(4, layer.ParticlesCount);
+            Assert.Equal(5, layer.DeathLayer.ParticlesCount);
         }
     }
 }
