@@ -43,6 +43,7 @@ namespace Tests.Scenes
             system.Step(1000);
             Assert.Equal(0, system.ParticlesCount);
         }
+
         [Fact]
         public void DyingParticlesBurstTheirDeathLayerUpToItsLimit()
         {
