@@ -1,6 +1,7 @@
 using Evtero;
 using Evtero.Actions;
 using Evtero.Actions.Interval;
+using Evtero.Scene.V3;
 using Xunit;
 
 namespace Tests.Scenes
@@ -8,26 +9,30 @@ namespace Tests.Scenes
     public class ActionsTests
     {
         [Fact]
-        public void SequenceOfMoveFadeAndDelayReachesItsEndValues()
+        public void SequenceOfMoveFadeAndDelayPlayedOnANodeReachesItsEndValues()
         {
-            var position = Vector2D.Zero;
-            var alpha = 1f;
-            var move = new InterpolateIntervalAction<Vector2D>().WithParameters(100, Vector2D.Zero, new Vector2D(50, 20), Vector2D.LinearInterpolationDelegate, v => position = v);
-            var fade = new InterpolateIntervalAction<float>().WithParameters(200, 1f, 0f, (a, b, t) => a + (b - a) * t, v => alpha = v);
-            var sequence = new SequenceInterval(move, new EmptyIntervalAction(50), fade);
-            Assert.Equal(350, sequence.DurationInMilliseconds);
+            using (var game = new SceneGame(new HeadlessPlatform()))
+            {
+                var node = new ControlNode(game);
+                var model = node.TransformModel;
+                var move = new InterpolateIntervalAction<Vector2D>().WithParameters(100, Vector2D.Zero, new Vector2D(50, 20), Vector2D.LinearInterpolationDelegate, v => model.Position = v);
+                var fade = new InterpolateIntervalAction<float>().WithParameters(200, 1f, 0f, (a, b, t) => a + (b - a) * t, v => model.Color = new Color(1f, 1f, 1f, v));
+                var activator = new ActionActivator(node.FramePulse) { Action = new SequenceInterval(move, new EmptyIntervalAction(50), fade) };
+                var pulse = (ManualFramePulse)node.FramePulse;
 
-            sequence.Begin();
-            Assert.False(sequence.Step(50));
-            Assert.Equal(new Vector2D(25, 10), position);
-            Assert.False(sequence.Step(100));
-            Assert.Equal(new Vector2D(50, 20), position);
-            Assert.Equal(1f, alpha);
-            Assert.False(sequence.Step(100));
-            Assert.Equal(0.5f, alpha, 3);
-            Assert.True(sequence.Step(200));
-            Assert.Equal(0f, alpha);
-            Assert.True(sequence.IsDone);
+                activator.Start();
+                pulse.Pulsate(1, 50);
+                Assert.Equal(new Vector2D(25, 10), model.Position);
+                pulse.Pulsate(2, 100);
+                Assert.Equal(new Vector2D(50, 20), model.Position);
+                Assert.Equal(255, model.Color.A);
+                pulse.Pulsate(3, 100);
+                Assert.Equal(128, model.Color.A);
+                Assert.True(activator.IsRunning);
+                pulse.Pulsate(4, 200);
+                Assert.Equal(0, model.Color.A);
+                Assert.False(activator.IsRunning);
+            }
         }
 
         [Fact]

@@ -46,59 +46,59 @@ namespace Tests.Scenes
                 Assert.Equal(0, statistic.Vertices);
             }
         }
+    }
 
-        class SceneGame : Evtero.Game
+    internal class SceneGame : Evtero.Game
+    {
+        public SceneGame(IPlatform platform) : base(platform) { }
+        protected override void OnInitialize() { }
+    }
+
+    /// <summary>
+    /// A platform on the engine's null graphics and audio devices, drawing to a 640x480 view.
+    /// </summary>
+    internal class HeadlessPlatform : IPlatform, INullGameView, IFileSystem
+    {
+        readonly IThreadEnvironment _thread = new GameThreadEnvironment();
+        readonly IGraphicsDevice _device;
+
+        public HeadlessPlatform()
         {
-            public SceneGame(IPlatform platform) : base(platform) { }
-            protected override void OnInitialize() { }
+            var type = typeof(IGraphicsDevice).Assembly.GetType("Evtero.Graphics.NullGraphics.NullGraphicsDevice");
+            _device = (IGraphicsDevice)Activator.CreateInstance(type, (INullGameView)this);
         }
 
-        /// <summary>
-        /// A platform on the engine's null graphics and audio devices, drawing to a 640x480 view.
-        /// </summary>
-        class HeadlessPlatform : IPlatform, INullGameView, IFileSystem
-        {
-            readonly IThreadEnvironment _thread = new GameThreadEnvironment();
-            readonly IGraphicsDevice _device;
+        public PlatformOptions Options { get; } = new PlatformOptions();
+        public IGameView GameView { get { return this; } }
+        public IGraphicsDevice GraphicsDevice { get { return _device; } }
+        public IProgramFactory ProgramFactory { get; } = new NullProgramFactory();
+        public IAudioDevice AudioDevice { get; } = new NullAudioDevice();
+        public IFileSystem FileSystem { get { return this; } }
+        public IThreadEnvironment MainThreadEnvironment { get { return _thread; } }
+        public IThreadEnvironment GameThreadEnvironment { get { return _thread; } }
+        public IThreadEnvironment LoadingThreadEnvironment { get { return _thread; } }
+        public ITouchPanel TouchPanel { get { return null; } }
+        public IKeyboard Keyboard { get { return null; } }
+        public ISoftInput SoftInput { get { return null; } }
+        public IVibrationDevice VibrationDevice { get { return null; } }
+        public IInclenometr Inclenometr { get { return null; } }
+        public IAccelerometer Accelerometer { get { return null; } }
+        public object GetMediaProvider(System.Type type) { return null; }
+        public void Dispose() { }
 
-            public HeadlessPlatform()
-            {
-                var type = typeof(IGraphicsDevice).Assembly.GetType("Evtero.Graphics.NullGraphics.NullGraphicsDevice");
-                _device = (IGraphicsDevice)Activator.CreateInstance(type, (INullGameView)this);
-            }
+        public event Action RenderFrame { add { } remove { } }
+        public event Action<DisplayMode> DisplayModeChange { add { } remove { } }
+        public event Action EndFrame { add { } remove { } }
+        public DisplayMode CurrentDisplayMode { get { return new DisplayMode(640, 480, ScreenOrientation.LandscapeLeft, 8); } }
+        public uint ViewRefreshRate { get { return 60; } }
+        public uint RefreshRateDivider { get { return 1; } }
+        public void Run() { }
+        public void Pause() { }
+        public void Resume() { }
+        public void Exit() { }
 
-            public PlatformOptions Options { get; } = new PlatformOptions();
-            public IGameView GameView { get { return this; } }
-            public IGraphicsDevice GraphicsDevice { get { return _device; } }
-            public IProgramFactory ProgramFactory { get; } = new NullProgramFactory();
-            public IAudioDevice AudioDevice { get; } = new NullAudioDevice();
-            public IFileSystem FileSystem { get { return this; } }
-            public IThreadEnvironment MainThreadEnvironment { get { return _thread; } }
-            public IThreadEnvironment GameThreadEnvironment { get { return _thread; } }
-            public IThreadEnvironment LoadingThreadEnvironment { get { return _thread; } }
-            public ITouchPanel TouchPanel { get { return null; } }
-            public IKeyboard Keyboard { get { return null; } }
-            public ISoftInput SoftInput { get { return null; } }
-            public IVibrationDevice VibrationDevice { get { return null; } }
-            public IInclenometr Inclenometr { get { return null; } }
-            public IAccelerometer Accelerometer { get { return null; } }
-            public object GetMediaProvider(System.Type type) { return null; }
-            public void Dispose() { }
-
-            public event Action RenderFrame { add { } remove { } }
-            public event Action<DisplayMode> DisplayModeChange { add { } remove { } }
-            public event Action EndFrame { add { } remove { } }
-            public DisplayMode CurrentDisplayMode { get { return new DisplayMode(640, 480, ScreenOrientation.LandscapeLeft, 8); } }
-            public uint ViewRefreshRate { get { return 60; } }
-            public uint RefreshRateDivider { get { return 1; } }
-            public void Run() { }
-            public void Pause() { }
-            public void Resume() { }
-            public void Exit() { }
-
-            public string GetFolderPath(SpecialFolder folder) { return System.IO.Path.GetTempPath(); }
-            public IFileStorage AssetStorage { get { return CreateAssetStorage(string.Empty); } }
-            public IFileStorage CreateAssetStorage(string path) { return new FileStorage(System.IO.Path.GetTempPath()); }
-        }
+        public string GetFolderPath(SpecialFolder folder) { return System.IO.Path.GetTempPath(); }
+        public IFileStorage AssetStorage { get { return CreateAssetStorage(string.Empty); } }
+        public IFileStorage CreateAssetStorage(string path) { return new FileStorage(System.IO.Path.GetTempPath()); }
     }
 }
