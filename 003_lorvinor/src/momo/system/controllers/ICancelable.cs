@@ -5,7 +5,7 @@ namespace momo.system.controllers
 	/// </summary>
 	public interface ICancelable
 	{
-		void cancel();
+		void safeCancel();
 		
 	}
 }
