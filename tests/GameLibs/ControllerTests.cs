@@ -28,10 +28,41 @@ namespace Tests.GameLibs
 		}
 
 		[Fact]
+		public void ControllerWithResultFinishesOnceAndDisposingAnUnfinishedOneCancels()
+		{
+			var controller = new Answering("done");
+			controller.initialize();
+			controller.start();
+
+			var result = controller.get_result();
+			Assert.True(result.get_isCompleted());
+			Assert.Equal("done", result.get_result().value);
+			controller.complete("again");
+			Assert.Equal("done", result.get_result().value);
+
+			var silent = new Answering(null);
+			silent.initialize();
+			silent.start();
+			silent.Dispose();
+			Assert.True(silent.get_result().get_isCancelled());
+		}
+
+		[Fact]
 		public void StartBeforeInitializeThrows()
 		{
 			var controller = new Recording("c", new List<string>());
 			Assert.ThrowsAny<System.Exception>(() => controller.start());
+		}
+
+		class Answering : sydenor.common.controllers.infra.ControllerWithResultBase1<string>
+		{
+			readonly string _answer;
+			public Answering(string answer) { _answer = answer; }
+			public override bool get_shouldLogLifecycle() => false;
+			public override void onInitialize() { }
+			public override void onStart() { if (_answer != null) complete(_answer); }
+			public override void onStop() { }
+			public override void onDispose() { }
 		}
 
 		class Recording : core.controllers.infra.ControllerBase<object, object>
