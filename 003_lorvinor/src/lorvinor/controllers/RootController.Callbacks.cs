@@ -190,6 +190,8 @@ namespace lorvinor.controllers
 		{
 			return (registerGameController) =>
 			{
+				// The buy-in chosen in the buy-in popup, else the table's minimum.
+				registerGameController.minBuyIn = lobbyResult.selectedBuyIn.hasValue ? lobbyResult.selectedBuyIn.@value : lobbyResult.minBuyIn;
 				this.addController(registerGameController);
 				registerGameController.get_result().csWrap().continueWith((RegisterGameResult registerResult) =>
 				{

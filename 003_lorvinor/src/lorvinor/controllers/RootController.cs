@@ -677,10 +677,7 @@ namespace lorvinor.controllers
 					PFLog.LOGS.shift();
 				}
 				
-				this._controllerFactory.createEx<RegisterGameController>(typeof(RegisterGameController), null).set(() =>
-				{
-					return lobbyResult;
-				}).withContext(this.get_viewContext())
+				this._controllerFactory.createEx<RegisterGameController>(typeof(RegisterGameController), null).withContext(this.get_viewContext())
 				.buildAsync()
 				.csWrap()
 				.continueWith(GameTableControllerRegistrationCallback(lobbyResult));

@@ -83,7 +83,7 @@ namespace lorvinor.presenters.popup.leagueinfo{
 	/// Four-page leagues help popup. _currentPageId runs from 0 to _pages.length - 1. It is reset
 	/// to 0 on every show.
 	/// </summary>
-	public class LeagueInfoPopup : global::BasePopup<global::Unit>{
+	public class LeagueInfoPopup : global::lorvinor.presenters.popup.BasePopup<global::Unit>{
 		public LeagueInfoPopup(global::Evtero.Scene.V3.ContainerNode rootSceneObject, global::Evtero.Content.IHierarchicContentManager contentManager, global::sm.shared.UIFactory uiFactory, global::lorvinor.sound.SoundController soundController, global::lorvinor.controllers.analytics.IAnalyticsTracker analyticsTracker) : base(rootSceneObject,contentManager,soundController){
 			unchecked{
 				// Pages load and buttons are wired in the constructor, so the base class has to
