@@ -9,7 +9,6 @@ using thx.core;
 using thx.format;
 using thx.collections;
 using sydenor.common.ui;
-using lorvinor.playerextensionapi;
 using lorvinor.utils;
 using momo.signals;
 using Evtero.Utils;

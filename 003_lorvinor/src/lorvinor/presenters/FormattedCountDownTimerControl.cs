@@ -6,7 +6,6 @@ using Evtero.Controllers.Menus.V3;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
 using sydenor.common.ui;
-using lorvinor.playerextensionapi;
 using lorvinor.utils;
 using momo.signals;
 using Evtero.Utils;

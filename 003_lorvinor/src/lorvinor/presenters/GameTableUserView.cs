@@ -22,8 +22,6 @@ using Evtero.Actions.Interval;
 using evtero.ext.actions;
 using Evtero.Fsm;
 using Evtero.Events;
-using momo.system.camera;
-using evtero.ext.sequence;
 namespace lorvinor.presenters
 {
 	public class GameTableUserView : GameTableDefaultPlayerView

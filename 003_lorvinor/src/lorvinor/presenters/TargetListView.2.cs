@@ -7,7 +7,6 @@ using Evtero.Components;
 using Evtero.Scene.V2;
 using Evtero.Scene.V3;
 using Evtero.Utils.Tween;
-using lorvinor.competitor;
 using lorvinor.controllers;
 using lorvinor.events;
 using lorvinor.models;

@@ -4,7 +4,6 @@ using momo.signals;
 using lorvinor.data.providers;
 using lorvinor.log;
 using lorvinor.serverpopup;
-using system;
 
 namespace lorvinor.service {
 	/// <summary>

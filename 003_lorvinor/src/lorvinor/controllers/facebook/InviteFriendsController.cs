@@ -9,7 +9,6 @@ using lorvinor.data.providers;
 using lorvinor.facebook;
 using lorvinor.log;
 using lorvinor.presenters;
-using lorvinor.presenters.plugins;
 using lorvinor.servercommunication;
 using sm.shared;
 using haxe.lang;

@@ -1,14 +1,8 @@
 using System;
 using haxe.lang;
-using lorvinor.data.lobby;
 using lorvinor.data.providers;
-using lorvinor.data.server.responses;
-using lorvinor.data.state;
-using pf.incomingMessageHandlers.handlers;
-using pf.requests;
 using lorvinor.sound;
 using lorvinor.utils;
-using pf.valueobjects;
 using Evtero.Actions;
 using Evtero.Components;
 using Evtero.Content;
@@ -23,8 +17,6 @@ using lorvinor.serverpopup;
 using sydenor.common.network;
 using sydenor.common.ui;
 using sydenor.common.ui.controls;
-using Signals;
-using momo.client.storage;
 using lorvinor.utils;
 using lorvinor.presenters.popup;
 namespace lorvinor.presenters.ftue

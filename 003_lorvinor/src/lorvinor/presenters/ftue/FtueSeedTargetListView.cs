@@ -4,7 +4,6 @@ using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
 using lorvinor.log;
 using lorvinor.models;
-using lorvinor.presenters.targetList;
 using lorvinor.sound;
 using lorvinor.utils;
 using sm.shared;

@@ -12,7 +12,6 @@ using Evtero.Utils;
 using lorvinor.log;
 using lorvinor.presenters.popup;
 using lorvinor.sound;
-using pf.ui.controls;
 using lorvinor.utils;
 using sydenor.common.network;
 using sydenor.common.ui.controls;

@@ -3,12 +3,9 @@ using System;
 using haxe.lang;
 using Evtero.Content;
 using Evtero.Scene.V3;
-using lorvinor.error;
-using lorvinor.popupmanagement;
 using lorvinor.sound;
 using lorvinor.strings;
 using sydenor.common.ui;
-using sydenor.common.ui.buttoncontrol;
 using ApisStrings = lorvinor.strings.ApisStrings;
 namespace lorvinor.presenters.popup{
 	/// <summary>

@@ -3,7 +3,6 @@ using System;
 using haxe.lang;
 using Evtero.Content;
 using Evtero.Scene.V3;
-using lorvinor.error;
 using lorvinor.strings;
 using sydenor.common.ui;
 using ApisStrings = lorvinor.strings.ApisStrings;

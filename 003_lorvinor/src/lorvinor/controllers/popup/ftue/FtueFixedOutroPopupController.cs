@@ -6,7 +6,6 @@ using hxasync.tools;
 using Evtero;
 using lorvinor.presenters.ftue;
 using lorvinor.serverpopup;
-using sydenor.common.profile.encryption;
 using sydenor.common.ui.viewcontext;
 using sm.shared;
 using System;

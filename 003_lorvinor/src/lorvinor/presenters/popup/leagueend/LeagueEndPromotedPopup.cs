@@ -2,7 +2,6 @@ using System;
 using lorvinor;
 using lorvinor.controllers;
 using lorvinor.models;
-using pf.network;
 using lorvinor.presenters;
 using lorvinor.presenters.popup;
 using lorvinor.sound;

@@ -1,16 +1,8 @@
 using System;
 using lorvinor;
 using lorvinor.controllers;
-using lorvinor.controllers.leagues;
 using lorvinor.data;
-using lorvinor.data.offers;
-using lorvinor.data.user;
-using lorvinor.models.party;
-using lorvinor.models.user;
-using pf.net;
-using pf.net.response;
 using lorvinor.utils;
-using sm.game.comms.messages;
 using Evtero.Legacy;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
@@ -19,19 +11,9 @@ using Evtero.Content;
 using Evtero.Utils;
 using momo.ext.actions;
 using sm.shared;
-using momo.core.ext;
-using lorvinor.controllers.sounds;
-using momo.lib;
 using lorvinor.sound;
-using momo.ext.loaders;
 using haxe.io;
 using Evtero.Components;
-using IntShape;
-using pf.mvc.ctrl;
-using VectorMath;
-using lorvinor.controllers.loading;
-using pf.loaders;
-using lorvinor.controllers.experiments;
 using lorvinor.controllers.analytics;
 
 namespace lorvinor.presenters.popup.leagueend
