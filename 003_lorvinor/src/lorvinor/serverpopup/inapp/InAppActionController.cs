@@ -3,7 +3,7 @@ namespace lorvinor.serverpopup.inapp {
 	/// Controller that carries out a server pop-up's action when it starts. The result type is
 	/// ServerPopupResult.
 	/// </summary>
-	public class InAppActionController : global::sydenor.common.controllers.infra.ControllerWithResultBase1<global::lorvinor.serverpopup.inapp.ServerPopupResult> {
+	public class InAppActionController : global::sydenor.common.controllers.infra.ControllerWithResultBase1<global::lorvinor.serverpopup.ServerPopupResult> {
 		
 		public InAppActionController() {
 		}
