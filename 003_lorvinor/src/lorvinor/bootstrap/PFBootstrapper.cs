@@ -6,7 +6,6 @@ using xlog;
 using hxasync;
 using hxasync.tools;
 using hxasync.cancellation;
-using xasync;
 using core;
 using sydenor.common;
 using sydenor.common.debuginfo;

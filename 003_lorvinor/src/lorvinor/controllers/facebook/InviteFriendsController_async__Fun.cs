@@ -1,4 +1,5 @@
 using haxe.lang;
+using lorvinor.presenters;
 
 namespace lorvinor.controllers.facebook {
 	public class InviteFriendsController_inviteFailCb_365__Fun : global::haxe.lang.Function {
