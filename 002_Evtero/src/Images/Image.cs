@@ -76,27 +76,4 @@ namespace Evtero.Images
 		public int OutWidth;
 		public int OutHeight;
 	}
-
-	/// <summary>
-	/// Pixel formats the device can't take, and the format each is converted to on decoding.
-	/// </summary>
-	public class ImageConversionTable
-	{
-		readonly Dictionary<SurfaceFormat, SurfaceFormat> _table = new Dictionary<SurfaceFormat, SurfaceFormat>();
-
-		public void SetInOutFormat(SurfaceFormat inFormat, SurfaceFormat outFormat)
-		{
-			_table[inFormat] = outFormat;
-		}
-
-		/// <summary>
-		/// The format an image of inFormat is turned into; inFormat itself when it needs no
-		/// conversion.
-		/// </summary>
-		public SurfaceFormat GetOutFormat(SurfaceFormat inFormat)
-		{
-			SurfaceFormat outFormat;
-			return _table.TryGetValue(inFormat, out outFormat) ? outFormat : inFormat;
-		}
-	}
 }
