@@ -1,12 +1,21 @@
-using Evtero.Resource.Scene.V2;
 using Evtero.Utils;
 
 namespace Evtero.Resource.Scene.V3
 {
 	/// <summary>
-	/// A property or method of a node type, by name.
+	/// A property of a node type, by name; its index in the node type is the member index
+	/// connectors use.
 	/// </summary>
-	public class MemberTypeResource
+	public class PropertyTypeResource
+	{
+		public string Name;
+	}
+
+	/// <summary>
+	/// A method of a node type, by name; its index in the node type is the member index
+	/// method actions use.
+	/// </summary>
+	public class MethodTypeResource
 	{
 		public string Name;
 	}
@@ -18,13 +27,13 @@ namespace Evtero.Resource.Scene.V3
 	public class NodeTypeResource
 	{
 		public int Type;
-		public MemberTypeResource[] PropertyTypes;
-		public MemberTypeResource[] MethodTypes;
+		public PropertyTypeResource[] PropertyTypes;
+		public MethodTypeResource[] MethodTypes;
 	}
 
 	/// <summary>
-	/// Textures a renderer node puts out, each to the node at the same index of OutputNodeIndices
-	/// through an output of the given type.
+	/// Textures a renderer node puts out: each goes to the node at OutputNodeIndices[i], through
+	/// an output of type OutputTypes[i] (a TextureOutputType code).
 	/// </summary>
 	public class TextureOutputResource
 	{
@@ -34,7 +43,7 @@ namespace Evtero.Resource.Scene.V3
 	}
 
 	/// <summary>
-	/// The effects of a node: the effect interface codes it composes.
+	/// The effect of a node, as the EffectInterfaceType codes of the interfaces it combines.
 	/// </summary>
 	public class EffectResource
 	{
