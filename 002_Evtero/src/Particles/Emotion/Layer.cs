@@ -276,7 +276,7 @@ namespace Evtero.Particles.Emotion
 		Layer _rootLayer;
 		readonly List<Layer> _layers = new List<Layer>();
 		Vector2D _position;
-		Matrix2D _transform = Matrix2D.Identity;
+		bool _beginPending;
 
 		public EmotionParticleSystem(Random random)
 		{
@@ -302,10 +302,14 @@ namespace Evtero.Particles.Emotion
 			Collect(layer.DeathLayer);
 		}
 
+		/// <summary>
+		/// Clears the layers; the root starts over (with its initial burst) at the next update,
+		/// where the emitter's position is known.
+		/// </summary>
 		public void Begin()
 		{
 			for (int i = 0; i < _layers.Count; i++) _layers[i].Count = 0;
-			if (_rootLayer != null) _rootLayer.Begin(_random, _position, _transform);
+			_beginPending = true;
 		}
 
 		public void Clear()
@@ -322,7 +326,11 @@ namespace Evtero.Particles.Emotion
 			Vector2D originPosition;
 			Matrix2D.Multiply(ref transform, ref origin, out originPosition);
 			_position = position - originPosition;
-			_transform = transform;
+			if (_beginPending && _rootLayer != null)
+			{
+				_beginPending = false;
+				_rootLayer.Begin(_random, _position, transform);
+			}
 			var deltaTime = frameTime * 0.001f;
 			for (int i = 0; i < _layers.Count; i++)
 				_layers[i].Step(_random, _position, transform, deltaTime, _layers[i] == _rootLayer);
