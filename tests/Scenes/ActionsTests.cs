@@ -2,6 +2,7 @@ using Evtero;
 using Evtero.Actions;
 using Evtero.Actions.Interval;
 using Evtero.Scene.V3;
+using Tests.Engine;
 using Xunit;
 
 namespace Tests.Scenes
@@ -11,7 +12,8 @@ namespace Tests.Scenes
         [Fact]
         public void SequenceOfMoveFadeAndDelayPlayedOnANodeReachesItsEndValues()
         {
-            using (var game = new SceneGame(new HeadlessPlatform()))
+            using (var platform = new NullPlatform(GameTests.EmptyZip()))
+            using (var game = new SceneGame(platform))
             {
                 var node = new ControlNode(game);
                 var model = node.TransformModel;

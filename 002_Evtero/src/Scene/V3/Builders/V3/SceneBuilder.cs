@@ -61,15 +61,15 @@ namespace Evtero.Scene.V3.Builders.V3
 		static Action<object, string, IEventListener[]>[] GetTranslatorsFunc()
 		{
 			var translatorFunc =
-				new Action<object, string, IEventListener[]>[(int)ParameterType.ValueMax];
+				new Action<object, string, IEventListener[]>[ParameterType.ValueMax];
 
-			translatorFunc[(int)ParameterType.Bool] =
+			translatorFunc[ParameterType.Bool] =
 				SignalEventTranslator.Register<bool>;
 
-			translatorFunc[(int)ParameterType.Int] =
+			translatorFunc[ParameterType.Int] =
 				SignalEventTranslator.Register<int>;
 
-			translatorFunc[(int)ParameterType.String] =
+			translatorFunc[ParameterType.String] =
 				SignalEventTranslator.Register<string>;
 
 			return translatorFunc;
