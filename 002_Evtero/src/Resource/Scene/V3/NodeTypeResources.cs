@@ -1,21 +1,12 @@
+using Evtero.Resource.Scene.V2;
 using Evtero.Utils;
 
 namespace Evtero.Resource.Scene.V3
 {
 	/// <summary>
-	/// A property of a node type, by name; its index in the node type is the member index
-	/// connectors use.
+	/// A property or method of a node type, by name.
 	/// </summary>
-	public class PropertyTypeResource
-	{
-		public string Name;
-	}
-
-	/// <summary>
-	/// A method of a node type, by name; its index in the node type is the member index
-	/// method actions use.
-	/// </summary>
-	public class MethodTypeResource
+	public class MemberTypeResource
 	{
 		public string Name;
 	}
@@ -27,13 +18,13 @@ namespace Evtero.Resource.Scene.V3
 	public class NodeTypeResource
 	{
 		public int Type;
-		public PropertyTypeResource[] PropertyTypes;
-		public MethodTypeResource[] MethodTypes;
+		public MemberTypeResource[] PropertyTypes;
+		public MemberTypeResource[] MethodTypes;
 	}
 
 	/// <summary>
-	/// Textures a renderer node puts out: each goes to the node at OutputNodeIndices[i], through
-	/// an output of type OutputTypes[i] (a TextureOutputType code).
+	/// Textures a renderer node puts out, each to the node at the same index of OutputNodeIndices
+	/// through an output of the given type.
 	/// </summary>
 	public class TextureOutputResource
 	{
@@ -43,7 +34,7 @@ namespace Evtero.Resource.Scene.V3
 	}
 
 	/// <summary>
-	/// The effect of a node, as the EffectInterfaceType codes of the interfaces it combines.
+	/// The effects of a node: the effect interface codes it composes.
 	/// </summary>
 	public class EffectResource
 	{
