@@ -67,6 +67,8 @@ namespace Android.App
 
 		public void SetContentView(global::Android.Views.View view)
 		{
+			// As on Android, the view goes into the window's content frame.
+			new global::Android.Views.ViewGroup(this).AddView(view);
 			ContentView = view;
 		}
 

@@ -85,8 +85,145 @@ namespace OpenTK.Graphics.ES20
 		MaxTextureImageUnits = 0x8872
 	}
 
+
+	public enum BeginMode { Points = 0, Lines = 1, LineStrip = 3, Triangles = 4, TriangleStrip = 5 }
+
+	public enum BlendingFactorSrc
+	{
+		Zero = 0, One = 1, SrcColor = 0x0300, OneMinusSrcColor = 0x0301, SrcAlpha = 0x0302, OneMinusSrcAlpha = 0x0303,
+		DstAlpha = 0x0304, OneMinusDstAlpha = 0x0305, DstColor = 0x0306, OneMinusDstColor = 0x0307
+	}
+
+	public enum BlendingFactorDest
+	{
+		Zero = 0, One = 1, SrcColor = 0x0300, OneMinusSrcColor = 0x0301, SrcAlpha = 0x0302, OneMinusSrcAlpha = 0x0303,
+		DstAlpha = 0x0304, OneMinusDstAlpha = 0x0305, DstColor = 0x0306, OneMinusDstColor = 0x0307
+	}
+
+	public enum BufferTarget { ArrayBuffer = 0x8892, ElementArrayBuffer = 0x8893 }
+
+	public enum BufferUsageHint { StreamDraw = 0x88E0, StaticDraw = 0x88E4, DynamicDraw = 0x88E8 }
+
+	[Flags]
+	public enum ClearBufferMask { DepthBufferBit = 0x0100, StencilBufferBit = 0x0400, ColorBufferBit = 0x4000 }
+
+	public enum DrawElementsType { UnsignedShort = 0x1403, UnsignedInt = 0x1405 }
+
+	public enum EnableCap { Blend = 0x0BE2, StencilTest = 0x0B90, ScissorTest = 0x0C11 }
+
+	public enum FramebufferSlot { ColorAttachment0 = 0x8CE0 }
+
+	public enum FramebufferTarget { Framebuffer = 0x8D40 }
+
+	public enum PixelFormat { Alpha = 0x1906, Rgb = 0x1907, Rgba = 0x1908, Luminance = 0x1909 }
+
+	public enum PixelInternalFormat { Alpha = 0x1906, Rgb = 0x1907, Rgba = 0x1908, Luminance = 0x1909 }
+
+	public enum PixelStoreParameter { UnpackAlignment = 0x0CF5 }
+
+	public enum PixelType
+	{
+		UnsignedByte = 0x1401, UnsignedShort4444 = 0x8033, UnsignedShort5551 = 0x8034, UnsignedShort565 = 0x8363
+	}
+
+	public enum ProgramParameter { LinkStatus = 0x8B82 }
+
+	public enum ShaderParameter { CompileStatus = 0x8B81 }
+
+	public enum ShaderType { FragmentShader = 0x8B30, VertexShader = 0x8B31 }
+
+	public enum StencilFunction
+	{
+		Never = 0x0200, Less = 0x0201, Equal = 0x0202, Lequal = 0x0203, Greater = 0x0204, Notequal = 0x0205,
+		Gequal = 0x0206, Always = 0x0207
+	}
+
+	public enum StencilOp
+	{
+		Zero = 0, Invert = 0x150A, Keep = 0x1E00, Replace = 0x1E01, Incr = 0x1E02, Decr = 0x1E03,
+		IncrWrap = 0x8507, DecrWrap = 0x8508
+	}
+
+	public enum TextureMagFilter { Nearest = 0x2600, Linear = 0x2601 }
+
+	public enum TextureMinFilter { Nearest = 0x2600, Linear = 0x2601 }
+
+	public enum TextureParameterName
+	{
+		TextureMagFilter = 0x2800, TextureMinFilter = 0x2801, TextureWrapS = 0x2802, TextureWrapT = 0x2803
+	}
+
+	public enum TextureTarget { Texture2D = 0x0DE1 }
+
+	public enum TextureUnit { Texture0 = 0x84C0 }
+
+	public enum TextureWrapMode { Repeat = 0x2901, ClampToEdge = 0x812F, MirroredRepeat = 0x8370 }
+
+	public enum VertexAttribPointerType { UnsignedByte = 0x1401, Float = 0x1406 }
+
 	public static class GL
 	{
+
+		// Object names count up from 1; shaders compile and programs link; a uniform is found.
+		static int _lastName;
+
+		static int NewName() { return ++_lastName; }
+
+		public static void ActiveTexture(TextureUnit texture) { }
+		public static void AttachShader(int program, int shader) { }
+		public static void BindAttribLocation(int program, int index, string name) { }
+		public static void BindBuffer(BufferTarget target, int buffer) { }
+		public static void BindFramebuffer(FramebufferTarget target, int framebuffer) { }
+		public static void BindTexture(TextureTarget target, int texture) { }
+		public static void BlendFuncSeparate(BlendingFactorSrc srcRGB, BlendingFactorDest dstRGB, BlendingFactorSrc srcAlpha, BlendingFactorDest dstAlpha) { }
+		public static void BufferData(BufferTarget target, IntPtr size, IntPtr data, BufferUsageHint usage) { }
+		public static void BufferSubData(BufferTarget target, IntPtr offset, IntPtr size, IntPtr data) { }
+		public static void Clear(ClearBufferMask mask) { }
+		public static void ClearColor(float red, float green, float blue, float alpha) { }
+		public static void ClearDepth(float depth) { }
+		public static void ClearStencil(int s) { }
+		public static void ColorMask(bool red, bool green, bool blue, bool alpha) { }
+		public static void CompileShader(int shader) { }
+		public static int CreateProgram() { return NewName(); }
+		public static int CreateShader(ShaderType type) { return NewName(); }
+		public static void DeleteBuffer(int buffer) { }
+		public static void DeleteFramebuffer(int framebuffer) { }
+		public static void DeleteProgram(int program) { }
+		public static void DeleteShader(int shader) { }
+		public static void DeleteTexture(int texture) { }
+		public static void Disable(EnableCap cap) { }
+		public static void DrawArrays(BeginMode mode, int first, int count) { }
+		public static void DrawElements(BeginMode mode, int count, DrawElementsType type, IntPtr indices) { }
+		public static void Enable(EnableCap cap) { }
+		public static void EnableVertexAttribArray(int index) { }
+		public static void FramebufferTexture2D(FramebufferTarget target, FramebufferSlot attachment, TextureTarget textarget, int texture, int level) { }
+		public static int GenBuffer() { return NewName(); }
+		public static int GenFramebuffer() { return NewName(); }
+		public static int GenTexture() { return NewName(); }
+		public static void GetProgram(int program, ProgramParameter pname, out int @params) { @params = 1; }
+		public static string GetProgramInfoLog(int program) { return string.Empty; }
+		public static void GetShader(int shader, ShaderParameter pname, out int @params) { @params = 1; }
+		public static string GetShaderInfoLog(int shader) { return string.Empty; }
+		public static int GetUniformLocation(int program, string name) { return 0; }
+		public static void LinkProgram(int program) { }
+		public static void PixelStore(PixelStoreParameter pname, int param) { }
+		public static void Scissor(int x, int y, int width, int height) { }
+		public static void ShaderSource(int shader, string @string) { }
+		public static void StencilFunc(StencilFunction func, int @ref, int mask) { }
+		public static void StencilMask(int mask) { }
+		public static void StencilOp(StencilOp fail, StencilOp zfail, StencilOp zpass) { }
+		public static void TexImage2D(TextureTarget target, int level, PixelInternalFormat internalformat, int width, int height, int border, PixelFormat format, PixelType type, IntPtr pixels) { }
+		public static void TexParameter(TextureTarget target, TextureParameterName pname, int param) { }
+		public static void TexSubImage2D(TextureTarget target, int level, int xoffset, int yoffset, int width, int height, PixelFormat format, PixelType type, IntPtr pixels) { }
+		public static void Uniform1(int location, int x) { }
+		public static void Uniform1(int location, float x) { }
+		public static void Uniform2(int location, float x, float y) { }
+		public static void Uniform3(int location, float x, float y, float z) { }
+		public static void Uniform4(int location, float x, float y, float z, float w) { }
+		public static void UseProgram(int program) { }
+		public static void VertexAttribPointer(int index, int size, VertexAttribPointerType type, bool normalized, int stride, IntPtr pointer) { }
+		public static void Viewport(int x, int y, int width, int height) { }
+
 		public static string GetString(StringName name)
 		{
 			switch (name)

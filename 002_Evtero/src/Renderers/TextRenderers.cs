@@ -102,6 +102,11 @@ namespace Evtero.Renderers
             set { _glyphLineProvider.UseAdvance = value; }
         }
 
+        public RenderGlyphLine RenderGlyphLine
+        {
+            get { return _renderProvider.GetRenderGlyphLine(); }
+        }
+
         public bool Clip
         {
             get { return _renderProvider.HorizontalClip; }

@@ -28,6 +28,12 @@ namespace Evtero.Actions.Interval
             return this;
         }
 
+        public InterpolateIntervalAction<T> WithTimeFunction(Func<float, float> timeFunction)
+        {
+            TimeFunction = timeFunction;
+            return this;
+        }
+
         public override void Begin()
         {
             _progress = -1;
