@@ -46,13 +46,15 @@ namespace AndroidHost
 			Console.WriteLine("AndroidHost: starting " + launcher.FullName);
 			List<Input> pending = inputs.Select(Input.Parse).OrderBy(i => i.At).ToList();
 			Looper.PrepareMainLooper();
+			UiThreadContext uiContext = new UiThreadContext();
+			SynchronizationContext.SetSynchronizationContext(uiContext);
 			try
 			{
 				_activity = (Activity)Activator.CreateInstance(launcher);
 				_activity.Intent = new Android.Content.Intent(Android.Content.Intent.ActionMain);
-				Step("OnCreate", () => _activity.PerformCreate(null));
-				Step("OnStart", _activity.PerformStart);
-				Step("OnResume", _activity.PerformResume);
+				Step("OnCreate", () => _activity.PerformCreate(null), uiContext);
+				Step("OnStart", _activity.PerformStart, uiContext);
+				Step("OnResume", _activity.PerformResume, uiContext);
 				System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 				double last = 0;
 				while (clock.Elapsed.TotalSeconds < seconds && !_activity.IsFinishing)
@@ -63,7 +65,7 @@ namespace AndroidHost
 						Feed(pending[0]);
 						pending.RemoveAt(0);
 					}
-					Looper.MainLooper.RunPending();
+					RunUiQueue(uiContext);
 					AndroidGameView view = FindGameView(_activity.ContentView);
 					if (view != null)
 						view.RunFrame(now - last);
@@ -71,10 +73,9 @@ namespace AndroidHost
 					ShowLogs();
 					Thread.Sleep(TimeSpan.FromSeconds(FrameSeconds));
 				}
-				Step("OnPause", _activity.PerformPause);
-				Step("OnStop", _activity.PerformStop);
-				Step("OnDestroy", _activity.PerformDestroy);
-				Looper.MainLooper.RunPending();
+				Step("OnPause", _activity.PerformPause, uiContext);
+				Step("OnStop", _activity.PerformStop, uiContext);
+				Step("OnDestroy", _activity.PerformDestroy, uiContext);
 				return 0;
 			}
 			catch (Exception e)
@@ -86,6 +87,7 @@ namespace AndroidHost
 			finally
 			{
 				XLog.LogManager.Default?.Flush();
+				SynchronizationContext.SetSynchronizationContext(null);
 			}
 		}
 
@@ -117,12 +119,19 @@ namespace AndroidHost
 			return AppDomain.CurrentDomain.GetAssemblies();
 		}
 
-		private void Step(string name, Action step)
+		private void Step(string name, Action step, UiThreadContext uiContext)
 		{
 			Console.WriteLine("AndroidHost: " + name);
 			step();
-			Looper.MainLooper.RunPending();
+			RunUiQueue(uiContext);
 			ShowLogs();
+		}
+
+		// The UI thread's work: what RunOnUiThread posted, and what went through its synchronization context.
+		private static void RunUiQueue(UiThreadContext uiContext)
+		{
+			Looper.MainLooper.RunPending();
+			uiContext.RunPending();
 		}
 
 		private static AndroidGameView FindGameView(View view)
@@ -183,6 +192,49 @@ namespace AndroidHost
 				return;
 			XLog.LogManager.Default.Config.AddTarget(XLog.LogLevel.Debug, new ConsoleTarget());
 			_logsShown = true;
+		}
+
+		// The UI thread's synchronization context, as Android's runtime gives it: work posted to it waits for the
+		// UI thread's loop; work sent to it from another thread waits until the UI thread has run it.
+		private sealed class UiThreadContext : SynchronizationContext
+		{
+			private readonly System.Collections.Concurrent.ConcurrentQueue<Action> _queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+			private readonly int _threadId = Environment.CurrentManagedThreadId;
+
+			public override void Post(SendOrPostCallback callback, object state)
+			{
+				_queue.Enqueue(() => callback(state));
+			}
+
+			public override void Send(SendOrPostCallback callback, object state)
+			{
+				if (Environment.CurrentManagedThreadId == _threadId)
+				{
+					callback(state);
+					return;
+				}
+				using (ManualResetEventSlim done = new ManualResetEventSlim())
+				{
+					_queue.Enqueue(() =>
+					{
+						try { callback(state); }
+						finally { done.Set(); }
+					});
+					done.Wait();
+				}
+			}
+
+			public override SynchronizationContext CreateCopy()
+			{
+				return this;
+			}
+
+			// Runs what was queued before this call; what that work posts waits for the next turn.
+			public void RunPending()
+			{
+				for (int count = _queue.Count; count > 0 && _queue.TryDequeue(out Action action); count--)
+					action();
+			}
 		}
 
 		private sealed class ConsoleTarget : XLog.Target
