@@ -22,7 +22,7 @@ namespace evtero.ext
 		public static   string toCommaSeparatedString(double value) {
 			bool isNegative = ( value < 0 );
 			value = System.Math.Abs(value);
-			string result = global::Std.@string(momo.cs.CsMath.round(value, default(global::haxe.lang.Null<int>), system.MidpointRounding.awayFromZero));
+			string result = global::Std.@string(momo.cs.CsMath.round(value, default(global::haxe.lang.Null<int>), global::System.MidpointRounding.AwayFromZero));
 			if (( result.Length <= 3 )) {
 				return ( ( isNegative ? "-" : "" ) + result );
 			}

@@ -95,7 +95,7 @@ namespace momo.system
 			{
 				global::Evtero.Components.Components<global::Evtero.Scene.V3.AbstractNode> sortedChildren = default(global::Evtero.Components.Components<global::Evtero.Scene.V3.AbstractNode>);
 				global::Evtero.Components.GameComponentCollection<global::Evtero.Scene.V3.AbstractNode> childCollection = node.SortedChildren;
-				sortedChildren = ((global::Evtero.Components.Components<global::Evtero.Scene.V3.AbstractNode>) (((global::Evtero.Components.GameComponentCollection<global::Evtero.Scene.V3.AbstractNode>) (childCollection) )) ).VisibleComponents;
+				sortedChildren = childCollection.VisibleComponents;
 				global::Evtero.Scene.V3.AbstractNode[] collection = ((global::Evtero.Scene.V3.AbstractNode[]) (((global::Evtero.Components.Components<global::Evtero.Scene.V3.AbstractNode>) (sortedChildren) ).Collection) );
 				{
 					int index = 0;

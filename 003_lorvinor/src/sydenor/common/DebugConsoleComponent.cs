@@ -36,7 +36,7 @@ namespace sydenor.common{
 		{
 			global::Evtero.Graphics.Batching.BatchStateManager batchStateManager = ((global::Evtero.Graphics.Batching.BatchStateManager) (renderSupport.BatchStateManager) );
 			global::Evtero.Graphics.States.BlendState blendState = ((global::Evtero.Graphics.States.BlendState) (renderSupport.BlendStatesManager.AlphaBlend) );
-			batchStateManager.PushStates(((global::Evtero.Graphics.States.BlendState) (blendState) ), ((global::Evtero.Graphics.Effect) (this._effect) ));
+			batchStateManager.PushStates(((global::Evtero.Graphics.States.BlendState) (blendState) ), null, null, null, null, ((global::Evtero.Graphics.Effect) (this._effect) ));
 			// Relies on the display never returning more lines than get_maxLines, since each line
 			// reuses the renderer at its index.
 			global::Array<object> lines = ((global::Array<object>) (this._debugDisplay.getDebugLines()) );

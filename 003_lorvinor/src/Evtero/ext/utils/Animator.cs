@@ -33,7 +33,7 @@ namespace evtero.ext.utils
 			Evtero.Actions.Interval.InterpolateIntervalAction<double> @interface = new Evtero.Actions.Interval.InterpolateIntervalAction<double>().WithParameters(( ( float )(time) ), from, to, new System.Func<double, double, float, double>(new Animator_linearInterpolation_27__Fun_0(new Animator_linearInterpolation_27__Fun_2(linearFunc)).Delegate), new System.Action<double>(new Animator_linearInterpolation_27__Fun(new Animator_linearInterpolation_27__Fun_1(action)).Delegate));
 			// Without timeFunc, no time function is set on the action.
 			if (( timeFunc != null )) {
-				@interface.WithTimeFunction(new System.Func<float, float>(new Animator_linearInterpolation_29__Fun(new Animator_linearInterpolation_29__Fun_0(timeFunc)).Delegate));
+				@interface.TimeFunction = new System.Func<float, float>(new Animator_linearInterpolation_29__Fun(new Animator_linearInterpolation_29__Fun_0(timeFunc)).Delegate);
 			}
 			_activator.Action = @interface;
 			_activator.Start();
@@ -45,7 +45,7 @@ namespace evtero.ext.utils
 		public virtual  void interpolation<T>(double time, T from, T to, haxe.lang.Function action, haxe.lang.Function interpolationFunc, haxe.lang.Function timeFunc, haxe.lang.Function onDone) {
 			Evtero.Actions.Interval.InterpolateIntervalAction<T> @interface = new Evtero.Actions.Interval.InterpolateIntervalAction<T>().WithParameters(( ( float )(time) ), from, to, new System.Func<T, T, float, T>(new Animator_interpolation_64__Fun_0<T>(new Animator_interpolation_64__Fun_2<T>(interpolationFunc)).Delegate), new System.Action<T>(new Animator_interpolation_64__Fun<T>(new Animator_interpolation_64__Fun_1<T>(action)).Delegate));
 			if (( timeFunc != null )) {
-				@interface.WithTimeFunction(new System.Func<float, float>(new Animator_interpolation_66__Fun(new Animator_interpolation_66__Fun_0(timeFunc)).Delegate));
+				@interface.TimeFunction = new System.Func<float, float>(new Animator_interpolation_66__Fun(new Animator_interpolation_66__Fun_0(timeFunc)).Delegate);
 			}
 			// Done is hooked up before Start so a completion is never missed.
 			@interface.Done += new System.Action(new Animator_interpolation_68__Fun(onDone).Delegate);

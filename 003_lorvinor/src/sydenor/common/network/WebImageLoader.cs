@@ -24,7 +24,7 @@ namespace sydenor.common.network
 			}
 			
 			manager = global::xlog.LogManager._instance;
-			global::sydenor.common.network.WebImageLoader._log = manager.getLogger("WebImage", null);
+			global::sydenor.common.network.WebImageLoader._log = manager.getLogger("WebImage", default(global::haxe.lang.Null<int>));
 			global::rtdti.data.TypeInfo info = new global::rtdti.data.TypeInfo(typeof(global::sydenor.common.network.WebImageLoader));
 			global::Array<object> constructorArgs = new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{421380522, 902460965, 1292432058, 1710369184}, new object[]{false, "Game", null, null}, new int[]{1257939113}, new double[]{0})});
 			global::haxe.lang.Runtime.setField(constructorArgs[0], "type", 1292432058, global::Type.resolveClass("evtero.Game"));

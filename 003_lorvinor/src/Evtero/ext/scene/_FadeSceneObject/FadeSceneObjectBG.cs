@@ -46,16 +46,12 @@ namespace evtero.ext.scene._FadeSceneObject {
 		public Evtero.Graphics.Texture2D _texture;
 		
 		public override void Draw(Evtero.GameTime time,Evtero.Graphics.RenderSupport renderSupport) {
-			Evtero.Graphics.Batching.BatchStates states = default(Evtero.Graphics.Batching.BatchStates);
-			// A copy of the top states is modified, pushed, then popped after drawing, so the
-			// alpha blend and effect do not affect later draws.
-			states = renderSupport.BatchStateManager.PeekStates();
-			states.BlendState = renderSupport.BlendStatesManager.AlphaBlend;
-			states.Effect = this._effect;
-			renderSupport.BatchStateManager.PushStates(states);
+			// The alpha blend and effect are pushed over the states in force and popped after
+			// drawing, so they do not affect later draws.
+			renderSupport.BatchStateManager.PushStates(renderSupport.BlendStatesManager.AlphaBlend, null, null, null, null, this._effect);
 			Evtero.Graphics.Batching.IQuadBatch batch = renderSupport.QuadBatch;
 			batch.BeginBatch(this._texture, 1);
-			batch.AddQuad(this.get_fadeRectangle(), 0, 0, 0, 0, this.TransformModel.Origin, this.TransformModel.Transform, new Evtero.Color(((byte) (0) ), ((byte) (0) ), ((byte) (0) ), ((byte) (((int) (( ( (double) (255) ) * this.fade )) )) )));
+			batch.AddQuad(this.get_fadeRectangle(), 0, 0, 0, 0, this.TransformModel.Origin, this.TransformModel.WorldTransform, new Evtero.Color(((byte) (0) ), ((byte) (0) ), ((byte) (0) ), ((byte) (((int) (( ( (double) (255) ) * this.fade )) )) )));
 			renderSupport.BatchStateManager.PopStates();
 		}
 		

@@ -202,14 +202,14 @@ namespace sydenor.common.ui.controls {
 		
 		
 		/// <summary>
-		/// Pushing a view first moves the current top view under _rtso with Detach, so it is kept
+		/// Pushing a view first moves the current top view under _rtso with Remove, so it is kept
 		/// rather than disposed, and shows the snapshot texture. The new view then becomes the live
 		/// top.
 		/// </summary>
 		public virtual void addView(Evtero.Scene.V3.AbstractNode child) {
 			unchecked {
 				if (this._last != default(Evtero.Scene.V3.AbstractNode)) {
-					this._lastContainer.RemoveChild(((Evtero.Scene.V3.AbstractNode) (this._last) ), Evtero.Components.ComponentRemoveMode.Detach);
+					this._lastContainer.RemoveChild(((Evtero.Scene.V3.AbstractNode) (this._last) ), Evtero.Components.ComponentRemoveMode.Remove);
 					this._rtso.AddChild(((Evtero.Scene.V3.AbstractNode) (this._last) ));
 					bool _g = ((Evtero.Components.GameComponent) (this._tso) ).Active = true;
 					((Evtero.Components.GameComponent) (this._tso) ).Visible = _g;
@@ -303,7 +303,7 @@ namespace sydenor.common.ui.controls {
 						// The most recently pushed view, the last child of _rtso, is detached from
 						// the snapshot and becomes live again.
 						next = ((Evtero.Scene.V3.AbstractNode) (x1[((int) (_g4) )]) );
-						this._rtso.RemoveChild(((Evtero.Scene.V3.AbstractNode) (next) ), Evtero.Components.ComponentRemoveMode.Detach);
+						this._rtso.RemoveChild(((Evtero.Scene.V3.AbstractNode) (next) ), Evtero.Components.ComponentRemoveMode.Remove);
 						bool _g5 = ((bool) (false) );
 						bool enabled = ((bool) (((bool) (false) )) );
 						int children = ((int) (((int) (0) )) );
