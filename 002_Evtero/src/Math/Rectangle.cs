@@ -129,6 +129,11 @@ namespace Evtero
 		/// <summary>
 		/// The same rectangle as the GL binding takes it.
 		/// </summary>
+		public RectangleF ToRectangleF()
+		{
+			return new RectangleF(this);
+		}
+
 		public static implicit operator OpenTK.Math.Rectangle(Rectangle r)
 		{
 			return new OpenTK.Math.Rectangle(r.X, r.Y, r.Width, r.Height);
@@ -161,6 +166,16 @@ namespace Evtero
 		}
 
 		public RectangleF(Rectangle r) : this(r.X, r.Y, r.Width, r.Height) { }
+
+		/// <summary>
+		/// The smallest whole-pixel rectangle that covers this one.
+		/// </summary>
+		public Rectangle ToRectangle()
+		{
+			var left = (int)System.Math.Floor(X);
+			var top = (int)System.Math.Floor(Y);
+			return new Rectangle(left, top, (int)System.Math.Ceiling(Right) - left, (int)System.Math.Ceiling(Bottom) - top);
+		}
 
 		public float Left { get { return X; } }
 		public float Top { get { return Y; } }

@@ -231,9 +231,9 @@ namespace haxe.lang
 	[AttributeUsage(AttributeTargets.All)]
 	public class GenericInterface : Attribute
 	{
-		public Type generic;
+		public System.Type generic;
 
-		public GenericInterface(Type generic)
+		public GenericInterface(System.Type generic)
 		{
 			this.generic = generic;
 		}

@@ -15,6 +15,7 @@ namespace momo.system.particles{
 	/// Non-generic face of UpdatableFunction&lt;T&gt;, so code that cannot name T can still hold
 	/// the object.
 	/// </summary>
+	[global::haxe.lang.GenericInterface(typeof(global::momo.system.particles.UpdatableFunction<object>))]
 	public interface UpdatableFunction : global::haxe.lang.IHxObject, global::haxe.lang.IGenericObject {
 		
 		/// <summary>
