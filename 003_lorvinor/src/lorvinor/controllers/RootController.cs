@@ -730,7 +730,7 @@ namespace lorvinor.controllers
 				// task resolves with a null controller, and callers must handle null.
 				if(ftueData.progress <= 50)
 				{
-					this._controllerFactory.createEx<lorvinor.controllers.ftue.FtueController>(typeof(lorvinor.controllers.ftue.FtueController), null).withContext(this.get_viewContext()).buildAsync().csWrap().continueWith(FtueControllerCallback(ftueData, tcs));
+					this._controllerFactory.createEx<lorvinor.controllers.ftue.FtueController>(typeof(lorvinor.controllers.ftue.FtueController), null).withContext(this.get_viewContext()).withCanvas(this._rootScene).buildAsync().csWrap().continueWith(FtueControllerCallback(ftueData, tcs));
 				}
                 else
                 {

@@ -1,12 +1,65 @@
 using lorvinor.controllers;
 using lorvinor.controllers.popup;
 using lorvinor.controllers.popup.ftue;
-using lorvinor.data.models;
-using lorvinor.data.models.@object;
 using lorvinor.presenters.popup;
 using sydenor.common.controllers;
 using sydenor.common.controllers.infra;
 using sm.shared;
+namespace lorvinor.serverpopup{
+	/// <summary>
+	/// Shows the level-up popup the server sent after a round; the player may pick one of the
+	/// tables the new level opens, or close it.
+	/// </summary>
+	public class LevelUpController : global::lorvinor.controllers.popup.DynamicPopupController {
+		public   LevelUpController(global::sm.shared.UIFactory uiFactory, sm.shared.ControllerFactory controllerFactory) : base(uiFactory) {
+			this._controllerFactory = controllerFactory;
+		}
+		
+		public   sm.shared.ControllerFactory _controllerFactory;
+		
+		public   global::lorvinor.controllers.popup.LevelUpPopupController _popupController;
+		
+		public override   void onStart() {
+			this.showPopup();
+		}
+		
+		public virtual   void showPopup() {
+			// A failed popup ends the controller with ERROR, so the popup queue goes on.
+			haxe.lang.Function ___tryCatch = new LevelUpController_showPopup_365__Fun(this);
+			try {
+				this._popupController = this._controllerFactory.createEx<global::lorvinor.controllers.popup.LevelUpPopupController>(typeof(global::lorvinor.controllers.popup.LevelUpPopupController), null).withContext(this._viewContext).build();
+				this._popupController.setupData(this._popupData);
+				this.addController(this._popupController);
+				global::hxasync.tools.AsyncCallStack.csWrap<global::lorvinor.presenters.popup.LevelUpPopupResult>(this._popupController.get_result()).continueWith<object>(new LevelUpController_showPopup_33__Fun(this, ___tryCatch), null, null);
+			}
+			catch (global::System.Exception exception) {
+				global::haxe.lang.Exceptions.exception = exception;
+				___tryCatch.__hx_invoke1_o(0.0, ( (exception is global::haxe.lang.HaxeException) ? ( ((global::haxe.lang.HaxeException) (exception) ).obj ) : ( ((object) (exception) ) ) ));
+			}
+		}
+	}
+	
+	public class LevelUpController_showPopup_365__Fun : haxe.lang.Function {
+		public    LevelUpController_showPopup_365__Fun(LevelUpController _g) : base(1, 0) {
+			this._g = _g;
+		}
+		
+		public   LevelUpController _g;
+		
+		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			object e = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( ((object) (__fn_float1) ) ) : ( __fn_dyn1 ) );
+			global::lorvinor.log.PFLog.LOGS.push(global::haxe.lang.Runtime.concat("[TalleNo] LevelUpController: ERROR_RESULT\nException: ", global::Std.@string(e)));
+			if (( global::lorvinor.log.PFLog.LOGS.length > 150 )) {
+				global::lorvinor.log.PFLog.LOGS.shift();
+			}
+			if (this._g._popupController != null) {
+				this._g.removeController(this._g._popupController);
+			}
+			this._g.complete(new ServerPopupResult(((global::sydenor.common.controllers.infra.ControllerBase) (this._g) ), ServerPopupResultType.ERROR, null));
+			return null;
+		}
+	}
+}
 namespace lorvinor.serverpopup{
 	/// <summary>
 	/// Continuation run once the level-up popup task settles. It logs the outcome and completes the

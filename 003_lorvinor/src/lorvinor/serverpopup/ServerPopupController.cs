@@ -5,6 +5,7 @@ using hxasync.tools;
 using momo.signals;
 using momo.signals._Signal0;
 using lorvinor.controllers;
+using lorvinor.controllers.popup;
 using lorvinor.data.dto;
 using lorvinor.log;
 using lorvinor.storage;
