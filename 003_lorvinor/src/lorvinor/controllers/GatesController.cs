@@ -5,7 +5,7 @@ namespace lorvinor.controllers {
 	/// </summary>
 	public class GatesController : sydenor.common.controllers.infra.ControllerWithResultBase1<global::Unit> {
 		
-		public    GatesController(global::TalleNoGame game, global::sm.shared.ControllerFactory controllerFactory) {
+		public    GatesController(global::lorvinor.TalleNoGame game, global::sm.shared.ControllerFactory controllerFactory) {
 			this._controllerFactory = controllerFactory;
 			this._actionPlayer = new global::lorvinor.utils.ActionPlayer(game.FramePulse);
 			this._actionPlayer.withLogs = true;
@@ -90,7 +90,7 @@ namespace lorvinor.controllers {
 			_g = hx__t;
 			// The sequence runs the close animation and then completes the controller, so callers
 			// see completion after the animation.
-			this._actionPlayer.push(_g, default(haxe.lang.Null<Evtero.Actions.ActionPlayer.ResultCallback>));
+			this._actionPlayer.push(_g, null);
 		}
 		
 		
@@ -110,7 +110,7 @@ namespace lorvinor.controllers {
 			
 			hx__t = new Evtero.Actions.Sequence(hx__t1);
 			_g = hx__t;
-			this._actionPlayer.push(_g, default(haxe.lang.Null<Evtero.Actions.ActionPlayer.ResultCallback>));
+			this._actionPlayer.push(_g, null);
 		}
 		
 		
@@ -130,7 +130,7 @@ namespace lorvinor.controllers {
 			
 			hx__t = new Evtero.Actions.Sequence(hx__t1);
 			_g = hx__t;
-			this._actionPlayer.push(_g, default(haxe.lang.Null<Evtero.Actions.ActionPlayer.ResultCallback>));
+			this._actionPlayer.push(_g, null);
 		}
 		
 		
