@@ -59,3 +59,33 @@ namespace lorvinor.serverpopup {
 		}
 	}
 }
+namespace lorvinor.serverpopup {
+	/// <summary>
+	/// The name the player entered goes to the server as the profile's new name; the popup
+	/// controller goes and the server popup ends as closed.
+	/// </summary>
+	public class MyNameServerController_showPopup_33__Fun : global::haxe.lang.Function {
+		public MyNameServerController_showPopup_33__Fun(global::lorvinor.controllers.popup.ftue.MyNamePopupController popup, global::lorvinor.serverpopup.MyNameServerController _gthis, global::haxe.lang.Function callback) : base(1, 0) {
+			this.popup = popup;
+			this._gthis = _gthis;
+			this.callback = callback;
+		}
+		public global::lorvinor.controllers.popup.ftue.MyNamePopupController popup;
+		public global::lorvinor.serverpopup.MyNameServerController _gthis;
+		public global::haxe.lang.Function callback;
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			global::hxasync.Task<string> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<string>) ((object) (__fn_float1) )) : ((global::hxasync.Task<string>) (__fn_dyn1) ));
+			this._gthis.removeController(this.popup);
+			if (task.get_isFaulted() || task.get_isCancelled()) {
+				this.callback.__hx_invoke1_o(0.0, task.get_error());
+				return default(object);
+			}
+			string name = task.get_result().value;
+			if (!string.IsNullOrEmpty(name)) {
+				this._gthis._playerServerCommunicator.postUpdateProfile(this._gthis._userDataProvider.userId, name, null, null);
+			}
+			this._gthis.complete(new global::lorvinor.serverpopup.ServerPopupResult(this._gthis, global::lorvinor.serverpopup.ServerPopupResultType.CLOSED, null));
+			return default(object);
+		}
+	}
+}
