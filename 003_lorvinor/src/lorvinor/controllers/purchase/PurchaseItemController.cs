@@ -3,13 +3,17 @@ namespace lorvinor.controllers.purchase {
 	/// <summary>
 	/// Buys one product: the store is asked for it, and a completed payment is verified with the
 	/// game server before it counts. Ends with Success or AlreadyProcessed when the server took
-	/// it, and with Error when the payment failed, was cancelled or was not accepted.
+	/// it (the balance then holds the chips the server counted), and with Error when the payment
+	/// failed, was cancelled or was not accepted.
 	/// </summary>
 	public class PurchaseItemController : global::sydenor.common.controllers.infra.ControllerWithResultBase1<global::lorvinor.controllers.purchase.PurchaseResult> {
-		public PurchaseItemController(global::lorvinor.purchase.IPurchaseManager purchaseManager, global::sm.shared.ControllerFactory controllerFactory) : base() {
+		public PurchaseItemController(global::lorvinor.purchase.IPurchaseManager purchaseManager, global::sm.shared.ControllerFactory controllerFactory, global::sm.shared.common.model.IBalance balance) : base() {
 			this._purchaseManager = purchaseManager;
 			this._controllerFactory = controllerFactory;
+			this._balance = balance;
 		}
+		
+		public global::sm.shared.common.model.IBalance _balance;
 		
 		public string productId;
 		
@@ -102,6 +106,10 @@ namespace lorvinor.controllers.purchase {
 			
 			if (type != global::lorvinor.controllers.purchase.PurchaseResultType.Error) {
 				this.transaction.Finish();
+			}
+			
+			if (type == global::lorvinor.controllers.purchase.PurchaseResultType.Success && data != null) {
+				this._g._balance.setRealBalance(data.totalChips);
 			}
 			
 			this._g.complete(new global::lorvinor.controllers.purchase.PurchaseResult(this._g, type, data));
