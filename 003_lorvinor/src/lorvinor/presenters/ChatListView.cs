@@ -59,7 +59,7 @@ namespace lorvinor.presenters
 		{
 			base.OnInitialize();
 			this._chatMessagesTable = new global::momo.widgets.HoveredTableNode(((global::Evtero.Game) (this.Game) ), ((global::sydenor.common.ui.modelview.DataViewBindingEx) (this.tableViewBinding()) ));
-			this._chatMessagesTable.set_sizeMode(((global::Evtero.Scene.SizeMode) (global::Evtero.Scene.SizeMode.absolute0) ));
+			this._chatMessagesTable.set_sizeMode(((global::Evtero.Scene.SizeMode) (global::Evtero.Scene.SizeMode.Fixed) ));
 			global::Evtero.Rectangle touchableArea = new global::Evtero.Rectangle(((global::Evtero.Size) (this._scrollSize) ));
 			this._chatMessagesTable.TouchableArea = ((global::Evtero.Rectangle) (touchableArea) );
 			global::Evtero.Rectangle boundingRect = new global::Evtero.Rectangle(((global::Evtero.Size) (this._scrollSize) ));

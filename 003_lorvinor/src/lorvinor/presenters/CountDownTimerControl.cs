@@ -2,7 +2,6 @@ using System;
 using Evtero;
 using Evtero.Components;
 using Evtero.Content;
-using Evtero.Controllers.Menus.V3;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
 using thx.core;

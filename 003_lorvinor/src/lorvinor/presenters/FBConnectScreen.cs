@@ -2,8 +2,6 @@ using System;
 using Evtero;
 using Evtero.Components;
 using sydenor.common.ui;
-using Evtero.Io;
-using Evtero.Math;
 using Evtero.Content;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;

@@ -7,6 +7,7 @@ using Evtero.Events;
 using momo.signals;
 using momo.system;
 using Evtero.MVC;
+using Index = Evtero.MVC.Index;
 using Evtero.Scene;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
@@ -97,7 +98,7 @@ namespace lorvinor.presenters
 			RestrictedScrollBehavior b = new RestrictedScrollBehavior(((ControlNode) (this._table) ).FramePulse, ((bool) (false) ), ((bool) (true) ));
 			b.Damping = ((float) (8) );
 			this._table.ScrollBehaviour = ((ScrollBehavior) (b) );
-			this._table.set_sizeMode(((SizeMode) (global::Evtero.Scene.SizeMode.Limited) ));
+			this._table.set_sizeMode(((SizeMode) (global::Evtero.Scene.SizeMode.Fixed) ));
 			Rectangle scrollRect = new global::Evtero.Rectangle(((Size) (this._scrollSize) ));
 			((WidgetNode) (this._table) ).TouchableArea = ((Rectangle) (scrollRect) );
 			Rectangle boundingRect = new global::Evtero.Rectangle(((Size) (this._scrollSize) ));

@@ -5,8 +5,6 @@ using lorvinor.utils;
 using lorvinor.presenters;
 using lorvinor.data;
 using lorvinor.data.dto;
-using lorvinor.data.models;
-using lorvinor.data.models.bonus;
 using sydenor.common.ui;
 using Evtero.Content;
 
@@ -25,10 +23,8 @@ using Evtero.Fsm;
 using Evtero.Utils;
 using Evtero.Renderers;
 using Evtero.Events;
-using Evtero.Widgets;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
-using Evtero.Scene.V3.Components;
 
 using haxe.lang;
 

@@ -5,13 +5,10 @@ using lorvinor.utils;
 using lorvinor.presenters;
 using lorvinor.data;
 using lorvinor.data.dto;
-using lorvinor.data.models;
-using lorvinor.data.models.bonus;
 using sydenor.common.ui;
 using Evtero.Content;
 
 
-using lorvinor.data.models;
 using lorvinor.sound;
 using lorvinor.utils;
 using sydenor.common.ui;
@@ -20,10 +17,8 @@ using Evtero;
 using momo.system;
 using Evtero.Events;
 using Evtero.Fsm;
-using Evtero.Widgets;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
-using Evtero.Scene.V3.Components;
 
 using haxe.lang;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Evtero;
 using momo.widgets;
 using Evtero.MVC;
+using Index = Evtero.MVC.Index;
 using sm.shared;
 using momo.ext.actions;
 using lorvinor.utils;

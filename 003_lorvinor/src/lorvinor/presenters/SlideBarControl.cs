@@ -1,6 +1,5 @@
 using Evtero;
 using Evtero.Fsm;
-using Evtero.Math;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
 namespace lorvinor.presenters {

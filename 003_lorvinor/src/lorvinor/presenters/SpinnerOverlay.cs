@@ -1,6 +1,5 @@
 using Evtero;
 using Evtero.Components;
-using Evtero.Math;
 using Evtero.Scene.V3;
 using evtero.ext.scene;
 using evtero.ext.utils;

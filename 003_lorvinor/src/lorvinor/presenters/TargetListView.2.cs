@@ -2,23 +2,16 @@ using System;
 using haxe.lang;
 using Evtero;
 using Evtero.Actions;
-using Evtero.Assets;
 using Evtero.Components;
 using Evtero.Scene.V2;
 using Evtero.Scene.V3;
-using Evtero.Utils.Tween;
 using lorvinor.controllers;
 using lorvinor.events;
 using lorvinor.models;
 using Evtero.Actions.Interval;
-using Evtero.Filters;
 using Evtero.Fsm;
-using Evtero.Scene.V2.Text;
-using Evtero.Style.Label;
 using Evtero.Utils;
 using lorvinor.utils;
-using Sprite = lorvinor.views.Sprite;
-using TextField = Evtero.Scene.V2.Text.TextField;
 namespace lorvinor.presenters{
 	public class TargetListView_stepUpAnimation_502__Fun : global::haxe.lang.Function
 	{

@@ -2,19 +2,10 @@ using haxe.root;
 using lorvinor.models;
 using Evtero.Actions;
 using Evtero.Actions.Interval;
-using Evtero.Actions.FiniteTime;
 using Evtero.Actions.Instant;
-using Evtero.Actions.Easing;
 using Evtero.Components;
-using Evtero.Components.Plugins;
-using Evtero.Components.Renderer;
-using Evtero.Filters;
-using Evtero.Filters.Manager;
-using Evtero.Filters.V2;
 using Evtero.Fsm;
-using Evtero.Fsm.Events;
 using Evtero.Scene.V3;
-using Evtero.V3.Utils;
 namespace lorvinor.presenters
 {
 	public class TargetListView_jumpLastToCenterAnimation_780__Fun : global::haxe.lang.Function {

@@ -233,7 +233,7 @@ namespace momo.widgets {
 					Evtero.Vector2D sptl = ( (Evtero.Vector2D) (new Evtero.Vector2D(((float) (( ( (double) (srect.X) ) ) - ((double) (this.ContentOffset.X) )) ), ((float) (( ( (double) (srect.Y) ) ) - ((double) (this.ContentOffset.Y) )) ))) );
 					Evtero.Vector2D spbr = ( (Evtero.Vector2D) (new Evtero.Vector2D(((float) (( ( (double) (srect.X + srect.Width) ) ) - ((double) (this.ContentOffset.X) )) ), ((float) (( ( (double) (srect.Y + srect.Height) ) ) - ((double) (this.ContentOffset.Y) )) ))) );
 					if ((((((double) (sptl.X) ) <= ((double) (point.X) )) && (((double) (sptl.Y) ) <= ((double) (point.Y) ))) && (((double) (spbr.X) ) >= ((double) (point.X) ))) && (((double) (spbr.Y) ) >= ((double) (point.Y) ))) {
-						index = new Evtero.MVC.Index(((Evtero.MVC.IDataModel) (this.get_dataModel()) ), stickyIndex.@Row, stickyIndex.@Column);
+						index = new Evtero.MVC.Index(stickyIndex.@Row, stickyIndex.@Column, ((Evtero.MVC.IDataModel) (this.get_dataModel()) ));
 						_hx_continue = true;
 					}
 					

@@ -72,7 +72,7 @@ namespace lorvinor.presenters.invitefriends {
 			global::lorvinor.presenters.invitefriends.RestrictedScrollBehavior behaviour = new global::lorvinor.presenters.invitefriends.RestrictedScrollBehavior(((global::Evtero.Scene.V3.ControlNode) (this._list) ).FramePulse, false, true);
 			behaviour.Damping = 8F;
 			this._list.ScrollBehaviour = ((global::Evtero.Scene.ScrollBehavior) (behaviour) );
-			this._list.set_sizeMode(((global::Evtero.Scene.SizeMode) (global::Evtero.Scene.SizeMode.FILL) ));
+			this._list.set_sizeMode(((global::Evtero.Scene.SizeMode) (global::Evtero.Scene.SizeMode.FixedItemSize) ));
 			// Touch area and bounds are both the full scroll size, so taps outside that rectangle
 			// never reach the list.
 			global::Evtero.Rectangle touchableRect = new global::Evtero.Rectangle(this._scrollSize);

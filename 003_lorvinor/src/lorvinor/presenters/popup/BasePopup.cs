@@ -15,6 +15,51 @@ namespace lorvinor.presenters.popup {
 		
 		public global::lorvinor.sound.GenericSounds _genericSounds;
 		
+		/// <summary>
+		/// Showing puts the popup at its draw order and plays its appear sound.
+		/// </summary>
+		public override void onShow() {
+			base.onShow();
+			this.changeDrawOrder(default(global::haxe.lang.Null<int>));
+			this.playShowSound();
+		}
+		
+		
+		/// <summary>
+		/// Closing with a result plays the hide sound first.
+		/// </summary>
+		public override void doClose(T result) {
+			this.playHideSound();
+			base.doClose(result);
+		}
+		
+		
+		/// <summary>
+		/// The order the popup draws at; popups that must cover others return a higher one.
+		/// </summary>
+		public virtual int getDrawOrder() {
+			return ((global::Evtero.Components.GameComponent) (this) ).DrawOrder;
+		}
+		
+		
+		/// <summary>
+		/// Null takes the popup's own getDrawOrder.
+		/// </summary>
+		public virtual void changeDrawOrder(global::haxe.lang.Null<int> drawOrder) {
+			((global::Evtero.Components.GameComponent) (this) ).DrawOrder = ( (drawOrder.hasValue) ? (drawOrder.value) : (this.getDrawOrder()) );
+		}
+		
+		
+		public virtual void playShowSound() {
+			this._genericSounds.playPopupAppearSound();
+		}
+		
+		
+		public virtual void playHideSound() {
+			this._genericSounds.playPopupAppearSound();
+		}
+		
+		
 		protected override void Dispose(bool disposing) {
 			if (( disposing && ( this._genericSounds != null ) )) {
 				this._genericSounds.disposeButtonsSound(((global::Evtero.Scene.V3.ContainerNode) (this._sceneObject) ));

@@ -4,9 +4,7 @@ using haxe.lang;
 using Evtero.Content;
 using Evtero.Scene.V3;
 using lorvinor.sound;
-using lorvinor.strings;
 using sydenor.common.ui;
-using ApisStrings = lorvinor.strings.ApisStrings;
 namespace lorvinor.presenters.popup{
 	/// <summary>
 	/// Popup shown when the connection drops. Its scene is the shared generic popup asset named in

@@ -3,9 +3,7 @@ using System;
 using haxe.lang;
 using Evtero.Content;
 using Evtero.Scene.V3;
-using lorvinor.strings;
 using sydenor.common.ui;
-using ApisStrings = lorvinor.strings.ApisStrings;
 namespace lorvinor.presenters.tablebackground{
 	/// <summary>
 	/// Default table background, used apart from the numbered rooms. Its asset path keeps a literal

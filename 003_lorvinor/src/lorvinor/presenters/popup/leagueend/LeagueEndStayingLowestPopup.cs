@@ -3,7 +3,6 @@ using lorvinor;
 using lorvinor.controllers;
 using lorvinor.data;
 using lorvinor.utils;
-using Evtero.Legacy;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
 using haxe.lang;
@@ -76,7 +75,7 @@ namespace lorvinor.presenters.popup.leagueend
 			this._prevLeagueIcon.setLogoForLeagueId(this._data.prevLeagueId);
 			// The position text comes from the shared base helper, so both staying popups format
 			// ranks the same way.
-			this._txtPosition.EditedLine.Text = global::lorvinor.presenters.popup.leagueend.LeagueEndPopup.getPositionText(this._data.prevLeaguePosition);
+			this._txtPosition.EditedLine.Text = this.getPositionText(this._data.prevLeaguePosition);
 			// Shown as "x" followed by the count, for example 3 packages gives "x3". A zero count
 			// still shows "x0".
 			this._chipPack.EditedLine.Text = global::haxe.lang.Runtime.concat("x", this._data.leagueChipPackages);

@@ -3,7 +3,6 @@ using lorvinor;
 using lorvinor.controllers;
 using lorvinor.data;
 using lorvinor.utils;
-using Evtero.Legacy;
 using Evtero.Scene.V3;
 using Evtero.Scene.V3.Widgets;
 using haxe.lang;
@@ -69,7 +68,7 @@ namespace lorvinor.presenters.popup.leagueend
 		{
 			// Needs _data to be populated. A null league name throws at ToUpperInvariant.
 			this._prevLeagueIcon.setLogoForLeagueId(this._data.prevLeagueId);
-			this._txtPosition.EditedLine.Text = global::lorvinor.presenters.popup.leagueend.LeagueEndPopup.getPositionText(this._data.prevLeaguePosition);
+			this._txtPosition.EditedLine.Text = this.getPositionText(this._data.prevLeaguePosition);
 			// For example, 2 packages gives "x2".
 			this._chipPack.EditedLine.Text = global::haxe.lang.Runtime.concat("x", this._data.leagueChipPackages);
 			this._specialBonus.EditedLine.Text = global::haxe.lang.Runtime.concat("x", this._data.leagueSpecialBonus);
