@@ -24,7 +24,7 @@ namespace lorvinor.presenters
 		
 		public  void  Delegate()
 		{
-			this.holder.RemoveChild(((Evtero.Scene.V3.AbstractNode) (this.card) ), ((Evtero.Components.ComponentRemoveMode) (Evtero.Components.ComponentRemoveMode.Destroy) ));
+			this.holder.RemoveChild(((Evtero.Scene.V3.AbstractNode) (this.card) ), ((Evtero.Components.ComponentRemoveMode) (Evtero.Components.ComponentRemoveMode.Dispose) ));
 		}
 		
 		

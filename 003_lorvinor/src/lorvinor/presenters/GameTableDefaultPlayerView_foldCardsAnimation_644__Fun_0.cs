@@ -16,7 +16,7 @@ namespace lorvinor.presenters
 		
 		public override object __hx_invoke0_o()
 		{
-			this.holder.RemoveChild(((Evtero.Scene.V3.AbstractNode) (this.card1) ), ((Evtero.Components.ComponentRemoveMode) (Evtero.Components.ComponentRemoveMode.Destroy) ));
+			this.holder.RemoveChild(((Evtero.Scene.V3.AbstractNode) (this.card1) ), ((Evtero.Components.ComponentRemoveMode) (Evtero.Components.ComponentRemoveMode.Dispose) ));
 			return null;
 		}
 		

@@ -186,7 +186,7 @@ namespace lorvinor.presenters
 				// because this is a new Closure instance.
 				this1.@remove(new global::haxe.lang.Closure(this, "onItemClicked", 991497973));
 				this._table.Scroll -= new System.Action<Vector2D>(onTableScroll);
-				this.RemoveChild(((AbstractNode) (this._table) ), ((ComponentRemoveMode) (global::Evtero.Components.ComponentRemoveMode.Recursive) ));
+				this.RemoveChild(((AbstractNode) (this._table) ), ((ComponentRemoveMode) (global::Evtero.Components.ComponentRemoveMode.Dispose) ));
 				if (!(Runtime.eq((this._btnArrowUp), (null))))
 				{
 					ButtonNode __hx_this1 = ((ButtonNode) (this._btnArrowUp) );
@@ -233,7 +233,7 @@ namespace lorvinor.presenters
 		public virtual void updateRowHeight()
 		{
 			int itemsCount = default(int);
-			itemsCount = ((AbstractModel) (this._table.get_dataModel()) ).RowsCount;
+			itemsCount = ((AbstractTableModel) (this._table.get_dataModel()) ).RowsCount;
 			{
 				int _g = 0;
 				while (((bool) (Runtime.compare((_g), (itemsCount)) < 0) ))

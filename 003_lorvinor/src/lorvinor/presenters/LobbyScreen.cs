@@ -556,7 +556,7 @@ namespace lorvinor.presenters
 			#line 189 "LobbyScreen.hx"
 			this.getCoinsClicked.emit();
 			#line 190 "LobbyScreen.hx"
-			this._analyticsTracker.trackEvent("Lobby_BottomBar_GetChipsButton_Clicked", default(string), default(global::haxe.lang.Null<int>));
+			this._analyticsTracker.trackEvent("Lobby_BottomBar_GetChipsButton_Clicked", default(global::haxe.ds.StringMap<object>), default(global::haxe.lang.Null<int>));
 		}
 		
 		
@@ -569,7 +569,7 @@ namespace lorvinor.presenters
 			#line 194 "LobbyScreen.hx"
 			this.getCoinsClicked.emit();
 			#line 195 "LobbyScreen.hx"
-			this._analyticsTracker.trackEvent("Lobby_BottomBar_CollectSpecialBonusButton_ClickedWithTimer", default(string), default(global::haxe.lang.Null<int>));
+			this._analyticsTracker.trackEvent("Lobby_BottomBar_CollectSpecialBonusButton_ClickedWithTimer", default(global::haxe.ds.StringMap<object>), default(global::haxe.lang.Null<int>));
 		}
 		
 		
@@ -588,7 +588,7 @@ namespace lorvinor.presenters
 			#line 205 "LobbyScreen.hx"
 			this.collectBonusClicked.emit();
 			#line 206 "LobbyScreen.hx"
-			this._analyticsTracker.trackEvent("Lobby_BottomBar_CollectSpecialBonusButton_Clicked", default(string), default(global::haxe.lang.Null<int>));
+			this._analyticsTracker.trackEvent("Lobby_BottomBar_CollectSpecialBonusButton_Clicked", default(global::haxe.ds.StringMap<object>), default(global::haxe.lang.Null<int>));
 		}
 		
 		
@@ -597,7 +597,7 @@ namespace lorvinor.presenters
 			#line 209 "LobbyScreen.hx"
 			this.leagueInfoClicked.emit();
 			#line 211 "LobbyScreen.hx"
-			this._analyticsTracker.trackEvent("LeagueInfo_IButton_clicked", default(string), default(global::haxe.lang.Null<int>));
+			this._analyticsTracker.trackEvent("LeagueInfo_IButton_clicked", default(global::haxe.ds.StringMap<object>), default(global::haxe.lang.Null<int>));
 		}
 		
 		
@@ -728,7 +728,7 @@ namespace lorvinor.presenters
 				// The count is the number of tables in the input room.
 				double count = ((double) (room.tables.length) );
 				#line 261 "LobbyScreen.hx"
-				global::lorvinor.models.RoomHeaderModel room1 = new global::lorvinor.models.RoomHeaderModel(id1, order, isLocked, name1, count, tables, default(global::haxe.lang.Null<bool>));
+				global::lorvinor.models.RoomHeaderModel room1 = new global::lorvinor.models.RoomHeaderModel(id1, order, isLocked, name1, ((int) (count) ), tables, default(global::haxe.lang.Null<bool>));
 				#line 262 "LobbyScreen.hx"
 				global::Array<object> data2 = data;
 				#line 262 "LobbyScreen.hx"

@@ -54,7 +54,7 @@ namespace lorvinor.presenters {
 	/// </summary>
 	public class RoomsListModel : global::Evtero.MVC.AbstractTableModel {
 		
-		public RoomsListModel(global::Array<object> items) {
+		public RoomsListModel(global::Array items) {
 			this._models = items;
 		}
 		
@@ -91,7 +91,7 @@ namespace lorvinor.presenters {
 		}
 		
 		
-		public global::Array<object> _models;
+		public global::Array _models;
 		
 	}
 }

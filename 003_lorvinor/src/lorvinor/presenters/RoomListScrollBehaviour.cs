@@ -305,7 +305,7 @@ namespace lorvinor.presenters
 			this._targetPosition = this._tablePositions[this._targetIndex];
 			// 300 ms eased move from the current Y to the target; stop runs at the end to settle
 			// exactly on it.
-			this._animator.interpolation<float>(300, ((double) (this._currPos.Y) ), ((float) (this._targetPosition) ), new haxe.lang.Closure(this, "updatePosition", 2397138), new haxe.lang.Closure(this, "outInterpolation", 1686216630), null, new haxe.lang.Closure(this, "stop", 1281093634));
+			this._animator.interpolation<float>(300, ((float) (this._currPos.Y) ), ((float) (this._targetPosition) ), new haxe.lang.Closure(this, "updatePosition", 2397138), new haxe.lang.Closure(this, "outInterpolation", 1686216630), null, new haxe.lang.Closure(this, "stop", 1281093634));
 		}
 		
 		

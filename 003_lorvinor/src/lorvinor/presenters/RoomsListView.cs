@@ -300,8 +300,8 @@ namespace lorvinor.presenters
 				table.Scroll -= this.onTableScroll;
 				this._mouseOverEventFilter.onMouseOver.@remove(new Closure(this, "changeArrowButtonsVisibility", 869420282));
 				this._table.EventFilters.Remove(this._mouseOverEventFilter);
-				base.RemoveChild(this._table, ComponentRemoveMode.REMOVE_AND_DISPOSE);
-				base.RemoveChild(this._backgroundTable, ComponentRemoveMode.REMOVE_AND_DISPOSE);
+				base.RemoveChild(this._table, ComponentRemoveMode.Dispose);
+				base.RemoveChild(this._backgroundTable, ComponentRemoveMode.Dispose);
 				if (this._btnArrowUp != null)
 				{
 					ButtonNode btnArrowUp = this._btnArrowUp;
@@ -352,7 +352,7 @@ namespace lorvinor.presenters
 			// as its header and index 1 as a table.
 			if (roomId == -1.0)
 			{
-				Array roms = (Array) Runtime.callField(this._roomsData, "copy", 1103412149, null);
+				Array<object> roms = (Array<object>) Runtime.callField(this._roomsData, "copy", 1103412149, null);
 				roms.reverse();
 				this._unlockedRoom = (((RoomHeaderModel) ((object) roms[0])));
 				this._unlockedTable = (((RoomTableModel) ((object) roms[1])));
@@ -466,7 +466,7 @@ namespace lorvinor.presenters
 			bool firstRoomHasHeader = true;
 			// Concatenating an empty array makes a copy, so reversing it leaves roomsData
 			// untouched; the walk runs from the list's end.
-			Array roomData = (Array) Runtime.callField(roomsData, "concat", 1204816148, new Array<object>(new object[]{((Array) new Array<object>())}));
+			Array<object> roomData = (Array<object>) Runtime.callField(roomsData, "concat", 1204816148, new Array<object>(new object[]{((Array) new Array<object>())}));
 			roomData.reverse();
 			int i = 0;
 			while (Runtime.compare(i, ((int) Runtime.getField_f(roomData, "length", 520590566, true))) < 0)
@@ -511,7 +511,7 @@ namespace lorvinor.presenters
 			yFirst = (this._scrollSize.Height - yFirst1) - RoomsListView.listOffset;
 			position = (double) yFirst;
 			bool firstRoomHasHeader = true;
-			Array roomData = (Array) Runtime.callField(roomsData, "concat", 1204816148, new Array<object>(new object[]{((Array) new Array<object>())}));
+			Array<object> roomData = (Array<object>) Runtime.callField(roomsData, "concat", 1204816148, new Array<object>(new object[]{((Array) new Array<object>())}));
 			roomData.reverse();
 			int i = 0;
 			while (Runtime.compare(i, ((int) Runtime.getField_f(roomData, "length", 520590566, true))) < 0)
@@ -547,7 +547,7 @@ namespace lorvinor.presenters
 			yFirst = (this._scrollSize.Height - yFirst1) - RoomsListView.listOffset;
 			position = (double) yFirst;
 			bool firstRoomWithHeader = true;
-			Array roomData = (Array) Runtime.callField(roomsData, "concat", 1204816148, new Array<object>(new object[]{((Array) new Array<object>())}));
+			Array<object> roomData = (Array<object>) Runtime.callField(roomsData, "concat", 1204816148, new Array<object>(new object[]{((Array) new Array<object>())}));
 			roomData.reverse();
 			double freePos = 0.0;
 			int i = 0;
@@ -607,7 +607,7 @@ namespace lorvinor.presenters
 		public virtual void updateRowHeight()
 		{
 			int rowsCount = 0;
-			AbstractModel dataModel = this._table.get_dataModel();
+			AbstractTableModel dataModel = this._table.get_dataModel();
 			rowsCount = dataModel.RowsCount;
 			int rowIndex = 0;
 			while (rowIndex < rowsCount)
@@ -631,7 +631,7 @@ namespace lorvinor.presenters
 		public virtual void updateBackgroundRowHeight()
 		{
 			int rowsCount = 0;
-			AbstractModel dataModel = this._backgroundTable.get_dataModel();
+			AbstractTableModel dataModel = this._backgroundTable.get_dataModel();
 			rowsCount = dataModel.RowsCount;
 			int rowIndex = 0;
 			while (rowIndex < rowsCount)
@@ -651,7 +651,7 @@ namespace lorvinor.presenters
 		public virtual void onItemClicked(Index lineIndex)
 		{
 			object item = null;
-			AbstractModel dataModel = this._table.get_dataModel();
+			AbstractTableModel dataModel = this._table.get_dataModel();
 			item = dataModel.Data(lineIndex);
 			RoomTableModel room = null;
 			object candidate = item;

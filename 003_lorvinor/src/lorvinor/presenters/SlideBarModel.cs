@@ -24,6 +24,11 @@ namespace lorvinor.models {
 		}
 		
 		
+		public virtual double get_lastValue() {
+			return this.getValueAtIndex(this.get_lastIndex());
+		}
+		
+		
 		public virtual double getValueAtIndex(int index) {
 			if (( this._values.length == 0 )) {
 				return ((double) (0) );

@@ -7,6 +7,16 @@ namespace lorvinor.sound {
 /// stopped.
 /// </summary>
 public class FastPurchasePopupSounds : global::sydenor.common.ui.UIControl {
+		/// <summary>
+		/// The sound players under the container, the first one first.
+		/// </summary>
+		public static global::System.Collections.Generic.List<global::Evtero.Scene.V3.SoundPlayerNode> getFirstSound(global::Evtero.Scene.V3.ContainerNode container) {
+			global::System.Collections.Generic.List<global::Evtero.Scene.V3.SoundPlayerNode> sounds = new global::System.Collections.Generic.List<global::Evtero.Scene.V3.SoundPlayerNode>();
+			container.FindByType<global::Evtero.Scene.V3.SoundPlayerNode>(sounds);
+			return sounds;
+		}
+		
+
 		public FastPurchasePopupSounds(global::Evtero.Scene.V3.ContainerNode rootSceneObject, global::Evtero.Content.IHierarchicContentManager contentManager)
 			: base(rootSceneObject, contentManager) {
 		}

@@ -268,7 +268,7 @@ namespace lorvinor.sound
 			}
 			
 			this._fadeAnimator.Dispose();
-			(this._fadeAnimator = null);
+			this._fadeAnimator = null;
 		}
 		
 		

@@ -144,6 +144,16 @@ namespace momo.widgets {
 		}
 		
 		
+		public virtual int columnAt(int x) {
+			return this._columnsInfo.Element(x);
+		}
+		
+		
+		public virtual int rowAt(int y) {
+			return this._rowsInfo.Element(y);
+		}
+		
+		
 		/// <summary>
 		/// The cell under a point given in viewport coordinates; invalid when there is none.
 		/// </summary>

@@ -39,11 +39,11 @@ namespace lorvinor.presenters.ftue
 				this._activator = new Evtero.Actions.ActionActivator(this.FramePulse);
 				// Bot and user avatars are web images nested inside the userImage containers, so
 				// those containers must already be resolved here.
-				this._botImageView = new sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(Array<object>));
+				this._botImageView = new sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(sydenor.common.ui.controls.IWebImageCache));
 				// This relies on initializeComponents having run inside the base constructor;
 				// otherwise _opponentItemuserImage would still be null at this point.
 				this._opponentItemuserImage.AddChild(this._botImageView);
-				this._userWebImageView = new sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(Array<object>));
+				this._userWebImageView = new sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(sydenor.common.ui.controls.IWebImageCache));
 				this._userItemuserImage.AddChild(this._userWebImageView);
 				this._tableBackgroundProvider = tableBackgroundProvider;
 				((Evtero.Components.GameComponent) (this._shadowSide) ).Visible = false;
@@ -129,7 +129,7 @@ namespace lorvinor.presenters.ftue
 				((Evtero.Scene.V3.TextRendererNode) (this._userItemtxtBalance) ).EditedLine.Text = amount1;
 				// An undefined welcomeText is passed on as null, so getTitleValue never receives
 				// the Haxe undefined marker.
-				string title = global::lorvinor.utils.TextUtils.getTitleValue(global::haxe.lang.Runtime.undefined != this.ftueData.welcomeText ? (((string) (this.ftueData.welcomeText) )) : (((string) (null) )), default(global::haxe.lang.Null<bool>));
+				string title = global::lorvinor.utils.TextUtils.getTitleValue(global::haxe.lang.Runtime.undefined != this.ftueData.welcomeText ? (((string) (this.ftueData.welcomeText) )) : (((string) (null) )), default(string));
 				// An empty title selects the plain layout and the whole text goes to txt.
 				// Otherwise the heading goes to txtTitle and the rest of the text goes to
 				// txtWithTitle.
@@ -144,12 +144,12 @@ namespace lorvinor.presenters.ftue
 				{
 					this.title1_Title();
 					((Evtero.Scene.V3.TextRendererNode) (this._title1txtTitle) ).EditedLine.Text = title;
-					((Evtero.Scene.V3.MultilineTextRendererNode) (this._title1txtWithTitle) ).TextRenderer.Text = global::lorvinor.utils.TextUtils.getParamValueWithoutTitle(this.ftueData.welcomeText, title, default(global::haxe.lang.Null<bool>));
+					((Evtero.Scene.V3.MultilineTextRendererNode) (this._title1txtWithTitle) ).TextRenderer.Text = global::lorvinor.utils.TextUtils.getParamValueWithoutTitle(this.ftueData.welcomeText, title, default(string));
 				}
 				
 				// The training text follows the same title split as the welcome text, applied to
 				// the second block.
-				string title1 = global::lorvinor.utils.TextUtils.getTitleValue(global::haxe.lang.Runtime.undefined != this.ftueData.startTrainingHandText ? (((string) (this.ftueData.startTrainingHandText) )) : (((string) (null) )), default(global::haxe.lang.Null<bool>));
+				string title1 = global::lorvinor.utils.TextUtils.getTitleValue(global::haxe.lang.Runtime.undefined != this.ftueData.startTrainingHandText ? (((string) (this.ftueData.startTrainingHandText) )) : (((string) (null) )), default(string));
 				if (string.Equals(title1, string.Empty))
 				{
 					this.title2_NoTitle();
@@ -159,11 +159,11 @@ namespace lorvinor.presenters.ftue
 				{
 					this.title2_Title();
 					((Evtero.Scene.V3.TextRendererNode) (this._title2txtTitle) ).EditedLine.Text = title1;
-					((Evtero.Scene.V3.MultilineTextRendererNode) (this._title2txtWithTitle) ).TextRenderer.Text = global::lorvinor.utils.TextUtils.getParamValueWithoutTitle(this.ftueData.startTrainingHandText, title1, default(global::haxe.lang.Null<bool>));
+					((Evtero.Scene.V3.MultilineTextRendererNode) (this._title2txtWithTitle) ).TextRenderer.Text = global::lorvinor.utils.TextUtils.getParamValueWithoutTitle(this.ftueData.startTrainingHandText, title1, default(string));
 				}
 				
 				// The win text follows the same title split again, applied to the third block.
-				string title2 = global::lorvinor.utils.TextUtils.getTitleValue(global::haxe.lang.Runtime.undefined != this.ftueData.winFixedGameText ? (((string) (this.ftueData.winFixedGameText) )) : (((string) (null) )), default(global::haxe.lang.Null<bool>));
+				string title2 = global::lorvinor.utils.TextUtils.getTitleValue(global::haxe.lang.Runtime.undefined != this.ftueData.winFixedGameText ? (((string) (this.ftueData.winFixedGameText) )) : (((string) (null) )), default(string));
 				if (string.Equals(title2, string.Empty))
 				{
 					this.title3_NoTitle();
@@ -173,12 +173,12 @@ namespace lorvinor.presenters.ftue
 				{
 					this.title3_Title();
 					((Evtero.Scene.V3.TextRendererNode) (this._title3txtTitle) ).EditedLine.Text = title2;
-					((Evtero.Scene.V3.MultilineTextRendererNode) (this._title3txtWithTitle) ).TextRenderer.Text = global::lorvinor.utils.TextUtils.getParamValueWithoutTitle(this.ftueData.winFixedGameText, title2, default(global::haxe.lang.Null<bool>));
+					((Evtero.Scene.V3.MultilineTextRendererNode) (this._title3txtWithTitle) ).TextRenderer.Text = global::lorvinor.utils.TextUtils.getParamValueWithoutTitle(this.ftueData.winFixedGameText, title2, default(string));
 				}
 				
 				// A fresh splash and table background are added on every show. Showing the popup
 				// again adds more children without removing the earlier ones.
-				global::Evtero.Scene.V3.AbstractNode splash = this._uiFactory.createAndInitialize<global::SplashBackground>(typeof(global::SplashBackground));
+				global::Evtero.Scene.V3.AbstractNode splash = this._uiFactory.createAndInitialize<global::lorvinor.presenters.SplashBackground>(typeof(global::lorvinor.presenters.SplashBackground));
 				this._splashBg.AddChild(splash);
 				global::Evtero.Scene.V3.AbstractNode background = this._uiFactory.createAndInitialize<global::sydenor.common.ui.UIControl>(this._tableBackgroundProvider.getDefaultTableBackground());
 				this._background.AddChild(background);

@@ -400,7 +400,7 @@ namespace lorvinor.presenters.ftue
 		{
 			unchecked
 			{
-				this._popup.doClose(default(global::haxe.lang.Null<object>));
+				this._popup.doClose(global::Unit.NOTHING);
 			}
 		}
 		

@@ -51,7 +51,7 @@ namespace lorvinor.presenters.popup {
 		
 		
 		public override void initializeComponents() {
-			this._closeBtn = this._sceneObject.FindById<global::Evtero.Scene.V3.Widgets.ButtonNode>("closeBtn", false, null);
+			this._closeBtn = this._sceneObject.FindById<global::Evtero.Scene.V3.Widgets.ButtonNode>("closeBtn");
 			base.initializeComponents();
 		}
 		

@@ -25,7 +25,7 @@ namespace lorvinor.presenters.popup {
 			unchecked {
 				// The activator is driven by this node's frame pulse, so its actions advance only
 				// while the popup receives frames.
-				this._activator = new global::Evtero.Actions.ActionActivator(((global::Evtero.Scene.V3.ContainerNode) (this) ).FramePulse);
+				this._activator = new global::Evtero.Actions.ActionActivator(this.FramePulse);
 				this._soundController = soundController;
 				// Sounds are initialized before they are fetched and added as a child; Dispose
 				// releases them through the same controller.
@@ -93,7 +93,7 @@ namespace lorvinor.presenters.popup {
 				this._eventFilter = new global::momo.system.ParamEventFilter();
 				// The closure is matched by object and method name, which lets Dispose remove it
 				// with a newly built closure.
-				this._eventFilter.onParamEvent.add(new global::haxe.lang.Closure(this, "onParamEventOccured", ((int) (262112095) )), default(global::haxe.lang.Null<int>));
+				this._eventFilter.onParamEvent.add(new global::haxe.lang.Closure(this, "onParamEventOccured", ((int) (262112095) )));
 				this._purchaseSuccessfull.EventFilters.Add(this._eventFilter);
 			}
 		}

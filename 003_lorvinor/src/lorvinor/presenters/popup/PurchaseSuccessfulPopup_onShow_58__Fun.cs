@@ -22,8 +22,7 @@ namespace lorvinor.presenters.popup {
 		
 		public void Delegate() {
 			unchecked {
-				// A null delay leaves the close timing to doClose's default.
-				this._g.doClose(default(global::haxe.lang.Null<double>));
+				this._g.doClose(global::Unit.NOTHING);
 			}
 		}
 		

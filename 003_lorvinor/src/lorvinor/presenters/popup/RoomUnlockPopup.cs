@@ -37,7 +37,7 @@ namespace lorvinor.presenters.popup {
 		
 		public virtual void onCloseClicked() {
 			unchecked {
-				this.doClose(default(global::haxe.lang.Null<double>));
+				this.doClose(global::Unit.NOTHING);
 			}
 		}
 		
@@ -68,14 +68,14 @@ namespace lorvinor.presenters.popup {
 		
 		public override void playShowSound() {
 			unchecked {
-				this.roomUnlockSounds.playSound("roomUnlockPopupAppears", default(global::haxe.lang.Null<bool>));
+				this.roomUnlockSounds.playSound("roomUnlockPopupAppears");
 			}
 		}
 		
 		
 		public override void playHideSound() {
 			unchecked {
-				this.roomUnlockSounds.playSound("roomUnlockPopupClose", default(global::haxe.lang.Null<bool>));
+				this.roomUnlockSounds.playSound("roomUnlockPopupClose");
 			}
 		}
 		

@@ -154,7 +154,7 @@ namespace lorvinor.presenters.popup.leagueend
 			{
 				this._activator.End();
 				// The sounds are removed with delete mode before the controller releases them.
-				base.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._popupSounds) ), global::Evtero.Components.ComponentRemoveMode.@delete);
+				base.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._popupSounds) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
 				this._soundController.disposeLeagueEndedPopupSounds();
 				// Clearing the handlers stops scene events from reaching a disposed popup.
 				this._eventFilter.onParamEvent.clear();
