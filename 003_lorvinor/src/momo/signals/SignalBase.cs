@@ -3,7 +3,8 @@ namespace momo.signals
 	/// <summary>
 	/// Storage shared by every signal: the first listener sits in _singleSlot, and from the second
 	/// one on all of them sit in _slots (the inlined add of the generated callers keeps the same
-	/// rule). Slots are called in the order they were added; a once-slot is dropped before it runs.
+	/// rule). Slots are called by priority, highest first, and equal ones in the order they were
+	/// added; a once-slot is dropped before it runs.
 	/// </summary>
 	public class SignalBase : global::haxe.lang.HxObject
 	{
@@ -31,7 +32,15 @@ namespace momo.signals
 		
 		public virtual void @add(global::haxe.lang.Function listener)
 		{
-			this.addSlot(new global::momo.signals.SignalSlot<object>(listener, false));
+			this.@add(listener, default(global::haxe.lang.Null<int>));
+		}
+		
+		
+		public virtual void @add(global::haxe.lang.Function listener, global::haxe.lang.Null<int> priority)
+		{
+			global::momo.signals.SignalSlot<object> slot = new global::momo.signals.SignalSlot<object>(listener, false);
+			slot.priority = ( (priority.hasValue) ? (priority.value) : (0) );
+			this.addSlot(slot);
 		}
 		
 		
@@ -55,7 +64,14 @@ namespace momo.signals
 				this._singleSlot = null;
 			}
 			
-			this._slots.push(slot);
+			// The slot goes after every slot of the same or a higher priority.
+			int i = this._slots.length;
+			while (( ( i > 0 ) && ( ((global::momo.signals.SignalSlot<object>) (this._slots[( i - 1 )]) ).priority < slot.priority ) ))
+			{
+				 -- i;
+			}
+			
+			this._slots.insert(i, slot);
 		}
 		
 		
@@ -220,7 +236,7 @@ namespace momo.signals
 			{
 				case 4846113:
 				{
-					this.@add(((global::haxe.lang.Function) (dynargs[0]) ));
+					this.@add(((global::haxe.lang.Function) (dynargs[0]) ), global::haxe.lang.Null<int>.ofDynamic<int>(( (( dynargs.length > 1 )) ? (dynargs[1]) : (null) )));
 					break;
 				}
 				

@@ -27,5 +27,10 @@ namespace momo.signals
 		
 		public bool isOnce;
 		
+		/// <summary>
+		/// Slots of a higher priority are called first; the default is 0.
+		/// </summary>
+		public int priority;
+		
 	}
 }

@@ -53,6 +53,16 @@ namespace sm.shared
 		}
 		
 		
+		/// <summary>
+		/// Sets members of the controller before it is built: the setter gets the controller.
+		/// </summary>
+		public virtual global::sm.shared.ControllerBuilder<T> @set(global::haxe.lang.Function setter)
+		{
+			setter.__hx_invoke1_o(0.0, this._controller);
+			return this;
+		}
+		
+		
 		public virtual T build()
 		{
 			((global::sydenor.common.controllers.infra.ControllerBase) (((object) (this._controller) )) ).initialize();
