@@ -20,6 +20,21 @@ namespace Tests.GameLibs
 		}
 
 		[Fact]
+		public void HigherPrioritySlotsRunFirstAndEqualOnesInOrderAdded()
+		{
+			var calls = new System.Collections.Generic.List<string>();
+			var signal = momo.signals._Signal1.Signal1_Impl_._new<int>();
+			signal.add(new Recorder(calls, "a"));
+			signal.add(new Recorder(calls, "high"), new haxe.lang.Null<int>(5, true));
+			signal.add(new Recorder(calls, "b"), default(haxe.lang.Null<int>));
+			signal.add(new Recorder(calls, "high2"), new haxe.lang.Null<int>(5, true));
+
+			signal.emit(1);
+
+			Assert.Equal(new[] { "high1", "high21", "a1", "b1" }, calls);
+		}
+
+		[Fact]
 		public void RemoveTakesOutAnEqualClosure()
 		{
 			var calls = new System.Collections.Generic.List<string>();

@@ -135,7 +135,7 @@ namespace momo.widgets {
 				pbr = new Evtero.Vector2D(pbr.X + ((float) (this.ContentOffset.X) ), pbr.Y + ((float) (this.ContentOffset.Y) ));
 				if (!itemIndex.Equals(((object) (default(global::Evtero.MVC.VisualIndex)) ))) {
 					Evtero.Vector2D pos = default(Evtero.Vector2D);
-					pos = itemIndex.@VisualRect.@Position;
+					pos = new Evtero.Vector2D(itemIndex.@VisualRect.@X, itemIndex.@VisualRect.@Y);
 					if (((double) (pos.X) ) < ((double) (ptl.X) ) || ((double) (pos.Y) ) < ((double) (ptl.Y) )) {
 						itemIndex.@VisualRect = ( (global::Evtero.RectangleF) (new Evtero.RectangleF(((float) (ptl.X) ), ((float) (ptl.Y) ), ((float) (itemIndex.@VisualRect.@Width) ), ((float) (itemIndex.@VisualRect.@Height) ))) );
 						isCreated = true;
@@ -242,12 +242,7 @@ namespace momo.widgets {
 			}
 			
 			if (!_hx_continue) {
-				int column = this.columnAt(((int) (point.X + ((float) (this.ContentOffset.X) )) ));
-				int row = this.rowAt(((int) (point.Y + ((float) (this.ContentOffset.Y) )) ));
-				if (((object) (this._model) ) != null) {
-					index = this._model.Index(row, column);
-				}
-				
+				index = this.cellInPoint(point);
 			}
 			
 			return index;
