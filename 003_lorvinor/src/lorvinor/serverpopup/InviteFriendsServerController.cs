@@ -1,0 +1,23 @@
+namespace lorvinor.serverpopup {
+	/// <summary>
+	/// Server-triggered wrapper that runs the invite-friends flow as a child controller and closes
+	/// when it ends.
+	/// </summary>
+	public class InviteFriendsServerController : global::lorvinor.controllers.popup.DynamicPopupController {
+		public InviteFriendsServerController(global::sm.shared.UIFactory uiFactory, global::sm.shared.ControllerFactory controllerFactory) : base(uiFactory) {
+			this._controllerFactory = controllerFactory;
+		}
+		
+		public global::sm.shared.ControllerFactory _controllerFactory;
+		
+		public override void onStart() {
+			global::lorvinor.controllers.facebook.InviteFriendsController invite = this._controllerFactory.createEx<global::lorvinor.controllers.facebook.InviteFriendsController>(typeof(global::lorvinor.controllers.facebook.InviteFriendsController), null).withContext(this._viewContext).build();
+			this.addController(invite);
+			global::hxasync.tools.AsyncCallStack.csWrap<object>(invite.get_result()).continueWith<object>(delegate (global::hxasync.Task<object> t) {
+				this.removeController(invite);
+				this.complete(new global::lorvinor.serverpopup.ServerPopupResult(this, global::lorvinor.serverpopup.ServerPopupResultType.CLOSED, null));
+				return null;
+			}, null, null);
+		}
+	}
+}
