@@ -4,7 +4,7 @@ namespace core.controllers.infra
 	/// Controller with the lifecycle Created, Initialized, Started (ForceStarted while starting),
 	/// Stopped, Disposed. Children follow the parent through each step.
 	/// </summary>
-	public class ControllerBase<TCanvas, TViewContext> : global::System.IDisposable
+	public class ControllerBase<TCanvas, TViewContext> : global::momo.system.controllers.IController
 	{
 		private const int StateCreated = 0;
 		private const int StateInitialized = 1;
@@ -230,8 +230,9 @@ namespace core.controllers.infra
 		/// to it. A child added while this controller is starting or started is started right away;
 		/// the child must already be initialized or start throws.
 		/// </summary>
-		public virtual void addController(ControllerBase<TCanvas, TViewContext> controller)
+		public virtual void addController(global::momo.system.controllers.IController child)
 		{
+			ControllerBase<TCanvas, TViewContext> controller = (ControllerBase<TCanvas, TViewContext>)child;
 			controller.parent = this;
 			_childControllers.push(controller);
 			if (_propertyStorageLazy.isValueCreated)
@@ -245,8 +246,9 @@ namespace core.controllers.infra
 			}
 		}
 
-		public virtual void removeController(ControllerBase<TCanvas, TViewContext> controller)
+		public virtual void removeController(global::momo.system.controllers.IController child)
 		{
+			ControllerBase<TCanvas, TViewContext> controller = (ControllerBase<TCanvas, TViewContext>)child;
 			controller.stop();		// can be called when already stopped. See implementation of stop.
 			controller.Dispose();	// can be called when already disposed. See implementation of Dispose.
 
