@@ -242,12 +242,7 @@ namespace momo.widgets {
 			}
 			
 			if (!_hx_continue) {
-				int column = this.columnAt(((int) (point.X + ((float) (this.ContentOffset.X) )) ));
-				int row = this.rowAt(((int) (point.Y + ((float) (this.ContentOffset.Y) )) ));
-				if (((object) (this.get_dataModel()) ) != null) {
-					index = new Evtero.MVC.Index(row, column, this.get_dataModel());
-				}
-				
+				index = this.cellInPoint(point);
 			}
 			
 			return index;
