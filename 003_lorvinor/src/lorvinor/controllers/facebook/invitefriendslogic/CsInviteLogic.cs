@@ -6,6 +6,32 @@ namespace lorvinor.controllers.facebook.invitefriendslogic {
 	public class CsInviteLogic : global::haxe.lang.HxObject, global::lorvinor.controllers.facebook.invitefriendslogic.IInviteFriendsLogic {
 		public CsInviteLogic(global::VelvaDex.Haxe.Facebook.IFacebook facebook) {
 			this._facebook = facebook;
+			this.onInviteFriendsSuccess = momo.signals._Signal1.Signal1_Impl_._new<object>();
+			this.onInviteFriendsFail = momo.signals._Signal1.Signal1_Impl_._new<object>();
+			this.onInviteFriendsCancel = momo.signals._Signal0.Signal0_Impl_._new();
+			this._facebook.FriendsInviteSuccess += this.onInviteSent;
+			this._facebook.FriendsInviteFailed += this.onInviteFailed;
+			this._facebook.FriendsInviteCancelled += this.onInviteFriendsCancel.emit;
+		}
+		
+		public momo.signals.SignalBase1<object> onInviteFriendsSuccess;
+		
+		public momo.signals.SignalBase1<object> onInviteFriendsFail;
+		
+		public momo.signals.SignalBase0 onInviteFriendsCancel;
+		
+		public virtual void onInviteSent(string[] ids) {
+			global::lorvinor.data.dto.FacebookInvitedFriendsDTO invited = new global::lorvinor.data.dto.FacebookInvitedFriendsDTO();
+			invited.to = new global::Array<object>();
+			for (int i = 0; ( ids != null ) && ( i < ids.Length ); i++) {
+				invited.to.push(ids[i]);
+			}
+			
+			this.onInviteFriendsSuccess.emit(invited);
+		}
+		
+		public virtual void onInviteFailed(string message) {
+			this.onInviteFriendsFail.emit(new global::lorvinor.facebook.FacebookError(((double) (0) ), message));
 		}
 		
 		
