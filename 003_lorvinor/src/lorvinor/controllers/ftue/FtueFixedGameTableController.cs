@@ -87,7 +87,7 @@ namespace lorvinor.controllers.ftue
 		
 		public lorvinor.events.EventDispatcher _eventDispatcher;
 		
-		public lorvinor.controllers.popup.LoadAndShowProfilePopupController _playerProfileController;
+		public lorvinor.controllers.LoadAndShowProfilePopupController _playerProfileController;
 		
 		public lorvinor.serverpopup.FtueData ftueData;
 		
@@ -262,9 +262,9 @@ namespace lorvinor.controllers.ftue
 				global::haxe.lang.Function onProfilePopupComplete = new global::lorvinor.controllers.ftue.FtueFixedGameTableController_showProfilePopup_365__Fun(handleError);
 				try
 				{
-					if (( this._playerProfileController == default(global::lorvinor.controllers.popup.LoadAndShowProfilePopupController) ))
+					if (( this._playerProfileController == default(global::lorvinor.controllers.LoadAndShowProfilePopupController) ))
 					{
-						this._playerProfileController = this._controllerFactory.createEx<global::lorvinor.controllers.popup.LoadAndShowProfilePopupController>(typeof(global::lorvinor.controllers.popup.LoadAndShowProfilePopupController), null).withContext(this._viewContext).build();
+						this._playerProfileController = this._controllerFactory.createEx<global::lorvinor.controllers.LoadAndShowProfilePopupController>(typeof(global::lorvinor.controllers.LoadAndShowProfilePopupController), null).withContext(this._viewContext).build();
 						this._playerProfileController.setPlayerId(playerId);
 						this.addController(this._playerProfileController);
 						global::haxe.lang.Function onError = new global::lorvinor.controllers.ftue.FtueFixedGameTableController_showProfilePopup_39__Fun(onProfilePopupComplete);
