@@ -14,6 +14,20 @@ namespace lorvinor.utils {
 		
 		
 		/// <summary>
+		/// The animation played on entering the state with the given id (looked up under the
+		/// given state, else in the node's whole state machine); none gives an empty action.
+		/// </summary>
+		public static global::Evtero.Actions.Interval.AbstractIntervalAction stateEnterAction(this global::Evtero.Scene.V3.ControlNode node, string stateId, global::Evtero.Fsm.BaseState parent = null) {
+			global::Evtero.Fsm.AbstractState state = ( (( parent != null )) ? (parent) : (node.StateMachine) ).FindStateById(stateId);
+			if (( ( state == null ) || ( state.EnterAction == null ) )) {
+				return new global::Evtero.Actions.Interval.EmptyIntervalAction(0);
+			}
+			
+			return state.EnterAction;
+		}
+		
+		
+		/// <summary>
 		/// An action that sends the named event to the node's state machine and ends when the
 		/// state that the event led to is left.
 		/// </summary>

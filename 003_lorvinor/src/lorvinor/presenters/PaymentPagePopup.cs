@@ -76,7 +76,7 @@ namespace lorvinor.presenters{
 			shadowSideParent = ((AbstractNode) (this._shadowSide) ).Parent as ContainerNode;
 			// The side shadow is removed from its parent and disposed at once. From here on the
 			// _shadowSide field refers to a disposed node.
-			shadowSideParent.RemoveChild(((AbstractNode) (this._shadowSide) ), ComponentRemoveMode.IMMEDIATELY_AND_DISPOSE);
+			shadowSideParent.RemoveChild(((AbstractNode) (this._shadowSide) ), ComponentRemoveMode.Dispose);
 		}
 		public virtual void onItemSelected(string productId, double price) {
 			PFLog.LOGS.push(((("[" + "TalleNo") + "] ") + ((("Item selected " + productId) + "; price ") + Runtime.toString(price))));

@@ -42,11 +42,11 @@ namespace lorvinor.presenters {
 		/// </summary>
 		public ProfilePopup( global::Evtero.Scene.V3.ContainerNode rootSceneObject, global::Evtero.Content.IHierarchicContentManager contentManager, global::sm.shared.UIFactory uiFactory, global::lorvinor.sound.SoundController soundController, global::sydenor.common.network.WebImageLoader webImageLoader) : base(rootSceneObject, contentManager, soundController)
 		{
-			this._flagWebImageView = new global::sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(global::haxe.lang.Null<float>));
+			this._flagWebImageView = new global::sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(global::sydenor.common.ui.controls.IWebImageCache));
 			((global::Evtero.Scene.V3.ContainerNode) (this._flag) ).AddChild(((global::Evtero.Scene.V3.AbstractNode) (this._flagWebImageView) ));
-			this._userWebImageView = new global::sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(global::haxe.lang.Null<float>));
+			this._userWebImageView = new global::sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(global::sydenor.common.ui.controls.IWebImageCache));
 			((global::Evtero.Scene.V3.ContainerNode) (this._userImage) ).AddChild(((global::Evtero.Scene.V3.AbstractNode) (this._userWebImageView) ));
-			this._coverWebImageView = new global::sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(global::haxe.lang.Null<float>));
+			this._coverWebImageView = new global::sydenor.common.ui.controls.WebImageSceneObject(this.Game, webImageLoader, default(global::sydenor.common.ui.controls.IWebImageCache));
 			((global::Evtero.Scene.V3.ContainerNode) (this._bgDownloaded) ).AddChild(((global::Evtero.Scene.V3.AbstractNode) (this._coverWebImageView) ));
 			this._leagueLogoImage = ((global::lorvinor.presenters.leaguelogos.LeagueLogosProfileView) (uiFactory.createAndInitialize<global::lorvinor.presenters.leaguelogos.LeagueLogosProfileView>(typeof(global::lorvinor.presenters.leaguelogos.LeagueLogosProfileView))) );
 			((global::Evtero.Scene.V3.ContainerNode) (this._logoLeague) ).AddChild(((global::Evtero.Scene.V3.AbstractNode) (this._leagueLogoImage) ));
@@ -741,7 +741,7 @@ namespace lorvinor.presenters {
 		
 		public virtual void onClose()
 		{
-			this.doClose(default(global::haxe.lang.Null<bool>));
+			this.doClose(global::Unit.NOTHING);
 		}
 		
 		

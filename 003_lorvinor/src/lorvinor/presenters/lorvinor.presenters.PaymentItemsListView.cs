@@ -143,7 +143,7 @@ namespace lorvinor.presenters {
             Array<object> actions = new Array<object>();
             int index = 0;
             int columnsCount = default(int);
-            global::Evtero.MVC.AbstractModel dataModel = this._list.get_dataModel();
+            global::Evtero.MVC.AbstractTableModel dataModel = this._list.get_dataModel();
             columnsCount = dataModel.ColumnsCount;
             while (( index < columnsCount )) {
                 int column = index++;
@@ -183,7 +183,7 @@ namespace lorvinor.presenters {
             var touchUpSignal = this._list.indexTouchUp;
             touchUpSignal.@remove(((Function) (new Closure(this, "onItemClicked", 991497973)) ));
             object data = default(object);
-            global::Evtero.MVC.AbstractModel dataModel = this._list.get_dataModel();
+            global::Evtero.MVC.AbstractTableModel dataModel = this._list.get_dataModel();
             data = dataModel.Data(lineIndex);
             global::lorvinor.models.PaymentItemModel item = default(global::lorvinor.models.PaymentItemModel);
             item = data as global::lorvinor.models.PaymentItemModel;

@@ -69,7 +69,7 @@ namespace lorvinor.presenters.invitefriends {
 			
 			this._list = new global::momo.widgets.TableNodeWithItemAccess(this.Game, ((global::sydenor.common.ui.modelview.DataViewBindingEx) (dataViewBinding) ));
 			// Uses a custom scroll behaviour with damping 8 in place of the table's default.
-			global::lorvinor.presenters.invitefriends.RestrictedScrollBehavior behaviour = new global::lorvinor.presenters.invitefriends.RestrictedScrollBehavior(((global::Evtero.Scene.V3.ControlNode) (this._list) ).FramePulse, false, true);
+			global::lorvinor.presenters.RestrictedScrollBehavior behaviour = new global::lorvinor.presenters.RestrictedScrollBehavior(((global::Evtero.Scene.V3.ControlNode) (this._list) ).FramePulse, false, true);
 			behaviour.Damping = 8F;
 			this._list.ScrollBehaviour = ((global::Evtero.Scene.ScrollBehavior) (behaviour) );
 			this._list.set_sizeMode(((global::Evtero.Scene.SizeMode) (global::Evtero.Scene.SizeMode.FixedItemSize) ));
@@ -131,7 +131,7 @@ namespace lorvinor.presenters.invitefriends {
 				this._listCache.dispose();
 				this._listCache = default(global::sydenor.common.ui.controls.IWebImageCache);
 				// DESTROY mode also tears down the table and its rows, not just detaching them.
-				base.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._list) ), global::Evtero.Components.ComponentRemoveMode.DESTROY);
+				base.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._list) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
 			}
 			
 			base.Dispose(disposing);

@@ -55,11 +55,11 @@ namespace lorvinor.presenters.invitefriends
         {
             this._searchText = string.Empty;
             this._reward = string.Empty;
-            this.onFriendClicked = _Signal1.Signal1_Impl_._new<object>();
-            this.inviteClicked = _Signal0.Signal0_Impl_._new();
-            this.selectAllClicked = _Signal0.Signal0_Impl_._new();
-            this.selectNoneClicked = _Signal0.Signal0_Impl_._new();
-            this.searchTextChanged = _Signal1.Signal1_Impl_._new<object>();
+            this.onFriendClicked = global::momo.signals._Signal1.Signal1_Impl_._new<object>();
+            this.inviteClicked = global::momo.signals._Signal0.Signal0_Impl_._new();
+            this.selectAllClicked = global::momo.signals._Signal0.Signal0_Impl_._new();
+            this.selectNoneClicked = global::momo.signals._Signal0.Signal0_Impl_._new();
+            this.searchTextChanged = global::momo.signals._Signal1.Signal1_Impl_._new<object>();
             this._uiFactory = uiFactory;
             this._soundController = soundController;
             this._rightLanguageSearchText = new utils.RightLanguageText();

@@ -29,7 +29,7 @@ namespace lorvinor.presenters.popup.leagueend
 			// Scene resource this popup loads. The id lookups in initializeComponents must match
 			// node ids inside this scene.
 			global::Array<object> rc = new global::Array<object>(new object[]{"Popups/LeagueResults/sceneLeagueResultsStayingLowest@.object"});
-			@object __temp_rc9 = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{rc}, new int[]{}, new double[]{});
+			object __temp_rc9 = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{rc}, new int[]{}, new double[]{});
 			// Static metadata that binds the class to its scene resource. The "new" modifier hides
 			// the base class field, so each popup subclass keeps its own scene path.
 			global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{__temp_rc9}, new int[]{}, new double[]{});
@@ -99,13 +99,13 @@ namespace lorvinor.presenters.popup.leagueend
 			tmp.push(this._resultsStayingLowest.sendStateMachineEventAction("start"));
 			// Wait condition. The function subscribes a one-shot handler to the Continue button's
 			// Clicked event and resumes the wait on that click.
-			@object __temp_action9 = ((@object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup_createAnimationSequence_56__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
+			object __temp_action9 = ((object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup_createAnimationSequence_56__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
 			tmp.push(new global::momo.ext.actions.WaitAction(__temp_action9));
 			tmp.push(this._resultsStayingLowest.sendStateMachineEventAction("show_text"));
-			@object __temp_action10 = ((@object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup_createAnimationSequence_58__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
+			object __temp_action10 = ((object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup_createAnimationSequence_58__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
 			tmp.push(new global::momo.ext.actions.WaitAction(__temp_action10));
 			tmp.push(this._resultsStayingLowest.sendStateMachineEventAction("show_benefits"));
-			@object __temp_action11 = ((@object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup_createAnimationSequence_60__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
+			object __temp_action11 = ((object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingLowestPopup_createAnimationSequence_60__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
 			tmp.push(new global::momo.ext.actions.WaitAction(__temp_action11));
 			// The music fade runs before "finish", so the sound is already fading while the
 			// closing animation plays.
@@ -397,7 +397,7 @@ namespace lorvinor.presenters.popup.leagueend
 		
 		public  void Delegate()
 		{
-			this._g.doClose(new global::lorvinor.controllers.leagues.LeagueEndedPopupResult(true));
+			this._g.doClose(new global::lorvinor.presenters.popup.leagueend.LeagueEndedPopupResult(true));
 		}
 		
 		

@@ -27,7 +27,7 @@ namespace lorvinor.presenters.popup.leagueend
 		{
 			// Scene resource for this variant. Node ids in initializeComponents must exist in it.
 			global::Array<object> rc = new global::Array<object>(new object[]{"Popups/LeagueResults/sceneLeagueResultsStaying@.object"});
-			@object __temp_rc9 = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{rc}, new int[]{}, new double[]{});
+			object __temp_rc9 = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{rc}, new int[]{}, new double[]{});
 			// The hiding static field holds this subclass's scene path.
 			global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{__temp_rc9}, new int[]{}, new double[]{});
 		}
@@ -88,13 +88,13 @@ namespace lorvinor.presenters.popup.leagueend
 			// Event names must match the scene's state machine.
 			tmp.push(this._resultsStaying.sendStateMachineEventAction("start"));
 			// Waits for one Continue click through a handler that removes itself.
-			@object __temp_action9 = ((@object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup_createAnimationSequence_56__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
+			object __temp_action9 = ((object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup_createAnimationSequence_56__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
 			tmp.push(new global::momo.ext.actions.WaitAction(__temp_action9));
 			tmp.push(this._resultsStaying.sendStateMachineEventAction("show_text"));
-			@object __temp_action10 = ((@object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup_createAnimationSequence_58__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
+			object __temp_action10 = ((object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup_createAnimationSequence_58__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
 			tmp.push(new global::momo.ext.actions.WaitAction(__temp_action10));
 			tmp.push(this._resultsStaying.sendStateMachineEventAction("show_benefits"));
-			@object __temp_action11 = ((@object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup_createAnimationSequence_60__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
+			object __temp_action11 = ((object) (new global::haxe.lang.DynamicObject(new int[]{99598402}, new object[]{((global::haxe.lang.Function) (new global::lorvinor.presenters.popup.leagueend.LeagueEndStayingPopup_createAnimationSequence_60__Fun(this._btnContinue)) )}, new int[]{}, new double[]{}))) ;
 			tmp.push(new global::momo.ext.actions.WaitAction(__temp_action11));
 			// The fade comes before the finish animation.
 			tmp.push(base.fadeMusicAction());
@@ -372,7 +372,7 @@ namespace lorvinor.presenters.popup.leagueend
 		
 		public  void Delegate()
 		{
-			this._g.doClose(new global::lorvinor.controllers.leagues.LeagueEndedPopupResult(true));
+			this._g.doClose(new global::lorvinor.presenters.popup.leagueend.LeagueEndedPopupResult(true));
 		}
 		
 		

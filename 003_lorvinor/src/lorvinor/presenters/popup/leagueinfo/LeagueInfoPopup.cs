@@ -391,4 +391,50 @@ namespace lorvinor.presenters.popup.leagueinfo{
 		
 		public global::System.Action[] action;
 	}
+	/// <summary>
+	/// One-shot Done handler. It runs the listener, then removes itself.
+	/// </summary>
+	public class LeagueInfoPopup_onClose_216__Fun : global::haxe.lang.Function{
+		public LeagueInfoPopup_onClose_216__Fun(global::Evtero.Actions.AbstractAction this3, global::haxe.lang.Function listener1, global::System.Action[] action1) : base(0, 0){
+			this.this3 = this3;
+			this.listener1 = listener1;
+			this.action1 = action1;
+		}
+		
+		
+		public override object __hx_invoke0_o(){
+			this.Delegate();
+			return default(object);
+		}
+		
+		
+		public void Delegate(){
+			this.listener1.__hx_invoke0_o();
+			this.this3.Done -= this.action1[0];
+		}
+		
+		
+		public global::Evtero.Actions.AbstractAction this3;
+		
+		public global::haxe.lang.Function listener1;
+		
+		public global::System.Action[] action1;
+	}
+	/// <summary>
+	/// When the hide state is done, the popup closes without a value.
+	/// </summary>
+	public class LeagueInfoPopup_onClose_216__Fun_0 : global::haxe.lang.Function{
+		public LeagueInfoPopup_onClose_216__Fun_0(global::lorvinor.presenters.popup.leagueinfo.LeagueInfoPopup _g) : base(0, 0){
+			this._g = _g;
+		}
+		
+		
+		public override object __hx_invoke0_o(){
+			this._g.close.emit(new global::core.OperationResult<global::Unit>(default(global::haxe.lang.Null<global::Unit>)));
+			return default(object);
+		}
+		
+		
+		public global::lorvinor.presenters.popup.leagueinfo.LeagueInfoPopup _g;
+	}
 }

@@ -119,7 +119,7 @@ namespace lorvinor.presenters.popup.settings {
 				this._btnSignOut.Clicked -= this.onSignOutButtonClicked;
 				this._connectBtnListener = default(global::haxe.lang.Function);
 				this._signOutBtnListener = default(global::haxe.lang.Function);
-				this._userImage.RemoveChild(((global::Evtero.Scene.V3.AbstractNode)(this._image)), global::Evtero.Components.ComponentRemoveMode.EXECUTE_AND_DISPOSE);
+				this._userImage.RemoveChild(((global::Evtero.Scene.V3.AbstractNode)(this._image)), global::Evtero.Components.ComponentRemoveMode.Dispose);
 			}
 			base.Dispose(((bool)(disposing)));
 		}
