@@ -225,8 +225,7 @@ namespace lorvinor.presenters {
 				}
 				
 				global::haxe.lang.Function tmp2 = tmp1;
-				tmp.InterpolateFunction = new global::System.Func<Evtero.Vector2D, Evtero.Vector2D, float, Evtero.Vector2D>(new global::lorvinor.presenters.GameTableDefaultPlayerView_handoffChipsAnimation_717__Fun(tmp2).Delegate);
-				moveToTransparency = tmp;
+				moveToTransparency = tmp.WithInterpolateFunction(new global::System.Func<Evtero.Vector2D, Evtero.Vector2D, float, Evtero.Vector2D>(new global::lorvinor.presenters.GameTableDefaultPlayerView_handoffChipsAnimation_717__Fun(tmp2).Delegate));
 				((global::Evtero.Actions.Interval.InterpolateIntervalAction<Evtero.Vector2D>) (moveToTransparency) ).DurationInMilliseconds = 500;
 				global::Evtero.Actions.FuncAction backToOldPosition = new global::Evtero.Actions.FuncAction(new global::System.Action(new global::lorvinor.presenters.GameTableDefaultPlayerView_handoffChipsAnimation_720__Fun(startPosition, this._g).Delegate), true);
 				return new global::Evtero.Actions.Sequence(((global::Evtero.Actions.AbstractAction[]) (new global::Evtero.Actions.AbstractAction[]{((global::Evtero.Actions.AbstractAction) (action) ), ((global::Evtero.Actions.AbstractAction) (moveToTransparency) ), ((global::Evtero.Actions.AbstractAction) (backToOldPosition) )}) ));
