@@ -152,7 +152,7 @@ namespace lorvinor.presenters{
 				// then destroyed, leaving the list in its usual three-row layout.
 				this._g.getCompetitorView(1).setData(this.abovePlayerData);
 				this._g.getCompetitorView(3).setData(this.passedPlayerData);
-				((ContainerNode) (this._g._userAbove) ).RemoveChild(this.abovePlayer, ComponentRemoveMode.Destroy);
+				((ContainerNode) (this._g._userAbove) ).RemoveChild(this.abovePlayer, ComponentRemoveMode.Dispose);
 			}
 			
 			return null;
@@ -1037,7 +1037,7 @@ namespace lorvinor.presenters{
 				this._g._paramFilter.removeEventListener("counting", this.positionCounter);
 				// The below row was added when the jump started and is owned by _userBelow.
 				// Destroying it here keeps repeated jumps from stacking extra rows.
-				this._g._userBelow.RemoveChild(this.belowPlayer, ComponentRemoveMode.Destroy);
+				this._g._userBelow.RemoveChild(this.belowPlayer, ComponentRemoveMode.Dispose);
 			}
 			
 			return null;

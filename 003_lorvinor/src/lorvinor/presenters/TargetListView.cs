@@ -80,192 +80,192 @@ namespace lorvinor.presenters
 		/// </summary>
 		public override void initializeComponents()
 		{
-			this._panelLeague = ((global::Evtero.Scene.V3.ControlNode) (this._sceneObject.FindById<global::Evtero.Scene.V3.ControlNode>("panelLeague", false, null)) );
-			this._timer = ((global::Evtero.Scene.V3.BitmapTextNode) (this._panelLeague.FindById<global::Evtero.Scene.V3.BitmapTextNode>("timer", false, null)) );
-			this._logoLeague = ((global::Evtero.Scene.V3.ContainerNode) (this._panelLeague.FindById<global::Evtero.Scene.V3.ContainerNode>("logoLeague", false, null)) );
-			this._contentLeague = ((global::Evtero.Scene.V3.ControlNode) (this._panelLeague.FindById<global::Evtero.Scene.V3.ControlNode>("contentLeague", false, null)) );
-			this._userDown = ((global::Evtero.Scene.V3.RenderStatesNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.RenderStatesNode>("userDown", false, null)) );
-			this._userUp = ((global::Evtero.Scene.V3.RenderStatesNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.RenderStatesNode>("userUp", false, null)) );
-			this._userAbove = ((global::Evtero.Scene.V3.RenderStatesNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.RenderStatesNode>("userAbove", false, null)) );
-			this._userBelow = ((global::Evtero.Scene.V3.ContainerNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ContainerNode>("userBelow", false, null)) );
-			this._userCenter = ((global::Evtero.Scene.V3.ContainerNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ContainerNode>("userCenter", false, null)) );
-			this._big_glow = ((global::Evtero.Scene.V3.ControlNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ControlNode>("big_glow", false, null)) );
-			this._user_glow = ((global::Evtero.Scene.V3.ControlNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ControlNode>("user_glow", false, null)) );
+			this._panelLeague = ((global::Evtero.Scene.V3.ControlNode) (this._sceneObject.FindById<global::Evtero.Scene.V3.ControlNode>("panelLeague")) );
+			this._timer = ((global::Evtero.Scene.V3.BitmapTextNode) (this._panelLeague.FindById<global::Evtero.Scene.V3.BitmapTextNode>("timer")) );
+			this._logoLeague = ((global::Evtero.Scene.V3.ContainerNode) (this._panelLeague.FindById<global::Evtero.Scene.V3.ContainerNode>("logoLeague")) );
+			this._contentLeague = ((global::Evtero.Scene.V3.ControlNode) (this._panelLeague.FindById<global::Evtero.Scene.V3.ControlNode>("contentLeague")) );
+			this._userDown = ((global::Evtero.Scene.V3.RenderStatesNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.RenderStatesNode>("userDown")) );
+			this._userUp = ((global::Evtero.Scene.V3.RenderStatesNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.RenderStatesNode>("userUp")) );
+			this._userAbove = ((global::Evtero.Scene.V3.RenderStatesNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.RenderStatesNode>("userAbove")) );
+			this._userBelow = ((global::Evtero.Scene.V3.ContainerNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ContainerNode>("userBelow")) );
+			this._userCenter = ((global::Evtero.Scene.V3.ContainerNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ContainerNode>("userCenter")) );
+			this._big_glow = ((global::Evtero.Scene.V3.ControlNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ControlNode>("big_glow")) );
+			this._user_glow = ((global::Evtero.Scene.V3.ControlNode) (this._contentLeague.FindById<global::Evtero.Scene.V3.ControlNode>("user_glow")) );
 			base.initializeComponents();
 		}
 		
 		
 		public virtual void panelLeague_LeagueShow()
 		{
-			this._panelLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("league_show", false)) ));
+			this._panelLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("league_show")) ));
 		}
 		
 		
 		public virtual void panelLeague_LeagueEndedShow()
 		{
-			this._panelLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("league_ended_show", false)) ));
+			this._panelLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("league_ended_show")) ));
 		}
 		
 		
 		public virtual void contentLeague_CalculatingHide()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("calculating_hide", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("calculating_hide")) ));
 		}
 		
 		
 		public virtual void contentLeague_CalculatingShow()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("calculating_show", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("calculating_show")) ));
 		}
 		
 		
 		public virtual void contentLeague_DefaultState()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("default_state", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("default_state")) ));
 		}
 		
 		
 		public virtual void contentLeague_CenterToUp()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("center_to_up", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("center_to_up")) ));
 		}
 		
 		
 		public virtual void contentLeague_ToFirst()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("to_first", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("to_first")) ));
 		}
 		
 		
 		public virtual void contentLeague_FirstToCenter()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("first_to_center", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("first_to_center")) ));
 		}
 		
 		
 		public virtual void contentLeague_CenterToDown()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("center_to_down", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("center_to_down")) ));
 		}
 		
 		
 		public virtual void contentLeague_ToLast()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("to_last", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("to_last")) ));
 		}
 		
 		
 		public virtual void contentLeague_LastToUp()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("last_to_up", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("last_to_up")) ));
 		}
 		
 		
 		public virtual void contentLeague_JumpCenterToCenter()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_center_to_center", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_center_to_center")) ));
 		}
 		
 		
 		public virtual void contentLeague_JumpLastToCenter()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_last_to_center", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_last_to_center")) ));
 		}
 		
 		
 		public virtual void contentLeague_JumpCenterToFirst()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_center_to_first", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_center_to_first")) ));
 		}
 		
 		
 		public virtual void contentLeague_JumpLastToFirst()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_last_to_first", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("jump_last_to_first")) ));
 		}
 		
 		
 		public virtual void contentLeague_RocketCenterToCenter()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_center_to_center", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_center_to_center")) ));
 		}
 		
 		
 		public virtual void contentLeague_RocketLastToCenter()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_last_to_center", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_last_to_center")) ));
 		}
 		
 		
 		public virtual void contentLeague_RocketCenterToFirst()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_center_to_first", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_center_to_first")) ));
 		}
 		
 		
 		public virtual void contentLeague_RocketLastToFirst()
 		{
-			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_last_to_first", false)) ));
+			this._contentLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("rocket_last_to_first")) ));
 		}
 		
 		
 		public virtual void big_glow_GlowPromoted()
 		{
-			this._big_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_promoted", false)) ));
+			this._big_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_promoted")) ));
 		}
 		
 		
 		public virtual void big_glow_GlowStaying()
 		{
-			this._big_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_staying", false)) ));
+			this._big_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_staying")) ));
 		}
 		
 		
 		public virtual void big_glow_GlowDemoted()
 		{
-			this._big_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_demoted", false)) ));
+			this._big_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_demoted")) ));
 		}
 		
 		
 		public virtual void user_glow_GlowPromoted()
 		{
-			this._user_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_promoted", false)) ));
+			this._user_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_promoted")) ));
 		}
 		
 		
 		public virtual void user_glow_GlowStaying()
 		{
-			this._user_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_staying", false)) ));
+			this._user_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_staying")) ));
 		}
 		
 		
 		public virtual void user_glow_GlowDemoted()
 		{
-			this._user_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_demoted", false)) ));
+			this._user_glow.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("glow_demoted")) ));
 		}
 		
 		
 		public virtual void messageLeague_MessageEmpty()
 		{
-			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_empty", false)) ));
+			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_empty")) ));
 		}
 		
 		
 		public virtual void messageLeague_MessageShow()
 		{
-			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_show", false)) ));
+			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_show")) ));
 		}
 		
 		
 		public virtual void messageLeague_MessageHide()
 		{
-			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_hide", false)) ));
+			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_hide")) ));
 		}
 		
 		
 		public virtual void messageLeague_MessageChange()
 		{
-			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_change", false)) ));
+			this._messageLeague.StateMachine.SendEvent(((global::Evtero.Events.Event) (new global::Evtero.Events.ParamEvent<string>("message_change")) ));
 		}
 		
 		
@@ -320,8 +320,8 @@ namespace lorvinor.presenters
 		public virtual void setMessageView(global::Evtero.Scene.V3.ControlNode message)
 		{
 			this._messageLeague = message;
-			this._title = ((global::Evtero.Scene.V3.BitmapTextNode) (this._messageLeague.FindById<global::Evtero.Scene.V3.BitmapTextNode>("title", false, null)) );
-			this._txt = ((global::Evtero.Scene.V3.BitmapTextNode) (this._messageLeague.FindById<global::Evtero.Scene.V3.BitmapTextNode>("txt", false, null)) );
+			this._title = ((global::Evtero.Scene.V3.BitmapTextNode) (this._messageLeague.FindById<global::Evtero.Scene.V3.BitmapTextNode>("title")) );
+			this._txt = ((global::Evtero.Scene.V3.BitmapTextNode) (this._messageLeague.FindById<global::Evtero.Scene.V3.BitmapTextNode>("txt")) );
 		}
 		
 		
@@ -391,7 +391,7 @@ namespace lorvinor.presenters
 				int i = index++;
 				global::lorvinor.models.CompetitorModel itemModel = ((global::lorvinor.models.CompetitorModel) (itemModels[i]) );
 				global::Evtero.Scene.V3.ContainerNode itemContainer = ((global::Evtero.Scene.V3.ContainerNode) (this._userContainers[( i + 1 )]) );
-				global::lorvinor.presenters.TargetListCompetitorView playerItem = ((global::lorvinor.presenters.TargetListCompetitorView) (itemContainer.FindById<global::lorvinor.presenters.TargetListCompetitorView>("user", false, null)) );
+				global::lorvinor.presenters.TargetListCompetitorView playerItem = ((global::lorvinor.presenters.TargetListCompetitorView) (itemContainer.FindById<global::lorvinor.presenters.TargetListCompetitorView>("user")) );
 				if (itemModel != default(global::lorvinor.models.CompetitorModel))
 				{
 					if (playerItem == default(global::lorvinor.presenters.TargetListCompetitorView))
@@ -463,7 +463,7 @@ namespace lorvinor.presenters
 		public virtual global::lorvinor.presenters.TargetListCompetitorView getCompetitorView(int index)
 		{
 			global::Evtero.Scene.V3.ContainerNode _userContainer = ((global::Evtero.Scene.V3.ContainerNode) (this._userContainers[index]) );
-			global::lorvinor.presenters.TargetListCompetitorView itemView = ((global::lorvinor.presenters.TargetListCompetitorView) (_userContainer.FindById<global::lorvinor.presenters.TargetListCompetitorView>("user", false, null)) );
+			global::lorvinor.presenters.TargetListCompetitorView itemView = ((global::lorvinor.presenters.TargetListCompetitorView) (_userContainer.FindById<global::lorvinor.presenters.TargetListCompetitorView>("user")) );
 			return itemView;
 		}
 		

@@ -34,7 +34,7 @@ namespace lorvinor.presenters
 			this._g.getCompetitorView(2).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[1]) ));
 			this._g.getCompetitorView(3).setData(((global::lorvinor.models.CompetitorModel) (this.competitors[2]) ));
 			this._g._paramFilter.removeEventListener("counting", this.positionCounter);
-			this._g._userBelow.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.belowPlayer) ), global::Evtero.Components.ComponentRemoveMode.DISPOSE);
+			this._g._userBelow.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.belowPlayer) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
 			return null;
 		}
 		

@@ -31,8 +31,8 @@ namespace lorvinor.presenters
 		/// </summary>
 		public override   object __hx_invoke0_o() {
 			this._g._paramFilter.removeEventListener("counting", this.positionCounter);
-			( (global::Evtero.Scene.V3.ContainerNode) (this._g._userAbove) ).RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.abovePlayer) ), global::Evtero.Components.ComponentRemoveMode.DISPOSE);
-			this._g._userBelow.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.belowPlayer) ), global::Evtero.Components.ComponentRemoveMode.DISPOSE);
+			( (global::Evtero.Scene.V3.ContainerNode) (this._g._userAbove) ).RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.abovePlayer) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
+			this._g._userBelow.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.belowPlayer) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
 			return null;
 		}
 		

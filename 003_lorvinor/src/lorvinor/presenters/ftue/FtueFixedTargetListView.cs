@@ -32,7 +32,7 @@ namespace lorvinor.presenters.ftue
 		
 		public virtual void placeInSlot(global::Evtero.Scene.V3.ContainerNode slot, global::lorvinor.presenters.TargetListCompetitorView view)
 		{
-			global::lorvinor.presenters.TargetListCompetitorView previous = slot.FindById<global::lorvinor.presenters.TargetListCompetitorView>("user", false, null);
+			global::lorvinor.presenters.TargetListCompetitorView previous = slot.FindById<global::lorvinor.presenters.TargetListCompetitorView>("user");
 			if (( ( previous != null ) && ( previous != view ) ))
 			{
 				slot.RemoveChild(previous, global::Evtero.Components.ComponentRemoveMode.Dispose);

@@ -137,13 +137,13 @@ namespace lorvinor.presenters.ftue
 		public virtual  void showIntroAnimation(global::Array<object> competitors){
 			unchecked
 			{
-				global::lorvinor.presenters.targetList.TargetListCompetitorView userUpView = this.createNewPlayerItemAndListen();
+				global::lorvinor.presenters.TargetListCompetitorView userUpView = this.createNewPlayerItemAndListen();
 				userUpView.Id = "user";
-				global::lorvinor.presenters.targetList.TargetListCompetitorView userCenterView = this.createNewPlayerItemAndListen();
+				global::lorvinor.presenters.TargetListCompetitorView userCenterView = this.createNewPlayerItemAndListen();
 				userCenterView.Id = "user";
-				global::lorvinor.presenters.targetList.TargetListCompetitorView userDownView = this.createNewPlayerItemAndListen();
+				global::lorvinor.presenters.TargetListCompetitorView userDownView = this.createNewPlayerItemAndListen();
 				userDownView.Id = "user";
-				global::lorvinor.presenters.targetList.TargetListCompetitorView userBelowView = this.createNewPlayerItemAndListen();
+				global::lorvinor.presenters.TargetListCompetitorView userBelowView = this.createNewPlayerItemAndListen();
 				userBelowView.Id = "user";
 				((global::Evtero.Scene.V3.ContainerNode) (this._userUp) ).AddChild(((global::Evtero.Scene.V3.AbstractNode) (userUpView) ));
 				this._userCenter.AddChild(((global::Evtero.Scene.V3.AbstractNode) (userCenterView) ));
