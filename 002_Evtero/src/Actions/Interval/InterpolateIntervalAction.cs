@@ -28,6 +28,12 @@ namespace Evtero.Actions.Interval
             return this;
         }
 
+        public InterpolateIntervalAction<T> WithInterpolateFunction(Func<T, T, float, T> interpolateFunction)
+        {
+            InterpolateFunction = interpolateFunction;
+            return this;
+        }
+
         public InterpolateIntervalAction<T> WithTimeFunction(Func<float, float> timeFunction)
         {
             TimeFunction = timeFunction;
