@@ -209,6 +209,16 @@ namespace lorvinor
 			displayGameView = gameView2;
 			
 			displayGameView.DisplayModeChange += new global::System.Action<Evtero.Platform.DisplayMode>(this.gameViewOnDisplayModeChange);
+			
+			// The root node holds every screen; the navigator hands it out as the root component
+			// manager, and the touch translator sends it the touches in game coordinates.
+			Evtero.Scene.V3.ContainerNode rootNode = new Evtero.Scene.V3.ContainerNode(this);
+			
+			this.AddComponent(rootNode);
+			
+			this.set_navigator(new sm.shared.Navigator(rootNode));
+			
+			this._touchTranslator = new Evtero.Input.TouchTranslator(this.Platform.TouchPanel, rootNode, vp, rect2);
 		}
 		
 		
@@ -283,7 +293,7 @@ namespace lorvinor
 			{
 				// Teardown runs from consumers toward the container. The root controller is
 				// stopped before disposal, and the Autofac container is disposed last.
-				base.RemoveComponent(((Evtero.Components.GameComponent) (this._console) ), Evtero.Components.ComponentRemoveMode.DISPOSE);
+				base.RemoveComponent(((Evtero.Components.GameComponent) (this._console) ), Evtero.Components.ComponentRemoveMode.Dispose);
 				if (( this._rootController != null )) 
 				{
 					this._rootController.stop();

@@ -151,7 +151,7 @@ namespace lorvinor {
 namespace lorvinor {
 	/// <summary>
 	/// Runs once the container is built: the debug console and the root controller come from it,
-	/// the root controller starts on a canvas of its own, and the game counts as fully loaded
+	/// the root controller starts on the game's root node, and the game counts as fully loaded
 	/// once the preloader is on screen.
 	/// </summary>
 	public class TalleNoGame_OnInitialize_33__Fun_0 : global::haxe.lang.Function {
@@ -174,8 +174,7 @@ namespace lorvinor {
 				this._g._console = global::Autofac.ResolutionExtensions.Resolve<global::sydenor.common.DebugConsoleComponent>(container);
 				this._g.AddComponent(this._g._console);
 				this._g._controllerFactory = global::Autofac.ResolutionExtensions.Resolve<global::sm.shared.ControllerFactory>(container);
-				global::Evtero.Scene.V3.ContainerNode canvas = new global::Evtero.Scene.V3.ContainerNode(this._g);
-				this._g.AddComponent(canvas);
+				global::Evtero.Scene.V3.ContainerNode canvas = (global::Evtero.Scene.V3.ContainerNode)this._g.get_rootComponentManager();
 				this._g._rootController = this._g._controllerFactory.createEx<global::lorvinor.controllers.RootController>(typeof(global::lorvinor.controllers.RootController), null).withCanvas(canvas).build();
 				this._g._rootController.start();
 				global::hxasync.Task<Unit> preloaderShown = global::hxasync.tools.AsyncCallStack.csWrap<Unit>(this._g._rootController.preloaderShown);

@@ -17,7 +17,7 @@ using Math = Java.Math;
 
 namespace VelvaDex.Haxe.Facebook
 {
-	public class Facebook : IFacebook
+	public class Facebook : IFacebook, IFacebookEvents
 	{
 		private readonly Activity _activity;
 		private readonly AppEventsLogger _eventsLogger;

@@ -170,17 +170,17 @@ namespace lorvinor.bootstrap
 				// The one game instance can be resolved as Evtero.Game, SlotsGame or
 				// TalleNoGame. ExternallyOwned keeps the container from disposing the game it
 				// did not create.
-				IRegistrationBuilder<TalleNoGame, SimpleActivatorData, SingleRegistrationStyle> gameRegistration = builder.RegisterInstance<TalleNoGame>(this._game).As(new Type[]{typeof(Evtero.Game), typeof(sydenor.common.SlotsGame), typeof(TalleNoGame)});
+				IRegistrationBuilder<TalleNoGame, SimpleActivatorData, SingleRegistrationStyle> gameRegistration = builder.RegisterInstance<TalleNoGame>(this._game).As(new System.Type[]{typeof(Evtero.Game), typeof(sydenor.common.SlotsGame), typeof(TalleNoGame)});
 				gameRegistration.SingleInstance().ExternallyOwned();
 				// Components get the platform's game-thread environment through the interface. The
 				// container does not own it.
-				IRegistrationBuilder<Evtero.IThreadEnvironment, SimpleActivatorData, SingleRegistrationStyle> threadEnvironmentRegistration = builder.RegisterInstance<Evtero.IThreadEnvironment>(this._game.Platform.GameThreadEnvironment).As(new Type[]{typeof(Evtero.IThreadEnvironment)});
+				IRegistrationBuilder<Evtero.IThreadEnvironment, SimpleActivatorData, SingleRegistrationStyle> threadEnvironmentRegistration = builder.RegisterInstance<Evtero.IThreadEnvironment>(this._game.Platform.GameThreadEnvironment).As(new System.Type[]{typeof(Evtero.IThreadEnvironment)});
 				threadEnvironmentRegistration.SingleInstance().ExternallyOwned();
 				builder.RegisterInstance<ResourceManager>(this._game.get_resourceManager()).ExternallyOwned();
 				builder.RegisterInstance<Navigator>(this._game.get_navigator()).ExternallyOwned();
 				// The screen controller is registered under both ScreenController and
 				// PHScreenController, so either request gets this same instance.
-				IRegistrationBuilder<ScreenController, SimpleActivatorData, SingleRegistrationStyle> screenControllerRegistration = builder.RegisterInstance<ScreenController>(this._game.get_screenController()).As(new Type[]{typeof(ScreenController), typeof(lorvinor.controllers.PHScreenController)});
+				IRegistrationBuilder<ScreenController, SimpleActivatorData, SingleRegistrationStyle> screenControllerRegistration = builder.RegisterInstance<ScreenController>(this._game.get_screenController()).As(new System.Type[]{typeof(ScreenController), typeof(lorvinor.controllers.PHScreenController)});
 				screenControllerRegistration.ExternallyOwned();
 				// platformSuffix is always passed as null here. Any other SceneFactory constructor
 				// arguments are resolved from the container.
@@ -198,8 +198,8 @@ namespace lorvinor.bootstrap
 				builder.RegisterType(typeof(ViewContextFactory)).InstancePerLifetimeScope();
 				// As() replaces the default self-registration, so the concrete type is listed
 				// again to keep AppDataProvider resolvable by its own name.
-				builder.RegisterType(typeof(AppDataProvider)).SingleInstance().As(new Type[]{typeof(IApplicationManifest), typeof(AppDataProvider)});
-				builder.RegisterType(typeof(UserDataProvider)).SingleInstance().As(new Type[]{typeof(ICredentialsStorage), typeof(UserDataProvider)});
+				builder.RegisterType(typeof(AppDataProvider)).SingleInstance().As(new System.Type[]{typeof(IApplicationManifest), typeof(AppDataProvider)});
+				builder.RegisterType(typeof(UserDataProvider)).SingleInstance().As(new System.Type[]{typeof(ICredentialsStorage), typeof(UserDataProvider)});
 				builder.RegisterType(typeof(SessionDataProvider)).SingleInstance();
 				builder.RegisterType(typeof(StoreDataProvider)).SingleInstance();
 				builder.RegisterType(typeof(ABTestProvider)).SingleInstance();
@@ -286,7 +286,7 @@ namespace lorvinor.bootstrap
 				// Requests for LoadImagesController get the mobile implementation. Because the
 				// concrete type is not listed, MobileLoadImagesController cannot be resolved by
 				// its own name.
-				builder.RegisterType(typeof(MobileLoadImagesController)).As(new Type[]{typeof(LoadImagesController)}).ExternallyOwned();
+				builder.RegisterType(typeof(MobileLoadImagesController)).As(new System.Type[]{typeof(LoadImagesController)}).ExternallyOwned();
 				builder.RegisterType(typeof(FbAuthController)).ExternallyOwned();
 				builder.RegisterType(typeof(lorvinor.controllers.purchase.StoreController)).ExternallyOwned();
 				builder.RegisterType(typeof(LoginController)).ExternallyOwned();
@@ -296,32 +296,32 @@ namespace lorvinor.bootstrap
 				// All communicators that depend on the base communicator share a single instance
 				// of it.
 				builder.RegisterType(typeof(BaseServerCommunicator)).SingleInstance();
-				builder.RegisterType(typeof(CsStorage)).As(new Type[]{typeof(IStorage)}).ExternallyOwned();
-				builder.RegisterType(typeof(CsPurchaseManager)).As(new Type[]{typeof(IPurchaseManager)}).ExternallyOwned();
-				builder.RegisterType(typeof(CsUriProvider)).As(new Type[]{typeof(IUriProvider)}).SingleInstance();
-				builder.RegisterType(typeof(CsOpenUrlLogic)).As(new Type[]{typeof(IOpenUrlLogic)}).SingleInstance();
+				builder.RegisterType(typeof(CsStorage)).As(new System.Type[]{typeof(IStorage)}).ExternallyOwned();
+				builder.RegisterType(typeof(CsPurchaseManager)).As(new System.Type[]{typeof(IPurchaseManager)}).ExternallyOwned();
+				builder.RegisterType(typeof(CsUriProvider)).As(new System.Type[]{typeof(IUriProvider)}).SingleInstance();
+				builder.RegisterType(typeof(CsOpenUrlLogic)).As(new System.Type[]{typeof(IOpenUrlLogic)}).SingleInstance();
 				// These four instances come from the constructor and are registered without
 				// ExternallyOwned, so the container owns them.
-				builder.RegisterInstance<VelvaDex.Haxe.Facebook.IFacebook>(this._facebook).As(new Type[]{typeof(VelvaDex.Haxe.Facebook.IFacebook)});
-				builder.RegisterInstance<VelvaDex.Haxe.Payments.PaymentService>(this._paymentService).As(new Type[]{typeof(VelvaDex.Haxe.Payments.PaymentService)});
-				builder.RegisterInstance<VelvaDex.Haxe.Analytics.IAnalyticsService>(this._analyticsService).As(new Type[]{typeof(VelvaDex.Haxe.Analytics.IAnalyticsService)});
-				builder.RegisterInstance<VelvaDex.Haxe.Cache.FileCacheManager>(this._fileCacheManager).As(new Type[]{typeof(VelvaDex.Haxe.Cache.FileCacheManager)});
-				builder.RegisterType(typeof(CsLoginLogic)).As(new Type[]{typeof(ILoginLogic)}).ExternallyOwned();
-				builder.RegisterType(typeof(CsInviteLogic)).As(new Type[]{typeof(IInviteFriendsLogic)}).ExternallyOwned();
-				builder.RegisterType(typeof(SaFlashToggleFullScreenLogic)).As(new Type[]{typeof(IToggleFullScreenLogic)}).ExternallyOwned();
-				builder.RegisterType(typeof(CsAppRestartLogic)).As(new Type[]{typeof(IAppRestartLogic)}).ExternallyOwned();
-				builder.RegisterType(typeof(CsAnalyticsTracker)).As(new Type[]{typeof(IAnalyticsTracker)}).SingleInstance();
-				builder.RegisterType(typeof(SaSendCrashLogic)).As(new Type[]{typeof(ISendCrashLogic)}).ExternallyOwned();
-				builder.RegisterType(typeof(SaGetUrlParamsLogic)).As(new Type[]{typeof(IGetUrlParamsLogic)}).SingleInstance();
-				builder.RegisterType(typeof(SaGetUrlLogic)).As(new Type[]{typeof(IGetUrlLogic)}).SingleInstance();
-				builder.RegisterType(typeof(SaToggleSidebarLogic)).As(new Type[]{typeof(IToggleSidebarLogic)}).SingleInstance();
-				builder.RegisterType(typeof(SaShowLinksLogic)).As(new Type[]{typeof(IShowLinksLogic)}).SingleInstance();
-				builder.RegisterType(typeof(MobilePlatformDataProvider)).As(new Type[]{typeof(IPlatformDataProvider)}).SingleInstance();
-				builder.RegisterType(typeof(MobilePushNotificationService)).As(new Type[]{typeof(IPushNotificationService)}).SingleInstance();
-				builder.RegisterType(typeof(CsFileCacheManager)).As(new Type[]{typeof(evtero.platform.mobile.content.IFileCacheManager)}).ExternallyOwned();
-				builder.RegisterType(typeof(MobileRateAppLogic)).As(new Type[]{typeof(IRateAppLogic)}).ExternallyOwned();
-				builder.RegisterType(typeof(MobilePFUserDataRestoreService)).As(new Type[]{typeof(IPFUserDataRestoreService)}).ExternallyOwned();
-				builder.RegisterType(typeof(CsGetInvitableFriendsLogic)).As(new Type[]{typeof(IGetInvitableFriendsLogic)}).ExternallyOwned();
+				builder.RegisterInstance<VelvaDex.Haxe.Facebook.IFacebook>(this._facebook).As(new System.Type[]{typeof(VelvaDex.Haxe.Facebook.IFacebook)});
+				builder.RegisterInstance<VelvaDex.Haxe.Payments.PaymentService>(this._paymentService).As(new System.Type[]{typeof(VelvaDex.Haxe.Payments.PaymentService)});
+				builder.RegisterInstance<VelvaDex.Haxe.Analytics.IAnalyticsService>(this._analyticsService).As(new System.Type[]{typeof(VelvaDex.Haxe.Analytics.IAnalyticsService)});
+				builder.RegisterInstance<VelvaDex.Haxe.Cache.FileCacheManager>(this._fileCacheManager).As(new System.Type[]{typeof(VelvaDex.Haxe.Cache.FileCacheManager)});
+				builder.RegisterType(typeof(CsLoginLogic)).As(new System.Type[]{typeof(ILoginLogic)}).ExternallyOwned();
+				builder.RegisterType(typeof(CsInviteLogic)).As(new System.Type[]{typeof(IInviteFriendsLogic)}).ExternallyOwned();
+				builder.RegisterType(typeof(SaFlashToggleFullScreenLogic)).As(new System.Type[]{typeof(IToggleFullScreenLogic)}).ExternallyOwned();
+				builder.RegisterType(typeof(CsAppRestartLogic)).As(new System.Type[]{typeof(IAppRestartLogic)}).ExternallyOwned();
+				builder.RegisterType(typeof(CsAnalyticsTracker)).As(new System.Type[]{typeof(IAnalyticsTracker)}).SingleInstance();
+				builder.RegisterType(typeof(SaSendCrashLogic)).As(new System.Type[]{typeof(ISendCrashLogic)}).ExternallyOwned();
+				builder.RegisterType(typeof(SaGetUrlParamsLogic)).As(new System.Type[]{typeof(IGetUrlParamsLogic)}).SingleInstance();
+				builder.RegisterType(typeof(SaGetUrlLogic)).As(new System.Type[]{typeof(IGetUrlLogic)}).SingleInstance();
+				builder.RegisterType(typeof(SaToggleSidebarLogic)).As(new System.Type[]{typeof(IToggleSidebarLogic)}).SingleInstance();
+				builder.RegisterType(typeof(SaShowLinksLogic)).As(new System.Type[]{typeof(IShowLinksLogic)}).SingleInstance();
+				builder.RegisterType(typeof(MobilePlatformDataProvider)).As(new System.Type[]{typeof(IPlatformDataProvider)}).SingleInstance();
+				builder.RegisterType(typeof(MobilePushNotificationService)).As(new System.Type[]{typeof(IPushNotificationService)}).SingleInstance();
+				builder.RegisterType(typeof(CsFileCacheManager)).As(new System.Type[]{typeof(evtero.platform.mobile.content.IFileCacheManager)}).ExternallyOwned();
+				builder.RegisterType(typeof(MobileRateAppLogic)).As(new System.Type[]{typeof(IRateAppLogic)}).ExternallyOwned();
+				builder.RegisterType(typeof(MobilePFUserDataRestoreService)).As(new System.Type[]{typeof(IPFUserDataRestoreService)}).ExternallyOwned();
+				builder.RegisterType(typeof(CsGetInvitableFriendsLogic)).As(new System.Type[]{typeof(IGetInvitableFriendsLogic)}).ExternallyOwned();
 				// A single RequestManager is shared by every request factory and communicator that
 				// depends on it.
 				builder.RegisterType(typeof(RequestManager)).SingleInstance();
@@ -343,8 +343,8 @@ namespace lorvinor.bootstrap
 				// registerViews leaves out lorvinor.sound types ending in "Controller", so it cannot be
 				// registered a second time with a different lifetime.
 				builder.RegisterType(typeof(SoundController)).SingleInstance();
-				builder.RegisterType(typeof(Balance)).As(new Type[]{typeof(IBalance)}).SingleInstance();
-				builder.RegisterType(typeof(sydenor.common.DebugDisplayStub)).As(new Type[]{typeof(IDebugDisplay)}).SingleInstance();
+				builder.RegisterType(typeof(Balance)).As(new System.Type[]{typeof(IBalance)}).SingleInstance();
+				builder.RegisterType(typeof(sydenor.common.DebugDisplayStub)).As(new System.Type[]{typeof(IDebugDisplay)}).SingleInstance();
 				// PositionalParameter uses zero-based constructor positions. Argument 2 is the
 				// DebugFont content manager and argument 3 is the font file name, and the
 				// container fills the remaining arguments.
@@ -388,7 +388,7 @@ namespace lorvinor.bootstrap
 			System.Reflection.Assembly presentersAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 			// Every type in the executing assembly goes through this filter, and each type that
 			// passes is created on every resolve and not disposed by the container.
-			builder.RegisterAssemblyTypes(new System.Reflection.Assembly[]{presentersAssembly}).ExternallyOwned().Where((Type t) =>
+			builder.RegisterAssemblyTypes(new System.Reflection.Assembly[]{presentersAssembly}).ExternallyOwned().Where((System.Type t) =>
 			{
 				string typeNamespace = t == null ? null : t.Namespace;
 				string fullName = t == null ? null : t.FullName;
@@ -435,7 +435,7 @@ namespace lorvinor.bootstrap
 				global::xlog.LogManager._instance = new global::xlog.LogManager();
 			}
 			LogManager logManager = global::xlog.LogManager._instance;
-			PFBootstrapper._log = logManager.getLogger("BootstrapperBase", null);
+			PFBootstrapper._log = logManager.getLogger("BootstrapperBase", default(haxe.lang.Null<int>));
 		}
 		
 	}
