@@ -60,19 +60,32 @@ public class PFApp : global::haxe.lang.HxObject
 	}
 
 	/// <summary>
-	/// One entry a package: its folder, which holds a binary package and no sub-folders.
+	/// Each package's folders, as the app package holds them under the resolution and language
+	/// folders ("1136x640/en/Login.bip"): the resolver drops those two segments, so a folder's
+	/// content manager goes by its own name ("Login"). Static also holds the debug console's
+	/// font folder, which the bootstrapper asks for as "DebugFont".
 	/// </summary>
 	public static object packageConfig()
 	{
+		string root = global::haxe.lang.Runtime.concat(new global::sydenor.common.resources.ContentManagerResolver(global::haxe.lang.EmptyObject.EMPTY).getResolutionFolderName(), "/en/");
 		global::haxe.lang.DynamicObject config = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 		int i = 0;
 		while (i < global::PFApp.PACKAGES.length)
 		{
 			string id = global::haxe.lang.Runtime.toString(global::PFApp.PACKAGES[i]);
 			i++;
-			object folder = new global::haxe.lang.DynamicObject(new int[]{993117583, 1246881189, 1631653989}, new object[]{true, id, new global::Array<object>(new object[]{})}, new int[]{}, new double[]{});
-			global::haxe.lang.Runtime.setField(config, id, global::haxe.lang.FieldLookup.hash(id), new global::Array<object>(new object[]{folder}));
+			global::Array<object> folders = new global::Array<object>(new object[]{global::PFApp.folder(global::haxe.lang.Runtime.concat(root, id))});
+			if (id == "Static")
+			{
+				folders.push(global::PFApp.folder(global::haxe.lang.Runtime.concat(root, "DebugFont")));
+			}
+			global::haxe.lang.Runtime.setField(config, id, global::haxe.lang.FieldLookup.hash(id), folders);
 		}
 		return config;
+	}
+
+	public static object folder(string path)
+	{
+		return new global::haxe.lang.DynamicObject(new int[]{993117583, 1246881189, 1631653989}, new object[]{true, path, new global::Array<object>(new object[]{})}, new int[]{}, new double[]{});
 	}
 }

@@ -23,7 +23,10 @@ namespace AndroidHost
 		public static int Main(string[] args)
 		{
 			string secondsText = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("VELVADEX_HOST_SECONDS") ?? "10";
-			return new Host().Run(double.Parse(secondsText, CultureInfo.InvariantCulture), args.Skip(1));
+			int code = new Host().Run(double.Parse(secondsText, CultureInfo.InvariantCulture), args.Skip(1));
+			// As Android ends the app's process, whatever threads the app left running.
+			Environment.Exit(code);
+			return code;
 		}
 	}
 
@@ -115,6 +118,11 @@ namespace AndroidHost
 			{
 				try { Assembly.Load(name); }
 				catch (System.IO.IOException) { }
+			}
+			foreach (string file in System.IO.Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+			{
+				try { Assembly.Load(AssemblyName.GetAssemblyName(file)); }
+				catch (Exception e) when (e is System.IO.IOException || e is BadImageFormatException) { }
 			}
 			return AppDomain.CurrentDomain.GetAssemblies();
 		}
