@@ -37,6 +37,18 @@ namespace lorvinor.serverpopup{
 				___tryCatch.__hx_invoke1_o(0.0, ( (exception is global::haxe.lang.HaxeException) ? ( ((global::haxe.lang.HaxeException) (exception) ).obj ) : ( ((object) (exception) ) ) ));
 			}
 		}
+		
+		/// <summary>
+		/// Takes the popup off the screen (the level-up list was cleared) and ends as CLOSED.
+		/// </summary>
+		public virtual void stopShowing() {
+			if (this._popupController != null) {
+				this.removeController(this._popupController);
+				this._popupController = null;
+			}
+			
+			this.complete(new ServerPopupResult(((global::sydenor.common.controllers.infra.ControllerBase) (this) ), ServerPopupResultType.CLOSED, null));
+		}
 	}
 	
 	public class LevelUpController_showPopup_365__Fun : haxe.lang.Function {

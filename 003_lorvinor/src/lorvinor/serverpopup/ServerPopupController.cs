@@ -476,6 +476,10 @@ namespace lorvinor.serverpopup
 				}
 			}
 		}
+		public virtual void setLevelupPopups(Array<object> serverPopups)
+		{
+			this.handleLevelupPopup(serverPopups);
+		}
 		public virtual void showNextLevelupPopup()
 		{
 			Function onPopupComplete = new ServerPopupController_showNextLevelupPopup_534__Fun();

@@ -3,6 +3,7 @@ using hxasync;
 using haxe.format;
 using haxe.ds;
 using hxasync.tools;
+using lorvinor.controllers.popup;
 using lorvinor.controllers.popup.invitefriends;
 using lorvinor.data.dto;
 using lorvinor.data.providers;
@@ -194,7 +195,8 @@ namespace lorvinor.controllers.facebook
                 this._inviteFriendsPopupController = this._controllerFactory.createEx<InviteFriendsPopupController>(typeof(InviteFriendsPopupController), default(global::haxe.lang.Null<bool>)).withContext(this._viewContext).build();
                 // The popup gets the friends not yet invited today, the total count before
                 // filtering, and the reward value parsed from the invite body.
-                this._inviteFriendsPopupController.setupData(this.getFriendsToInvite(friends), friends.length, global::lorvinor.utils.TextUtils.getParamValue(this._inviteMethod.Body, "reward", default(global::haxe.lang.Null<double>)));
+                string reward = global::lorvinor.utils.TextUtils.getParamValue(this._inviteMethod.Body, "reward", default(string));
+                this._inviteFriendsPopupController.setupData(this.getFriendsToInvite(friends), friends.length, ( (reward.Length == 0) ? default(global::haxe.lang.Null<double>) : new global::haxe.lang.Null<double>(global::Std.parseFloat(reward), true) ));
                 this._inviteFriendsPopupController.friendsSelected.add(new global::haxe.lang.Closure(this, "onFriendsSelected", 588922225));
                 this.addController(this._inviteFriendsPopupController);
                 // The event id ends in 1 or 0 depending on the incentivised-invite A/B flag. The

@@ -41,7 +41,7 @@ namespace lorvinor.controllers.popup {
 					sydenor.common.ui.viewcontext.GenericShowingBehavior behavior = new sydenor.common.ui.viewcontext.GenericShowingBehavior(((sydenor.common.ui.viewcontext.FadeSettings) (null) )).setFlags(1);
 					haxe.lang.Function afterResult = new global::lorvinor.controllers.popup.LeagueInfoPopupController_show_39__Fun(onError);
 					haxe.lang.Function onResult = new global::lorvinor.controllers.popup.LeagueInfoPopupController_show_33__Fun(onError, tcs);
-					hxasync.Task<core.OperationResult<Unit>> shown = ((sydenor.common.ui.viewcontext.IViewContext) (this.get_viewContext()) ).show<Unit>(((sydenor.common.ui.viewcontext.Template) (this._popup) ), ((hxasync.cancellation.CancellationToken) (this.get_stopToken()) ), behavior);
+					hxasync.Task<core.OperationResult<Unit>> shown = ((sydenor.common.ui.IViewContext) (this.get_viewContext()) ).show<Unit>(((sydenor.common.ui.Popup<Unit>) (this._popup) ), ((hxasync.cancellation.CancellationToken) (this.get_stopToken()) ), behavior);
 					hxasync.Task<core.OperationResult<Unit>> wrapped = hxasync.tools.AsyncCallStack.csWrap<core.OperationResult<Unit>>(shown);
 					hxasync.Task<object> handled = wrapped.continueWith<object>(onResult, null, null);
 					// afterResult is chained to the task onResult returns, not to the show itself,

@@ -44,7 +44,7 @@ namespace lorvinor.controllers.popup {
 					haxe.lang.Function onResult = new global::lorvinor.controllers.popup.ReconnectPopupController_show_33__Fun(onError, tcs);
 					// The view resolves with a SystemPopupResult, but show returns a Unit task;
 					// onResult gets that result. No showing behavior is passed.
-					hxasync.Task<core.OperationResult<lorvinor.presenters.SystemPopupResult>> shown = ((sydenor.common.ui.viewcontext.IViewContext) (this.get_viewContext()) ).show<lorvinor.presenters.SystemPopupResult>(((sydenor.common.ui.viewcontext.Template) (this._popup) ), ((hxasync.cancellation.CancellationToken) (this.get_stopToken()) ), null);
+					hxasync.Task<core.OperationResult<lorvinor.presenters.SystemPopupResult>> shown = ((sydenor.common.ui.IViewContext) (this.get_viewContext()) ).show<lorvinor.presenters.SystemPopupResult>(((sydenor.common.ui.Popup<lorvinor.presenters.SystemPopupResult>) (this._popup) ), ((hxasync.cancellation.CancellationToken) (this.get_stopToken()) ), null);
 					hxasync.Task<core.OperationResult<lorvinor.presenters.SystemPopupResult>> wrapped = hxasync.tools.AsyncCallStack.csWrap<core.OperationResult<lorvinor.presenters.SystemPopupResult>>(shown);
 					hxasync.Task<object> handled = wrapped.continueWith<object>(onResult, null, null);
 					handled.continueWith<object>(afterResult, null, null);
