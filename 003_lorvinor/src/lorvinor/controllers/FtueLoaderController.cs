@@ -89,8 +89,8 @@ namespace lorvinor.controllers
         public override void onStop()
         {
             this._splash.stopBGMusic();
-            // Removing with RemoveAndDispose disposes the splash here as well as in onDispose.
-            this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.RemoveAndDispose);
+            // Removing with Dispose disposes the splash here as well as in onDispose.
+            this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
         }
         
         

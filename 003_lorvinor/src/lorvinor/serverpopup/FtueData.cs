@@ -1,7 +1,7 @@
 namespace lorvinor.serverpopup {
 	/// <summary>
 	/// The first-time tutorial's script as the server's type 15 popup gives it: the player's step
-	/// (progress 10 to 50), balances and hands of the two tutorial bots, the player's hand, the
+	/// (progress 10 to 50), names, pictures, balances and hands of the two tutorial bots, the player's hand, the
 	/// river, the scripted bets and timings, and the texts the popups show.
 	/// </summary>
 	public class FtueData {
@@ -21,7 +21,15 @@ namespace lorvinor.serverpopup {
 		
 		public double tBot1StartBalance;
 		
+		public string tBot1Name;
+		
+		public string tBot1Url;
+		
 		public double tBot2Id;
+		
+		public string tBot2Name;
+		
+		public string tBot2Url;
 		
 		public double tBot2StartBalance;
 		

@@ -38,6 +38,9 @@ namespace lorvinor.controllers.ftue {
 			this._gameTableController = this._controllerFactory.createEx<global::lorvinor.controllers.ftue.FtueFixedGameTableController>(typeof(global::lorvinor.controllers.ftue.FtueFixedGameTableController), null).withContext(this._viewContext).withCanvas(this._canvas).build();
 			this._gameTableController.set_ftueData(this.ftueData);
 			this.addController(this._gameTableController);
+			// The table is started by addController; the scripted hand is then played from the
+			// saved step.
+			this._gameTableController.startFixedGame();
 			global::hxasync.tools.AsyncCallStack.csWrap<global::Unit>(this._gameTableController.get_result()).continueWith<object>(new global::lorvinor.controllers.ftue.FtueController_startFixedGame_33__Fun(this), null, null);
 		}
 		

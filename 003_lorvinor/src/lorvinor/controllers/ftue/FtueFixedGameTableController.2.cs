@@ -148,8 +148,7 @@ namespace lorvinor.controllers.ftue
 			this.betAmount[0] = this.amount;
 			 momo.signals.SignalBase0 raiseBarShowed = this._g._gameScene.raiseBarShowed;
 			// Removal matches on the same target and method name used when the listener was added.
-			// A different name would leave the earlier listener attached to raiseBarShowed.
-			raiseBarShowed.remove(new haxe.lang.Closure(this._g, "onTurnRaiseBarAppear", 77697944));
+			raiseBarShowed.remove(new haxe.lang.Closure(this._g, "onRiverRaiseBarAppear", 1438841993));
 			 momo.signals.SignalBase0 ftueHandEnded = this._g._raiseBarExtension.ftueHandEnded;
 			ftueHandEnded.remove(new haxe.lang.Closure(this._g, "onRaiseBarFtueEnded", 2141382550));
 		}

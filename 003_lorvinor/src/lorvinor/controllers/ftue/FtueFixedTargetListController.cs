@@ -111,13 +111,13 @@ namespace lorvinor.controllers.ftue {
 		
 		public virtual void disposeSounds() {
 			global::Evtero.Scene.V3.AbstractNode targetListSounds = this._soundController.getTargetListSounds();
-			this._targetListView.RemoveChild(targetListSounds, global::Evtero.Components.ComponentRemoveMode.Delete);
+			this._targetListView.RemoveChild(targetListSounds, global::Evtero.Components.ComponentRemoveMode.Dispose);
 			this._soundController.disposeTargetListSounds();
 		}
 		
 		
 		public override void onStop() {
-			this._canvas.RemoveChild(this._targetListView, global::Evtero.Components.ComponentRemoveMode.Delete);
+			this._canvas.RemoveChild(this._targetListView, global::Evtero.Components.ComponentRemoveMode.Dispose);
 		}
 		
 		

@@ -46,7 +46,7 @@ namespace lorvinor.controllers.popup.ftue
                 Function onFinally = new FtueSeedOutroPopupController_show_39__Fun(((Function) (handleReject) ));
                 Function onContinue = new FtueSeedOutroPopupController_show_33__Fun(((Function) (handleReject) ), ((hxasync.TaskCompletionSource<Unit>) (taskSource) ));
                 global::hxasync.Task<core.OperationResult<Unit>> wrappedTask = default(global::hxasync.Task<core.OperationResult<Unit>>);
-                global::hxasync.Task<core.OperationResult<Unit>> showTask = this.get_viewContext().show<Unit>(this._popup, this.get_stopToken(), ((sydenor.common.ui.viewcontext.IShowingBehavior) (periodicBeh) ));
+                global::hxasync.Task<core.OperationResult<Unit>> showTask = this.get_viewContext().show<Unit>(this._popup, this.get_stopToken(), ((sydenor.common.ui.IShowingBehavior) (periodicBeh) ));
                 wrappedTask = global::hxasync.tools.AsyncCallStack.csWrap<core.OperationResult<Unit>>(showTask);
                 // onContinue holds the task source and runs after the show task. onFinally is
                 // chained after that, so it runs only once onContinue has finished.
