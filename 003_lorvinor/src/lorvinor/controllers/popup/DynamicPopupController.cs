@@ -15,6 +15,19 @@ namespace lorvinor.controllers.popup {
 		}
 		
 		/// <summary>
+		/// The server popup controllers do their work in onStart; their popups are child
+		/// controllers, which the base stops and disposes with them.
+		/// </summary>
+		public override void onInitialize() {
+		}
+		
+		public override void onStop() {
+		}
+		
+		public override void onDispose() {
+		}
+		
+		/// <summary>
 		/// The text of the first element called name in a popup's XML message (&lt;t&gt;type&lt;/t&gt;&lt;name&gt;value&lt;/name&gt;...),
 		/// or null when the message has none.
 		/// </summary>
