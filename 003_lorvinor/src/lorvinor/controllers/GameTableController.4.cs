@@ -137,7 +137,7 @@ namespace lorvinor.controllers {
 				global::lorvinor.controllers.RegisterGameResult result = value.get_result().value;
 				// The register controller is removed before the result is checked, so it is
 				// detached on both success and error.
-				this._g.removeController(((global::Evtero.Components.GameComponent) (this.registerGameController) ));
+				this._g.removeController(this.registerGameController);
 				// The enum values are compared by reference, so only the shared Success instance
 				// counts as success.
 				if (( (object) (result.type) == (object) (global::lorvinor.controllers.RegisterGameResultType.Success) )) {
@@ -243,7 +243,7 @@ namespace lorvinor.controllers {
 				global::lorvinor.controllers.RegisterGameController registerGameController = value.get_result().value;
 				// The controller is added before its result is awaited; the next continuation
 				// removes it again whatever the outcome.
-				this._g.addController(((global::Evtero.Components.GameComponent) (registerGameController) ));
+				this._g.addController(registerGameController);
 				global::haxe.lang.Function next = ( (global::haxe.lang.Function) (new global::lorvinor.controllers.GameTableController_joinNewTable_39__Fun_2(this.___tryCatch)) );
 				global::haxe.lang.Function run = ( (global::haxe.lang.Function) (new global::lorvinor.controllers.GameTableController_joinNewTable_33__Fun_0(registerGameController, this.minBuyIn, this._g, this.___tryCatch)) );
 				global::hxasync.Task<global::lorvinor.controllers.RegisterGameResult> task = default(global::hxasync.Task<global::lorvinor.controllers.RegisterGameResult>);
@@ -314,7 +314,7 @@ namespace lorvinor.controllers {
 				global::lorvinor.controllers.purchase.PurchaseResult result = value.get_result().value;
 				// The purchase controller is removed and the in-progress flag is cleared before
 				// branching, so both happen whether the purchase succeeds or not.
-				this._g.removeController(((global::Evtero.Components.GameComponent) (this.fastPurchaseController) ));
+				this._g.removeController(this.fastPurchaseController);
 				this._g._isPurchaseInProgress = false;
 				if (( (object) (result.type) == (object) (global::lorvinor.controllers.purchase.PurchaseResultType.Success) )) {
 					// After a successful purchase the join is retried with the original minBuyIn,
@@ -385,7 +385,7 @@ namespace lorvinor.controllers {
 			}
 			else {
 				global::lorvinor.controllers.purchase.PurchaseResult result = value.get_result().value;
-				this._g.removeController(((global::Evtero.Components.GameComponent) (this.purchaseController) ));
+				this._g.removeController(this.purchaseController);
 				this._g._isPurchaseInProgress = false;
 				// setResult is called outside a try block here, unlike the join-new-table purchase
 				// continuation, so any exception it throws propagates to the caller.

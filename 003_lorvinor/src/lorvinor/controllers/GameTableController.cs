@@ -289,7 +289,7 @@ namespace lorvinor.controllers
 		{
 			// Keep mode detaches the scene without destroying it, so onStart can add the same node
 			// back; the scene is destroyed only in onDispose.
-			this._canvas.RemoveChild((AbstractNode)this._gameScene, ComponentRemoveMode.Keep);
+			this._canvas.RemoveChild((AbstractNode)this._gameScene, ComponentRemoveMode.Remove);
 			this.removeController(this._targetListController);
 			this.removeController(this._topPanelController);
 			this._appStateNotificator.onBackFromBackground.remove(new haxe.lang.Closure(this, "onAppBackFromBackground", 2139109345));
@@ -1078,10 +1078,7 @@ namespace lorvinor.controllers
 		
 		public virtual void prepareLevelUpPopus(Array<object> popups)
 		{
-			FuncAction prepareLevelupPopusAction = new FuncAction(new System.Action(delegate ()
-			{
-				this._serverPopupController.setLevelupPopups(popups);
-			}), true);
+			FuncAction prepareLevelupPopusAction = new FuncAction(new System.Action(new GameTableController_prepareLevelUpPopus_899__Fun(popups, this).Delegate), true);
 			this._actionPlayer.push(prepareLevelupPopusAction, null);
 		}
 		
@@ -1680,10 +1677,7 @@ namespace lorvinor.controllers
 		
 		public virtual AbstractAction hideBottomChatPanelAction()
 		{
-			return new FuncAction(new System.Action(delegate ()
-			{
-				this._gameScene.stopBottomChatPanelAndShowBottomPanel();
-			}), true);
+			return new FuncAction(new System.Action(new GameTableController_hideBottomChatPanelAction_1477__Fun(this).Delegate), true);
 		}
 		
 		public virtual AbstractAction updateHandMeterAction(HandOMeterDTO handInfo, Array<object> players)
@@ -1891,10 +1885,7 @@ namespace lorvinor.controllers
         public virtual AbstractAction dropLabelsAction(haxe.lang.Null<double> betAmount)
 		{
 			double betAmountVal = betAmount.hasValue ? betAmount.value : 0.0;
-			return new FuncAction(new System.Action(delegate ()
-			{
-				this._gameScene.dropLabels(betAmountVal);
-			}), true);
+			return new FuncAction(new System.Action(new GameTableController_dropLabelsAction_1687__Fun(this, betAmountVal).Delegate), true);
 		}
 		
 		public virtual AbstractAction startPlayerTurnAnimation(double playerId)
@@ -1904,10 +1895,7 @@ namespace lorvinor.controllers
 		
 		public virtual AbstractAction stopAllPlayerTurnAnimations()
 		{
-			return new FuncAction(new System.Action(delegate ()
-			{
-				this._gameScene.stopAllPlayerTurnAnimations();
-			}), true);
+			return new FuncAction(new System.Action(new GameTableController_stopAllPlayerTurnAnimations_1715__Fun(this).Delegate), true);
 		}
 
 		public virtual AbstractAction roundFinishedAnimation(PokerRoundInfoDTO pokerRoundInfo)
@@ -2181,7 +2169,7 @@ namespace lorvinor.controllers
 			haxe.lang.Function handleError = new GameTableController_showErrorPopup_365__Fun(failResult);
 			try
 			{
-				ErrorPopupController alert = this._controllerFactory.createEx<ErrorPopupController>(typeof(ErrorPopupController), null).withContext(this.get_viewContext()).build();
+				global::lorvinor.controllers.popup.ErrorPopupController alert = this._controllerFactory.createEx<global::lorvinor.controllers.popup.ErrorPopupController>(typeof(global::lorvinor.controllers.popup.ErrorPopupController), null).withContext(this.get_viewContext()).build();
 				alert.setErrorData(error);
 				this.addController(alert);
 				continueAsync(alert.get_result(), new GameTableController_showErrorPopup_33__Fun(alert, this, handleError, result), new GameTableController_showErrorPopup_39__Fun(handleError));

@@ -73,8 +73,8 @@ namespace lorvinor.presenters
 			global::Array<object> _g3 = this._g._playerViews;
 			while (_g2 < _g3.length)
 			{
-				global::lorvinor.model.v3.playerview.IPlayerView view = ((global::lorvinor.model.v3.playerview.IPlayerView) (_g3[_g2++]) );
-				actionsToPlay.push(((global::lorvinor.model.v3.playerview.IPlayerView) (view) ).resetStateAnimation());
+				global::lorvinor.presenters.IPlayerView view = ((global::lorvinor.presenters.IPlayerView) (_g3[_g2++]) );
+				actionsToPlay.push(((global::lorvinor.presenters.IPlayerView) (view) ).resetStateAnimation());
 			}
 			
 			global::Evtero.Actions.Parallel runInParallel = null;

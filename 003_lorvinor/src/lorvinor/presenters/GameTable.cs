@@ -190,7 +190,7 @@ namespace lorvinor.presenters {
 				this._panelChatBottom = this._sceneObject.FindById<global::Evtero.Scene.V3.ControlNode>("panelChatBottom");
 				this._panelLeague = this._sceneObject.FindById<global::Evtero.Scene.V3.ContainerNode>("panelLeague");
 				this._panelLeagueMessage = this._sceneObject.FindById<global::Evtero.Scene.V3.ControlNode>("messageLeague");
-				global::Evtero.Scene.V3.AbstractNode orbNode = this._sceneObject.BfSearch("orb_point");
+				global::Evtero.Scene.V3.AbstractNode orbNode = this._sceneObject.FindById("orb_point");
 				this._orbPoint = orbNode as global::Evtero.Scene.V3.ContainerNode;
 				this._topPanelCont = this._sceneObject.FindById<global::Evtero.Scene.V3.ContainerNode>("topPanelCont");
 				this._backgroundCon = this._sceneObject.FindById<global::Evtero.Scene.V3.ContainerNode>("background");
@@ -582,7 +582,7 @@ namespace lorvinor.presenters {
 					if (inviteSignal._slots != null) {
 						inviteSignal._slots.push(new global::momo.signals.SignalSlot<object>(inviteHandler, false));
 					}
-					global::momo.signals.SignalBase1<double> opponentSelectedSignal = ((global::momo.signals.SignalBase1<double>) (((global::momo.signals.SignalBase1) (global::haxe.lang.Runtime.getField(((global::lorvinor.presenters.IPlayerView) (this._playerViews[seatIndex])), "playerSelected", 1135844060, true))).__hx_cast<double>()));
+					global::momo.signals.SignalBase1<double> opponentSelectedSignal = ((global::momo.signals.SignalBase1<double>) (((global::momo.signals.SignalBase1) (global::haxe.lang.Runtime.getField(((global::lorvinor.presenters.IPlayerView) (this._playerViews[seatIndex])), "playerSelected", 1135844060, true))).momo_signals_SignalBase1_cast<double>()));
 					global::haxe.lang.Function opponentSelectedHandler = new global::haxe.lang.Closure(this, "onPlayerSelected", 1342810203);
 					if (opponentSelectedSignal._slots == null) {
 						if (opponentSelectedSignal._singleSlot == null) {
@@ -652,7 +652,7 @@ namespace lorvinor.presenters {
 				while (seat < seatCount) {
 					int seatIndex = seat++;
 					((global::momo.signals.SignalBase0) (global::haxe.lang.Runtime.getField(((global::lorvinor.presenters.IPlayerView) (this._playerViews[seatIndex])), "joinInviteButtonClicked", 691409282, true))).@remove(new global::haxe.lang.Closure(this, "onInviteButtonClicked", 541137261));
-					global::momo.signals.SignalBase1<double> opponentSelectedSignal = ((global::momo.signals.SignalBase1<double>) (((global::momo.signals.SignalBase1) (global::haxe.lang.Runtime.getField(((global::lorvinor.presenters.IPlayerView) (this._playerViews[seatIndex])), "playerSelected", 1135844060, true))).__hx_cast<double>()));
+					global::momo.signals.SignalBase1<double> opponentSelectedSignal = ((global::momo.signals.SignalBase1<double>) (((global::momo.signals.SignalBase1) (global::haxe.lang.Runtime.getField(((global::lorvinor.presenters.IPlayerView) (this._playerViews[seatIndex])), "playerSelected", 1135844060, true))).momo_signals_SignalBase1_cast<double>()));
 					opponentSelectedSignal.@remove(new global::haxe.lang.Closure(this, "onPlayerSelected", 1342810203));
 					((global::lorvinor.presenters.IPlayerView) (this._playerViews[seatIndex])).dispose();
 				}
@@ -702,7 +702,7 @@ namespace lorvinor.presenters {
 				++holderIndex;
 				global::lorvinor.presenters.GameTableCardView card = holder.FindById<global::lorvinor.presenters.GameTableCardView>("card");
 				if (card != null) {
-					holder.RemoveChild(card, global::Evtero.Components.ComponentRemoveMode.Destroy);
+					holder.RemoveChild(card, global::Evtero.Components.ComponentRemoveMode.Dispose);
 				}
 			}
 			this.stopAllProgressIndicators();
@@ -776,7 +776,7 @@ namespace lorvinor.presenters {
 				backgroundControl = this._uiFactory.createAndInitialize<global::sydenor.common.ui.UIControl>(this._tableBackgroundProvider.getDefaultTableBackground());
 				global::sydenor.common.resources.ContentManagerResolver.instance.deleteCachedBackgrounds();
 			}
-			this._backgroundCon.RemoveAllChildren(global::Evtero.Components.ComponentRemoveMode.Destroy);
+			this._backgroundCon.RemoveAllChildren(global::Evtero.Components.ComponentRemoveMode.Dispose);
 			this._backgroundCon.AddChild(backgroundControl);
 		}
 		
@@ -1316,6 +1316,26 @@ namespace lorvinor.presenters {
 			}
 		}
 		
+		/// <summary>
+		/// A free seat (join/invite) stops offering itself and shows empty.
+		/// </summary>
+		public virtual void closeEmptySeat(int playerPosition) {
+			global::lorvinor.presenters.IPlayerView playerView = ((global::lorvinor.presenters.IPlayerView) (this._playerViews[playerPosition]));
+			if (playerView.get_playerState() == global::lorvinor.presenters.PlayerViewState.JOIN_INVITE) {
+				playerView.set_playerState(global::lorvinor.presenters.PlayerViewState.EMPTY);
+			}
+		}
+		
+		/// <summary>
+		/// An empty seat offers itself again for joining and inviting.
+		/// </summary>
+		public virtual void openEmptySeat(int playerPosition) {
+			global::lorvinor.presenters.IPlayerView playerView = ((global::lorvinor.presenters.IPlayerView) (this._playerViews[playerPosition]));
+			if (playerView.get_playerState() == global::lorvinor.presenters.PlayerViewState.EMPTY) {
+				playerView.set_playerState(global::lorvinor.presenters.PlayerViewState.JOIN_INVITE);
+			}
+		}
+		
 		public virtual void setActionForPlayer(int playerPosisition, int actionId) {
 			global::lorvinor.presenters.IPlayerView playerView = ((global::lorvinor.presenters.IPlayerView) (this._playerViews[playerPosisition]));
 			if (playerView != null) {
@@ -1398,14 +1418,14 @@ namespace lorvinor.presenters {
 			global::lorvinor.presenters.IPlayerView playerView = ((global::lorvinor.presenters.IPlayerView) (this._playerViews[playerPosition]));
 			if (playerView != null) {
 				playerView.setPlayerInfo(playerPosition, playerData.FirstName, playerData.Id);
-				playerView.setPlayerImage(playerData.ImageUrl, default(haxe.lang.Null<int>));
+				playerView.setPlayerImage(playerData.ImageUrl, default(string));
 			}
 		}
 		
 		public virtual void updatePlayerImage(global::lorvinor.data.dto.PlayerInTableDTO playerInfo) {
 			global::lorvinor.presenters.IPlayerView playerView = ((global::lorvinor.presenters.IPlayerView) (this._playerViews[playerInfo.tablePosition]));
 			if (playerView != null && playerInfo.ReservedData != null) {
-				playerView.setPlayerImage(default(string), new haxe.lang.Null<int>(playerInfo.ReservedData.Id, true));
+				playerView.setPlayerImage(default(string), playerInfo.ReservedData.Id);
 			}
 		}
 		
@@ -1492,7 +1512,7 @@ namespace lorvinor.presenters {
 					this._communityCards.push(card);
 				}
 				else if (card != null) {
-					cardHolder.RemoveChild(card, global::Evtero.Components.ComponentRemoveMode.Destroy);
+					cardHolder.RemoveChild(card, global::Evtero.Components.ComponentRemoveMode.Dispose);
 				}
 			}
 		}

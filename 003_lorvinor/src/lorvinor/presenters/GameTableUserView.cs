@@ -519,11 +519,12 @@ namespace lorvinor.presenters
 			((GameComponent)( cardView )).Id = "card";
 			GameTableMaskedCardView maskedCardView = this._uiFactory.createAndInitialize<GameTableMaskedCardView>( typeof(GameTableMaskedCardView) );
 			((GameComponent)( maskedCardView )).Id = "card";
-			// cardIndex must be within _cardHolders. The flying card fades out when placed, and
-			// the masked copy in the holder plays its show animation.
+			// cardIndex must be within _cardHolders. The flying card flies in the seat's cards point
+			// and leaves it when placed, and the masked copy in the holder plays its show animation.
 			ContainerNode cardHolder = ((ContainerNode)( this._cardHolders[cardIndex] ));
 			FuncAction dealAction = new FuncAction(( (Action)( delegate(  )
 			{
+				_gthis._cardsPoint.AddChild( cardView );
 				cardView.sceneCards_Back();
 				_gthis._gameTableSound.playSound( "cardsAreDealedPing", default(Null<bool>));
 			} ) ), true);
@@ -532,7 +533,7 @@ namespace lorvinor.presenters
 			((AbstractIntervalAction)( moveAction )).DurationInMilliseconds = 500;
 			FuncAction placeAction = new FuncAction(( (Action)( delegate(  )
 			{
-				cardView.Alpha = 0f;
+				_gthis._cardsPoint.RemoveChild( cardView, ComponentRemoveMode.Remove );
 				cardHolder.AddChild( maskedCardView );
 			} ) ), true);
 			AbstractAction showAction = maskedCardView.showAnimation();
@@ -558,15 +559,8 @@ namespace lorvinor.presenters
 		public override AbstractAction winAnimation ( double winAmount, bool totalBalanceIncreased )
 		{
 			GameTableUserView _gthis = this;
-			FuncAction chipsAppear = new FuncAction(( (Action)( delegate(  )
-			{
-				_gthis._balance.emit( winAmount, null);
-				_gthis._gameTableSound.playSound( "chipsAdded", default(Null<bool>));
-			} ) ), true);
-			FuncAction chipsGone = new FuncAction(( (Action)( delegate(  )
-			{
-				_gthis._winnings.emit( winAmount, null);
-			} ) ), true);
+			FuncAction chipsAppear = new FuncAction(new GameTableUserView_winAnimation_451__Fun( winAmount, _gthis ).Delegate, true);
+			FuncAction chipsGone = new FuncAction(new GameTableUserView_winAnimation_459__Fun( winAmount, _gthis ).Delegate, true);
 			AbstractAction orbsAnim = null;
 			if ( totalBalanceIncreased )
 			{
@@ -589,15 +583,8 @@ namespace lorvinor.presenters
 		public override AbstractAction simpleWinAnimation ( double winAmount, bool totalBalanceIncreased )
 		{
 			GameTableUserView _gthis = this;
-			FuncAction chipsAppear = new FuncAction(( (Action)( delegate(  )
-			{
-				_gthis._balance.emit( winAmount, null);
-				_gthis._gameTableSound.playSound( "chipsAdded", default(Null<bool>));
-			} ) ), true);
-			FuncAction chipsGone = new FuncAction(( (Action)( delegate(  )
-			{
-				_gthis._winnings.emit( winAmount, null);
-			} ) ), true);
+			FuncAction chipsAppear = new FuncAction(new GameTableUserView_simpleWinAnimation_469__Fun( winAmount, _gthis ).Delegate, true);
+			FuncAction chipsGone = new FuncAction(new GameTableUserView_simpleWinAnimation_477__Fun( winAmount, _gthis ).Delegate, true);
 			AbstractAction orbsAnim = null;
 			if ( totalBalanceIncreased )
 			{
@@ -709,15 +696,7 @@ namespace lorvinor.presenters
 			{
 				_gthis._orbParticles.stop();
 			} ) ), false);
-			FuncAction finishOrbs = new FuncAction(( (Action)( delegate(  )
-			{
-				_gthis._gameTableSound.playSound( "chipsAdded", default(Null<bool>));
-				// The camera shakes only while the player is active.
-				if ( _gthis._playerState == PlayerViewState.ACTIVE )
-				{
-					_gthis.get_cameraController().shakeCamera( new Vector2D(150, 150), 400, false, null);
-				}
-			} ) ), false);
+			FuncAction finishOrbs = new FuncAction(new GameTableUserView_showOrbsAnimation_556__Fun( _gthis ).Delegate, false);
 			// Math.round(500.5) gives 501 ms of waiting between starting the particles and lifting
 			// them to orbTopPoint.
 			EmptyIntervalAction compressWait = new EmptyIntervalAction(Math.round( 500.5 ));
@@ -726,23 +705,23 @@ namespace lorvinor.presenters
 			FuncAction bringOnTop = new FuncAction(bringParticlesOnTop, false);
 			double flightFraction = 0.3075;
 			// The wait is round(1300 * 0.3075) - 150 = round(399.75) - 150 = 400 - 150 = 250 ms.
-			// It runs after the particles move on top and before the sound and camera shake.
+			// It runs after the particles move on top and before the orbs-absorbed sound.
 			EmptyIntervalAction flightWait = new EmptyIntervalAction( Math.round( 1300 * flightFraction ) - 150 );
 			return new Sequence( new AbstractAction[]{ startParticles, stopParticles, compressWait, bringOnTop, flightWait, finishOrbs } );
 		}
 		
 		public virtual void bringParticlesOnTop (  )
 		{
-			// ComponentRemoveMode.None only detaches, so the same particle node can be re-parented
+			// ComponentRemoveMode.Remove only detaches, so the same particle node can be re-parented
 			// rather than disposed.
-			this._orbPoint.RemoveChild( this._orbParticles, ComponentRemoveMode.None );
+			this._orbPoint.RemoveChild( this._orbParticles, ComponentRemoveMode.Remove );
 			this.orbTopPoint.AddChild( this._orbParticles );
 		}
 		
 		public virtual void removeParticles (  )
 		{
 			this._orbParticles.removeParticles();
-			this.orbTopPoint.RemoveChild( this._orbParticles, ComponentRemoveMode.None );
+			this.orbTopPoint.RemoveChild( this._orbParticles, ComponentRemoveMode.Remove );
 		}
 		public ContainerNode _cardsPoint;
 		

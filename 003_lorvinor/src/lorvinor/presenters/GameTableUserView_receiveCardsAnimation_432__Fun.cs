@@ -26,7 +26,7 @@ namespace lorvinor.presenters
 		{
 			// The flying card goes back to the shared pool before its masked copy takes its place
 			// in the holder.
-			this._g._cardsPoint.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.card) ), global::Evtero.Components.ComponentRemoveMode.ReturnToShared);
+			this._g._cardsPoint.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.card) ), global::Evtero.Components.ComponentRemoveMode.Remove);
 			this.holder.AddChild(((global::Evtero.Scene.V3.AbstractNode) (this.maskedCard) ));
 		}
 		

@@ -1064,7 +1064,7 @@ namespace lorvinor.presenters{
 				global::wrappers.Timer.delay(new global::haxe.lang.Closure(this._g, "hideBottomChat", 1446789829), this.__temp_duration389);
 			}
 			
-			this._g._analyticsTracker.trackEvent("GameScene_BottomChatPopup_Appeared", default(global::haxe.lang.DynamicObject), default(global::haxe.lang.Null<int>));
+			this._g._analyticsTracker.trackEvent("GameScene_BottomChatPopup_Appeared", default(global::haxe.ds.StringMap<object>), default(global::haxe.lang.Null<int>));
 			return ;
 		}
 		
@@ -1136,7 +1136,7 @@ namespace lorvinor.presenters{
 					( _g )++;
 					// ReleaseAll releases the removed card views together with their components,
 					// so old views must not be reused afterwards.
-					ccHolder.RemoveAllChildren(global::Evtero.Components.ComponentRemoveMode.ReleaseAll);
+					ccHolder.RemoveAllChildren(global::Evtero.Components.ComponentRemoveMode.Dispose);
 				}
 				
 			}

@@ -125,6 +125,7 @@ namespace lorvinor.servercommunication
 		
 		public virtual void onGetPokerRoundCachedSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response)
 		{
+			this._pingDuration = ( response.timestamp - response.requestMessage.timestamp );
 			// When an answer was asked for, the reply is parsed onto the public data and error
 			// signals. Otherwise it goes to the private signal, whose only listener stores it in
 			// the cache, and no error signal is passed, so a quiet prefetch reports nothing.
@@ -202,6 +203,7 @@ namespace lorvinor.servercommunication
 		
 		public virtual void onGetCurrentPokerRoundCachedSuccessCb(global::lorvinor.servercommunication.PFResponseMessage response)
 		{
+			this._pingDuration = ( response.timestamp - response.requestMessage.timestamp );
 			// Public signals are used when an answer was asked for. Otherwise the reply goes only
 			// to the private caching signal, with no error signal.
 			if (global::haxe.lang.Runtime.eq(this._emitCurrentPokerRoundResponse, ((object) (true) ))) {
@@ -254,6 +256,15 @@ namespace lorvinor.servercommunication
 		/// This returns -1 when nothing is cached for the current round. It reads only the
 		/// current-round slot, never _cachedPokerRoundInfo.
 		/// </summary>
+		/// <summary>
+		/// Milliseconds from sending the last round request that succeeded to its answer.
+		/// </summary>
+		public virtual double lastSuccessfulRequestDuration()
+		{
+			return this._pingDuration;
+		}
+		
+		
 		public virtual double cachedPokerRoundId()
 		{
 			if ((this._cachedCurrentPokerRoundInfo != default(global::lorvinor.data.dto.PokerRoundInfoDTO))) {
