@@ -287,7 +287,7 @@ namespace lorvinor.controllers
 		
 		public override void onStop()
 		{
-			// Keep mode detaches the scene without destroying it, so onStart can add the same node
+			// Remove mode detaches the scene without destroying it, so onStart can add the same node
 			// back; the scene is destroyed only in onDispose.
 			this._canvas.RemoveChild((AbstractNode)this._gameScene, ComponentRemoveMode.Remove);
 			this.removeController(this._targetListController);

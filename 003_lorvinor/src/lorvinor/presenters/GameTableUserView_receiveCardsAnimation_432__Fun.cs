@@ -24,7 +24,7 @@ namespace lorvinor.presenters
 		
 		public  void Delegate()
 		{
-			// The flying card goes back to the shared pool before its masked copy takes its place
+			// The flying card leaves the cards point before its masked copy takes its place
 			// in the holder.
 			this._g._cardsPoint.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this.card) ), global::Evtero.Components.ComponentRemoveMode.Remove);
 			this.holder.AddChild(((global::Evtero.Scene.V3.AbstractNode) (this.maskedCard) ));

@@ -1134,7 +1134,7 @@ namespace lorvinor.presenters{
 				while (( _g < _g1.length )){
 					global::Evtero.Scene.V3.ContainerNode ccHolder = ( (global::Evtero.Scene.V3.ContainerNode) (_g1[_g]) );
 					( _g )++;
-					// ReleaseAll releases the removed card views together with their components,
+					// Dispose releases the removed card views together with their components,
 					// so old views must not be reused afterwards.
 					ccHolder.RemoveAllChildren(global::Evtero.Components.ComponentRemoveMode.Dispose);
 				}
