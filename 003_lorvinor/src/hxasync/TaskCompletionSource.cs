@@ -10,7 +10,7 @@ namespace hxasync
 		}
 		
 		
-		public TaskCompletionSource(global::hxasync.cancellation.CancellationTokenSource cancellationTokenSource)
+		public TaskCompletionSource(global::hxasync.cancellation.CancellationTokenSource cancellationTokenSource = null)
 		{
 			global::hxasync.TaskCompletionSource<object>.__hx_ctor_hxasync_TaskCompletionSource<T>(this, cancellationTokenSource);
 		}

@@ -21,7 +21,7 @@ namespace lorvinor.controllers
         }
         public override void onStop()
         {
-            this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.RemoveAndDispose);
+            this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
         }
     }
 }

@@ -323,7 +323,7 @@ namespace lorvinor.controllers {
 						allFinished.setError(causes);
 					}
 					else if ( isAnyCancelled[0] ) {
-						allFinished.setCancelled(null);
+						allFinished.setCancelled();
 					}
 					else {
 						allFinished.setResult(null);

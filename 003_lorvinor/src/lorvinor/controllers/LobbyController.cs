@@ -163,7 +163,7 @@ namespace lorvinor.controllers
 		/// </summary>
 		public override void onStop()
 		{
-			this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._lobbyScreen) ), global::Evtero.Components.ComponentRemoveMode.NONE);
+			this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._lobbyScreen) ), global::Evtero.Components.ComponentRemoveMode.Remove);
 			this.removeController(this._topPanelController);
 			this._appStateNotificator.onBackFromBackground.@remove(new global::haxe.lang.Closure(this, "onAppBackFromBackground", 2139109345));
 			this._eventDispatcher.removeListener("SETTINGS_SPECIAL_BONUS_OPTION_CHANGED", new global::haxe.lang.Closure(this, "onSpecialBonusNotificationSettingChanged", 116733268));
@@ -578,7 +578,7 @@ namespace lorvinor.controllers
 			this._lobbyScreen.disable(false);
 			this._serverPopupController.set_paused(false);
 			global::Evtero.Scene.V3.AbstractNode roomUnlockedSounds = this._soundController.getRoomUnlockSounds();
-			((global::Evtero.Scene.V3.ContainerNode) (this._lobbyScreen) ).RemoveChild(roomUnlockedSounds, global::Evtero.Components.ComponentRemoveMode.REMOVE);
+			((global::Evtero.Scene.V3.ContainerNode) (this._lobbyScreen) ).RemoveChild(roomUnlockedSounds, global::Evtero.Components.ComponentRemoveMode.Remove);
 			this._soundController.disposeRoomUnlockSounds();
 		}
 

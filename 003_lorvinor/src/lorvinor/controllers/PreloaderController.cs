@@ -42,7 +42,7 @@ namespace lorvinor.controllers
         public override void onStop()
         {
             this._splash.stopBGMusic();
-            this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.RemoveAndDispose);
+            this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.Dispose);
         }
         /// <summary>
         /// Queues a package; loading starts at once when nothing is loading.

@@ -80,7 +80,7 @@ namespace lorvinor.controllers
 			{
 				LogManager._instance = new LogManager();
 			}
-			_log = LogManager._instance.getLogger("RootController", null);
+			_log = LogManager._instance.getLogger("RootController", default(Null<int>));
 		}
 
 		public RootController(TalleNoGame game, ControllerFactory controllerFactory, ViewContextFactory viewContextFactory, ServiceCommunicator serviceCommunicator, UserDataProvider userDataProvider, SessionDataProvider sessionDataProvider, IStorage storage, IBalance balance, ServerPopupController serverPopupController, UIFactory uiFactory, SoundController soundController, ISendCrashLogic sendCrashLogic, IAnalyticsTracker analyticsTracker, IShowLinksLogic showLinksLogic, IComponentContext componentContext, EventDispatcher eventDispatcher, SpinnerOverlayFactory spinnerOverlayFactory, AppSettingsProvider appSettingsProvider, IPlatformDataProvider platformDataProvider, AppDataProvider appDataProvider, lorvinor.controllers.ftue.SaveFtueProgressController saveFtueProgressController, GoalsCompaignController gaolsCompaignController, IAppRestartLogic restartLogic, IPushNotificationService pushNotificationService, FastPurchaseItemsProvider fastPurchaseItemsProvider, IRateAppLogic rateUsLogic)
@@ -148,17 +148,17 @@ namespace lorvinor.controllers
 			try
 			{
 				this._canvas.AddChild(this._rootScene);
-				this._eventDispatcher.addListener("SERVER_RECCONECT_ERROR_OCCURED", this.unhandledServerErrorOccured);
-				this._eventDispatcher.addListener("COMMON_UNHANDLED_ERROR_OCCURED", this.unhandledGameErrorOccured);
-				this._eventDispatcher.addListener("ANALYTICS_PAYMENT_PAGE_ITEM_CLICKED", this.onPaymentPageItemClicked);
-				this._eventDispatcher.addListener("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", this.onPaymentPagePurchaseCompleted);
-				this._eventDispatcher.addListener("ANALYTICS_FAST_PURCHASE_SHOWN", this.onFastPurchaseShown);
-				this._eventDispatcher.addListener("ANALYTICS_FAST_PURCHASE_SUCESSFULL", this.onFastPurchaseCompleted);
-				this._eventDispatcher.addListener("LONG_ACTION_STARTED", this.onLongActionStart);
-				this._eventDispatcher.addListener("LONG_ACTION_ENDED", this.onLongActionEnd);
-				this._eventDispatcher.addListener("UPDATE_CLIENT_INITIALIZED", this.onUpdateClient);
-				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_SHOWED", this.onFastPurchaseShowed);
-				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_HIDDEN", this.onFastPurchaseHidden);
+				this._eventDispatcher.addListener("SERVER_RECCONECT_ERROR_OCCURED", new Closure(this, "unhandledServerErrorOccured", 680280105));
+				this._eventDispatcher.addListener("COMMON_UNHANDLED_ERROR_OCCURED", new Closure(this, "unhandledGameErrorOccured", -115948264));
+				this._eventDispatcher.addListener("ANALYTICS_PAYMENT_PAGE_ITEM_CLICKED", new Closure(this, "onPaymentPageItemClicked", -764355618));
+				this._eventDispatcher.addListener("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", new Closure(this, "onPaymentPagePurchaseCompleted", -969303276));
+				this._eventDispatcher.addListener("ANALYTICS_FAST_PURCHASE_SHOWN", new Closure(this, "onFastPurchaseShown", 424349941));
+				this._eventDispatcher.addListener("ANALYTICS_FAST_PURCHASE_SUCESSFULL", new Closure(this, "onFastPurchaseCompleted", -215151697));
+				this._eventDispatcher.addListener("LONG_ACTION_STARTED", new Closure(this, "onLongActionStart", 698507857));
+				this._eventDispatcher.addListener("LONG_ACTION_ENDED", new Closure(this, "onLongActionEnd", -408467446));
+				this._eventDispatcher.addListener("UPDATE_CLIENT_INITIALIZED", new Closure(this, "onUpdateClient", 872599795));
+				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_SHOWED", new Closure(this, "onFastPurchaseShowed", 140754424));
+				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_HIDDEN", new Closure(this, "onFastPurchaseHidden", 780768966));
 
 				this._serviceCommunicator.onPingData.add(new Closure(this, "onPingSuccess", 1417208440));
 
@@ -192,17 +192,17 @@ namespace lorvinor.controllers
 			// Every listener added in onStart is removed here with the same event name and
 			// handler, so they must be kept in sync. A handler left behind would keep this
 			// controller alive and fire after it stops.
-			this._eventDispatcher.removeListener("SERVER_RECCONECT_ERROR_OCCURED", this.unhandledServerErrorOccured);
-			this._eventDispatcher.removeListener("COMMON_UNHANDLED_ERROR_OCCURED", this.unhandledGameErrorOccured);
-			this._eventDispatcher.removeListener("ANALYTICS_PAYMENT_PAGE_ITEM_CLICKED", this.onPaymentPageItemClicked);
-			this._eventDispatcher.removeListener("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", this.onPaymentPagePurchaseCompleted);
-			this._eventDispatcher.removeListener("ANALYTICS_FAST_PURCHASE_SHOWN", this.onFastPurchaseShown);
-			this._eventDispatcher.removeListener("ANALYTICS_FAST_PURCHASE_SUCESSFULL", this.onFastPurchaseCompleted);
-			this._eventDispatcher.removeListener("LONG_ACTION_STARTED", this.onLongActionStart);
-			this._eventDispatcher.removeListener("LONG_ACTION_ENDED", this.onLongActionEnd);
-			this._eventDispatcher.removeListener("UPDATE_CLIENT_INITIALIZED", this.onUpdateClient);
-			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_SHOWED", this.onFastPurchaseShowed);
-			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_HIDDEN", this.onFastPurchaseHidden);
+			this._eventDispatcher.removeListener("SERVER_RECCONECT_ERROR_OCCURED", new Closure(this, "unhandledServerErrorOccured", 680280105));
+			this._eventDispatcher.removeListener("COMMON_UNHANDLED_ERROR_OCCURED", new Closure(this, "unhandledGameErrorOccured", -115948264));
+			this._eventDispatcher.removeListener("ANALYTICS_PAYMENT_PAGE_ITEM_CLICKED", new Closure(this, "onPaymentPageItemClicked", -764355618));
+			this._eventDispatcher.removeListener("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", new Closure(this, "onPaymentPagePurchaseCompleted", -969303276));
+			this._eventDispatcher.removeListener("ANALYTICS_FAST_PURCHASE_SHOWN", new Closure(this, "onFastPurchaseShown", 424349941));
+			this._eventDispatcher.removeListener("ANALYTICS_FAST_PURCHASE_SUCESSFULL", new Closure(this, "onFastPurchaseCompleted", -215151697));
+			this._eventDispatcher.removeListener("LONG_ACTION_STARTED", new Closure(this, "onLongActionStart", 698507857));
+			this._eventDispatcher.removeListener("LONG_ACTION_ENDED", new Closure(this, "onLongActionEnd", -408467446));
+			this._eventDispatcher.removeListener("UPDATE_CLIENT_INITIALIZED", new Closure(this, "onUpdateClient", 872599795));
+			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_SHOWED", new Closure(this, "onFastPurchaseShowed", 140754424));
+			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_HIDDEN", new Closure(this, "onFastPurchaseHidden", 780768966));
 			
 			this._serviceCommunicator.onPingData.remove(new Closure(this, "onPingSuccess", 1417208440));
 		}
@@ -241,14 +241,14 @@ namespace lorvinor.controllers
 		virtual public void onNotificationTokenUpdated(string notificationToken)
 		{
 			this._appDataProvider.notificationToken = notificationToken;
-			this._serviceCommunicator.updateDeviceToken(this._userDataProvider.userId, notificationToken, Runtime.toString((dynamic)this._platformDataProvider.deviceType));
+			this._serviceCommunicator.updateDeviceToken(this._userDataProvider.userId, notificationToken, Runtime.toString(Runtime.getField(this._platformDataProvider, "deviceType", 915603056, true)));
 		}
 
 		virtual public void startPreloader()
 		{
 			try
 			{
-				this._analyticsTracker.trackEvent("Preloader_Reached", null);
+				this._analyticsTracker.trackEvent("Preloader_Reached", null, default(Null<int>));
 				this._controllerFactory.createEx<PreloaderController>(typeof(PreloaderController), null)
 					.withCanvas(this._rootScene)
 					.buildAsync()
@@ -290,7 +290,7 @@ namespace lorvinor.controllers
 			var tcs = new TaskCompletionSource<Unit>();
             try
             {
-                _platformDataProvider.platformDataReady
+                ((hxasync.Task<Unit>) Runtime.getField(_platformDataProvider, "platformDataReady", 1523507366, true))
 				.csWrap()
 				.continueWith((_) =>
 				{
@@ -943,7 +943,7 @@ namespace lorvinor.controllers
 
 				// A version status of 1 offers an optional update and 2 a required one; any other
 				// value skips the popup.
-				int state = this._userDataProvider.userData.getAuthData().VersionStatus;
+				int state = this._userDataProvider.get_userData().getAuthData().VersionStatus;
 				if(state == 1 || state == 2)
 				{
 					UpdateMobileClientPopupController updateClientController = (UpdateMobileClientPopupController) this._controllerFactory.createEx<UpdateMobileClientPopupController>(typeof(UpdateMobileClientPopupController), null).withContext(this.get_viewContext()).build();
@@ -983,13 +983,13 @@ namespace lorvinor.controllers
 			{
 				// The deep link is converted to a string before checking, so both a null and an
 				// empty link resolve straight away without any server call.
-				if (!string.Equals(Runtime.toString((dynamic)this._platformDataProvider.deeplink), null) && !string.Equals(Runtime.toString((dynamic)this._platformDataProvider.deeplink), ""))
+				if (!string.Equals(Runtime.toString(Runtime.getField(this._platformDataProvider, "deeplink", 1716252710, true)), null) && !string.Equals(Runtime.toString(Runtime.getField(this._platformDataProvider, "deeplink", 1716252710, true)), ""))
 				{
 					ClaimSpecialActionController claimSpecialAction = this._controllerFactory.createEx<ClaimSpecialActionController>(typeof(ClaimSpecialActionController), null).withContext(this.get_viewContext()).build();
 					claimSpecialAction.actionName = "ProceedDeeplink";
 					// The parameters are sent as one comma-separated "key,value" string with the
 					// link as the value.
-					claimSpecialAction.actionParams = "deeplinkurl," + Runtime.toString((dynamic)this._platformDataProvider.deeplink);
+					claimSpecialAction.actionParams = "deeplinkurl," + Runtime.toString(Runtime.getField(this._platformDataProvider, "deeplink", 1716252710, true));
 					addController(claimSpecialAction);
 
 					claimSpecialAction.get_result().csWrap().continueWith((result) =>
@@ -1160,7 +1160,7 @@ namespace lorvinor.controllers
 			String eventName = _paymentEventsPrefix + "_PaymentPage_ItemClicked";
 			haxe.ds.StringMap<object> eventParams = new haxe.ds.StringMap<object>();
 			eventParams.set("ItemPrice", Std.@string(itemPrice));
-			_analyticsTracker.trackEvent(eventName, eventParams);
+			_analyticsTracker.trackEvent(eventName, eventParams, default(Null<int>));
 		}
 		
 		virtual public void onPaymentPagePurchaseCompleted(object data)
@@ -1181,7 +1181,7 @@ namespace lorvinor.controllers
 			String eventName = _paymentEventsPrefix + "_FastPurchase_PackagePresented";
 			haxe.ds.StringMap<object> eventParams = new haxe.ds.StringMap<object>();
 			eventParams.set("ItemPrice", Std.@string(itemPrice));
-			_analyticsTracker.trackEvent(eventName, eventParams);
+			_analyticsTracker.trackEvent(eventName, eventParams, default(Null<int>));
 		}
         
 		virtual public void onFastPurchaseCompleted(object data)

@@ -150,7 +150,7 @@ namespace lorvinor.controllers
 		
 		public override void onStop()
 		{
-			this._canvas.RemoveChild(this._targetListView, ComponentRemoveMode.NONE);
+			this._canvas.RemoveChild(this._targetListView, ComponentRemoveMode.Remove);
 			{
 				SignalBase1<double> signal = this._appStateNotificator.onBackFromBackground;
 				// Removal uses a new closure with the same name and id, so it depends on the
