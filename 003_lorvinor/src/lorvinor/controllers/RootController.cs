@@ -268,14 +268,14 @@ namespace lorvinor.controllers
 				// Login waits until platform data and post-tracking data are ready. FTUE resources
 				// are queued only after login completes.
 				this.setupPlatformSpecificParams()
-					.continueWith((e) =>
+					.continueWith((Unit e) =>
 					{
-						return this.login();
-					}, null, null)
-					.continueWith((r) =>
-					{
-						return this.preloadFtue();
-					}, null, null);
+						this.login()
+							.continueWith((Unit r) =>
+							{
+								this.preloadFtue();
+							});
+					});
 			}
 			catch (Exception e)
 			{
@@ -292,12 +292,12 @@ namespace lorvinor.controllers
             {
                 ((hxasync.Task<Unit>) Runtime.getField(_platformDataProvider, "platformDataReady", 1523507366, true))
 				.csWrap()
-				.continueWith((_) =>
+				.continueWith((Unit _) =>
 				{
-					return this.getPostTrackingData();
-				}, null, null)
-				.continueWith((_) => {
-					tcs.setResult(null);
+					this.getPostTrackingData()
+						.continueWith((Unit __) => {
+							tcs.setResult(null);
+						});
 				});
             }
             catch (Exception e)
