@@ -158,7 +158,7 @@ namespace lorvinor.controllers
 
 		/// <summary>
 		/// Mirrors onStart for the scene node, the top panel and the app and event listeners. The
-		/// screen node is removed with mode NONE, so it survives for a later onStart and is only
+		/// screen node is removed with mode Remove, so it survives for a later onStart and is only
 		/// disposed in onDispose.
 		/// </summary>
 		public override void onStop()
@@ -571,7 +571,7 @@ namespace lorvinor.controllers
 		}
 
 		/// <summary>
-		/// Undoes onRoomUnlocked in reverse. Sounds are removed with mode REMOVE, then disposed.
+		/// Undoes onRoomUnlocked in reverse. Sounds are removed with mode Remove, then disposed.
 		/// </summary>
 		public virtual void onRoomUnlockComplete()
 		{
