@@ -5,7 +5,11 @@ using Xunit;
 
 namespace Tests.Game
 {
-	[Collection("Android host")]
+	// The game opens the app package and drives the UI looper: it runs alone.
+	[CollectionDefinition("Android game", DisableParallelization = true)]
+	public class AndroidGameCollection { }
+
+	[Collection("Android game")]
 	public class PFAppTests
 	{
 		// MainActivity's CreateGame hands the platform and its services to PFApp.initMobile; the game it returns

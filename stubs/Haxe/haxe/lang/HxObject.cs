@@ -92,7 +92,9 @@ namespace haxe.lang
 		/// <summary>Calls a field that holds a function (the generated overrides handle the methods).</summary>
 		public virtual object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
-			object f = this.__hx_getField(field, hash, true, false, false);
+			object f = this.__hx_getField(field, hash, false, true, false);
+			// A method of a class written in C#, which has no generated field table: called by its name.
+			if (f == Runtime.undefined) return Runtime.invokeNative(this, this.GetType(), field, Runtime.toArgs(dynargs));
 			if (f is Function fn) return fn.__hx_invokeDynamic(dynargs);
 			throw HaxeException.wrap("Cannot call field " + field + ": not a function");
 		}
