@@ -1,4 +1,5 @@
 using Xunit;
+using lorvinor.controllers.ftue;
 using lorvinor.controllers.popup.ftue;
 
 namespace Tests.Game
@@ -58,6 +59,53 @@ namespace Tests.Game
 
 			Assert.True(outro.get_result().get_isFaulted());
 			Assert.Equal("no scene", outro.get_result().get_error());
+		}
+	
+		static FtueFixedGameTableController Table(double progress, double bet)
+		{
+			var user = new lorvinor.data.providers.UserDataProvider();
+			user.userId = 7;
+			var table = new FtueFixedGameTableController(null, null, null, user, null, null);
+			table.set_ftueData(new lorvinor.serverpopup.FtueData { progress = progress, bet = bet, userStartingBalance = 2000, tBot1Id = 1, tBot1StartBalance = 3000, tBot2Id = 2, tBot2StartBalance = 3000, tBot2FlopBet = 100 });
+			return table;
+		}
+
+		[Fact]
+		public void TutorialLeftAtStepFortyGoesOnAtTheRiver()
+		{
+			FtueFixedGameTableController table = Table(40, 300);
+
+			Assert.False(table.startFromPreFlop());
+			Assert.True(table.startFromRiver());
+			global::Array<object> seats = table.createRiverPlayers();
+			var you = (lorvinor.data.dto.PlayerInTableDTO)seats[0];
+			var bot1 = (lorvinor.data.dto.PlayerInTableDTO)seats[1];
+			var bot2 = (lorvinor.data.dto.PlayerInTableDTO)seats[2];
+			// Blinds 200, the flop call 100 and the saved turn raise 300 are gone.
+			Assert.Equal(1400, you.Stack);
+			Assert.False(bot1.HasCards);
+			Assert.Equal(2400, bot2.Stack);
+		}
+
+		[Fact]
+		public void RiverBetUnhooksTheRiverRaiseBarHint()
+		{
+			FtueFixedGameTableController table = Table(0, 0);
+			var scene = (lorvinor.presenters.GameTable)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(lorvinor.presenters.GameTable));
+			scene.raiseBarShowed = momo.signals._Signal0.Signal0_Impl_._new();
+			var hint = (lorvinor.presenters.ftue.FtueRaiseBarExtension)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(lorvinor.presenters.ftue.FtueRaiseBarExtension));
+			hint.ftueHandEnded = momo.signals._Signal0.Signal0_Impl_._new();
+			table._gameScene = scene;
+			table._raiseBarExtension = hint;
+			scene.raiseBarShowed.@add(new haxe.lang.Closure(table, "onRiverRaiseBarAppear", 1438841993));
+			hint.ftueHandEnded.@add(new haxe.lang.Closure(table, "onRaiseBarFtueEnded", 2141382550));
+			double[] betAmount = new double[1];
+
+			new FtueFixedGameTableController_proceedRiver_749__Fun(betAmount, 400, table).Delegate();
+
+			Assert.Equal(400, betAmount[0]);
+			Assert.Equal(0, scene.raiseBarShowed.get_numListeners());
+			Assert.Equal(0, hint.ftueHandEnded.get_numListeners());
 		}
 	}
 }
