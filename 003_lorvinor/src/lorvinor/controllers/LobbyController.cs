@@ -158,12 +158,12 @@ namespace lorvinor.controllers
 
 		/// <summary>
 		/// Mirrors onStart for the scene node, the top panel and the app and event listeners. The
-		/// screen node is removed with mode NONE, so it survives for a later onStart and is only
+		/// screen node is removed with mode Remove, so it survives for a later onStart and is only
 		/// disposed in onDispose.
 		/// </summary>
 		public override void onStop()
 		{
-			this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._lobbyScreen) ), global::Evtero.Components.ComponentRemoveMode.NONE);
+			this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._lobbyScreen) ), global::Evtero.Components.ComponentRemoveMode.Remove);
 			this.removeController(this._topPanelController);
 			this._appStateNotificator.onBackFromBackground.@remove(new global::haxe.lang.Closure(this, "onAppBackFromBackground", 2139109345));
 			this._eventDispatcher.removeListener("SETTINGS_SPECIAL_BONUS_OPTION_CHANGED", new global::haxe.lang.Closure(this, "onSpecialBonusNotificationSettingChanged", 116733268));
@@ -571,14 +571,14 @@ namespace lorvinor.controllers
 		}
 
 		/// <summary>
-		/// Undoes onRoomUnlocked in reverse. Sounds are removed with mode REMOVE, then disposed.
+		/// Undoes onRoomUnlocked in reverse. Sounds are removed with mode Remove, then disposed.
 		/// </summary>
 		public virtual void onRoomUnlockComplete()
 		{
 			this._lobbyScreen.disable(false);
 			this._serverPopupController.set_paused(false);
 			global::Evtero.Scene.V3.AbstractNode roomUnlockedSounds = this._soundController.getRoomUnlockSounds();
-			((global::Evtero.Scene.V3.ContainerNode) (this._lobbyScreen) ).RemoveChild(roomUnlockedSounds, global::Evtero.Components.ComponentRemoveMode.REMOVE);
+			((global::Evtero.Scene.V3.ContainerNode) (this._lobbyScreen) ).RemoveChild(roomUnlockedSounds, global::Evtero.Components.ComponentRemoveMode.Remove);
 			this._soundController.disposeRoomUnlockSounds();
 		}
 
