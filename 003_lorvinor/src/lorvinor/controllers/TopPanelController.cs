@@ -4,8 +4,8 @@ namespace lorvinor.controllers
 {
     /// <summary>
     /// The panel at the top of the lobby and the table: the player's chips and level and the
-    /// menu. Its Facebook button is passed on to whoever shows the panel; rate-us and full screen
-    /// are handled here.
+    /// menu. Its Facebook button is passed on to whoever shows the panel; settings, rate-us and
+    /// full screen are handled here.
     /// </summary>
     public class TopPanelController : global::sm.shared.UIControllerBase
     {
@@ -17,8 +17,10 @@ namespace lorvinor.controllers
         public global::momo.signals.SignalBase0 fbLoginClicked;
         public global::momo.signals.SignalBase0 fbLoginFromSettings;
         public global::momo.signals.SignalBase0 logoutClicked;
-        public TopPanelController(global::sm.shared.UIFactory uiFactory, global::lorvinor.logic.rateapp.IRateAppLogic rateAppLogic, global::lorvinor.controllers.facebook.fullscreenlogic.IToggleFullScreenLogic fullScreenLogic) : base(uiFactory, null)
+        public global::sm.shared.ControllerFactory _controllerFactory;
+        public TopPanelController(global::sm.shared.UIFactory uiFactory, global::lorvinor.logic.rateapp.IRateAppLogic rateAppLogic, global::lorvinor.controllers.facebook.fullscreenlogic.IToggleFullScreenLogic fullScreenLogic, global::sm.shared.ControllerFactory controllerFactory) : base(uiFactory, null)
         {
+            this._controllerFactory = controllerFactory;
             this._rateAppLogic = rateAppLogic;
             this._fullScreenLogic = fullScreenLogic;
             this.fbLoginClicked = global::momo.signals._Signal0.Signal0_Impl_._new();
@@ -35,12 +37,14 @@ namespace lorvinor.controllers
             this._view.fbLoginClicked.@add(new global::haxe.lang.Closure(this, "onFbLoginClicked", 1376390262));
             this._view.rateUsClicked.@add(new global::haxe.lang.Closure(this, "onRateUsClicked", 1590624005));
             this._view.fullScreenClicked.@add(new global::haxe.lang.Closure(this, "onFullScreenClicked", 1843196350));
+            this._view.settingsClicked.@add(new global::haxe.lang.Closure(this, "onSettingsClicked", global::haxe.lang.FieldLookup.hash("onSettingsClicked")));
         }
         public override void onStop()
         {
             this._view.fbLoginClicked.@remove(new global::haxe.lang.Closure(this, "onFbLoginClicked", 1376390262));
             this._view.rateUsClicked.@remove(new global::haxe.lang.Closure(this, "onRateUsClicked", 1590624005));
             this._view.fullScreenClicked.@remove(new global::haxe.lang.Closure(this, "onFullScreenClicked", 1843196350));
+            this._view.settingsClicked.@remove(new global::haxe.lang.Closure(this, "onSettingsClicked", global::haxe.lang.FieldLookup.hash("onSettingsClicked")));
             this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._view) ));
         }
         public override void onDispose()
@@ -75,6 +79,18 @@ namespace lorvinor.controllers
         public virtual void onFbLoginClicked()
         {
             this.fbLoginClicked.emit();
+        }
+        /// <summary>
+        /// The settings popup shows over the panel's screen until it is closed.
+        /// </summary>
+        public virtual void onSettingsClicked()
+        {
+            global::lorvinor.controllers.popup.SettingsPopupController popup = this._controllerFactory.createEx<global::lorvinor.controllers.popup.SettingsPopupController>(typeof(global::lorvinor.controllers.popup.SettingsPopupController), null).withContext(this.get_viewContext()).build();
+            this.addController(popup);
+            global::hxasync.tools.AsyncCallStack.csWrap<global::Unit>(popup.get_result()).continueWith<object>(delegate (global::hxasync.Task<global::Unit> t) {
+                this.removeController(popup);
+                return null;
+            }, null, null);
         }
         public virtual void onRateUsClicked()
         {

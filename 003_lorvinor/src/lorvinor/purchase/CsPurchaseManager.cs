@@ -2,7 +2,8 @@ namespace lorvinor.purchase {
 	/// <summary>
 	/// Buys products through the platform's payment service. A completed purchase reports its
 	/// transaction (receipt and signature for the server's verification), a cancelled one the
-	/// cancel signal, anything else the error signal with the status.
+	/// cancel signal, anything else the error signal with the status. The payment service answers
+	/// on a worker thread; the signals fire on the game thread.
 	/// </summary>
 	public class CsPurchaseManager : global::haxe.lang.HxObject, global::lorvinor.purchase.IPurchaseManager {
 		public CsPurchaseManager(global::VelvaDex.Haxe.Payments.PaymentService paymentService) {
@@ -10,7 +11,7 @@ namespace lorvinor.purchase {
 			this._onPurchaseProductData = global::momo.signals._Signal1.Signal1_Impl_._new<object>();
 			this._onPurchaseProductError = global::momo.signals._Signal1.Signal1_Impl_._new<object>();
 			this._onPurchaseProductCancel = global::momo.signals._Signal0.Signal0_Impl_._new();
-			this._paymentService.PurchaseFinished += this.onPurchaseFinished;
+			this._paymentService.PurchaseFinished += (status, transaction, product) => global::evtero.ext.TaskUtils.marshall(new global::lorvinor.servercommunication.urlloader.PFUrlLoader_marshall_Fun(() => this.onPurchaseFinished(status, transaction, product)));
 		}
 		
 		

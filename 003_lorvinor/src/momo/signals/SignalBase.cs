@@ -230,6 +230,34 @@ namespace momo.signals
 		}
 		
 		
+		public override object __hx_setField(string field, int hash, object @value, bool handleProperties)
+		{
+			switch (hash)
+			{
+				case 352592325:
+				{
+					this._singleSlot = @value;
+					return @value;
+				}
+				
+				
+				case 2058594294:
+				{
+					this._slots = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (@value) ))) );
+					return @value;
+				}
+				
+				
+				default:
+				{
+					return base.__hx_setField(field, hash, @value, handleProperties);
+				}
+				
+			}
+			
+		}
+		
+		
 		public override object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
 			switch (hash)

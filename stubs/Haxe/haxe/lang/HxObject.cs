@@ -89,10 +89,11 @@ namespace haxe.lang
 			return value;
 		}
 
-		/// <summary>Calls a field that holds a function (the generated overrides handle the methods).</summary>
+		/// <summary>Calls a field that holds a function (the generated overrides handle the methods); a method no override lists is called by its name.</summary>
 		public virtual object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
-			object f = this.__hx_getField(field, hash, true, false, false);
+			object f = this.__hx_getField(field, hash, false, true, false);
+			if (f == Runtime.undefined) return Runtime.invokeNative(this, this.GetType(), field, Runtime.toArgs(dynargs));
 			if (f is Function fn) return fn.__hx_invokeDynamic(dynargs);
 			throw HaxeException.wrap("Cannot call field " + field + ": not a function");
 		}

@@ -180,7 +180,8 @@ namespace lorvinor.controllers.facebook {
 
 namespace lorvinor.controllers.facebook {
 	/// <summary>
-	/// The connect popup was closed: it is removed and the task ends.
+	/// The connect popup was closed: it is removed, its connect button (1) asks for the Facebook
+	/// connect, and the task ends.
 	/// </summary>
 	public class InviteFriendsController_showConnectToFBPopup_33__Fun : global::haxe.lang.Function {
 		public InviteFriendsController_showConnectToFBPopup_33__Fun(global::lorvinor.controllers.ConnectToInvitePopupController popupController, global::lorvinor.controllers.facebook.InviteFriendsController _g, global::haxe.lang.Function onError, global::hxasync.TaskCompletionSource<global::Unit> slot) : base(1, 0) {
@@ -206,6 +207,10 @@ namespace lorvinor.controllers.facebook {
 			}
 			
 			this._g.removeController(this.popupController);
+			if (( task.get_result().value != null ) && ( task.get_result().value.selectedButtonId == 1 )) {
+				this._g._eventDispatcher.dispatchEvent("FACEBOOK_CONNECT", null);
+			}
+			
 			this.slot.setResult(global::Unit.NOTHING);
 			return default(object);
 		}

@@ -4,7 +4,7 @@ namespace lorvinor.controllers.purchase {
 	/// Buys one product: the store is asked for it, and a completed payment is verified with the
 	/// game server before it counts. Ends with Success or AlreadyProcessed when the server took
 	/// it (the balance then holds the chips the server counted), and with Error when the payment
-	/// failed, was cancelled or was not accepted.
+	/// failed, was cancelled or the server's answer did not say Success.
 	/// </summary>
 	public class PurchaseItemController : global::sydenor.common.controllers.infra.ControllerWithResultBase1<global::lorvinor.controllers.purchase.PurchaseResult> {
 		public PurchaseItemController(global::lorvinor.purchase.IPurchaseManager purchaseManager, global::sm.shared.ControllerFactory controllerFactory, global::sm.shared.common.model.IBalance balance) : base() {
@@ -95,7 +95,7 @@ namespace lorvinor.controllers.purchase {
 			if (!(task.get_isFaulted() || task.get_isCancelled())) {
 				global::lorvinor.controllers.VerifyPurchaseResult verified = task.get_result().value;
 				data = verified.data;
-				if (verified.type == global::lorvinor.controllers.VerifyPurchaseResultType.Success) {
+				if (verified.type == global::lorvinor.controllers.VerifyPurchaseResultType.Success && data != null && data.success) {
 					type = global::lorvinor.controllers.purchase.PurchaseResultType.Success;
 				}
 				else if (verified.type == global::lorvinor.controllers.VerifyPurchaseResultType.AlreadyProcessed) {

@@ -2,7 +2,7 @@ namespace lorvinor.controllers.facebook.invitablefriendslogic {
 	/// <summary>
 	/// Asks Facebook for the friends who can be invited, with pictures of the given size; the
 	/// list comes back through the Facebook service's events and leaves through the signals: the
-	/// friends (FacebookFriend), a failure, or a missing user_friends permission.
+	/// friends (FacebookFriend), a failure, or a missing (or, asked for, refused) user_friends permission.
 	/// </summary>
 	public class CsGetInvitableFriendsLogic : global::haxe.lang.HxObject, global::lorvinor.controllers.facebook.invitablefriendslogic.IGetInvitableFriendsLogic {
 		public CsGetInvitableFriendsLogic(global::VelvaDex.Haxe.Facebook.IFacebook facebook) {
@@ -12,6 +12,7 @@ namespace lorvinor.controllers.facebook.invitablefriendslogic {
 			this.onGetInvitableFriendsNoPermission = momo.signals._Signal0.Signal0_Impl_._new();
 			this._facebook.GetInvitableFriendsSuccess += this.onFriendsAnswer;
 			this._facebook.GetInvitableFriendsFailed += this.onFriendsFailed;
+			this._facebook.GetInvitableFriendsCancelled += this.onGetInvitableFriendsNoPermission.emit;
 		}
 		
 		public momo.signals.SignalBase1<object> onGetInvitableFriendsSuccess;
@@ -53,6 +54,30 @@ namespace lorvinor.controllers.facebook.invitablefriendslogic {
 		
 		public virtual void getIvitableFriends(double pictureSize) {
 			this._facebook.GetInvitableFriends(global::Std.@string(pictureSize));
+		}
+		
+		public override object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties) {
+			switch (hash) {
+				case 309796173:
+				{
+					return this.onGetInvitableFriendsSuccess;
+				}
+				
+				case 1241712660:
+				{
+					return this.onGetInvitableFriendsFail;
+				}
+				
+				case 1164477670:
+				{
+					return this.onGetInvitableFriendsNoPermission;
+				}
+				
+				default:
+				{
+					return base.__hx_getField(field, hash, throwErrors, isCheck, handleProperties);
+				}
+			}
 		}
 		
 		

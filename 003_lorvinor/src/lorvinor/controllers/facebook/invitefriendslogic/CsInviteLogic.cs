@@ -46,6 +46,30 @@ namespace lorvinor.controllers.facebook.invitefriendslogic {
 			this._facebook.ShowInviteFriendsDialog(title, message, ids);
 		}
 		
+		public override object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties) {
+			switch (hash) {
+				case 1695147094:
+				{
+					return this.onInviteFriendsSuccess;
+				}
+				
+				case 1755210311:
+				{
+					return this.onInviteFriendsCancel;
+				}
+				
+				case 1243181419:
+				{
+					return this.onInviteFriendsFail;
+				}
+				
+				default:
+				{
+					return base.__hx_getField(field, hash, throwErrors, isCheck, handleProperties);
+				}
+			}
+		}
+		
 		
 	}
 }

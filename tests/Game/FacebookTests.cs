@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using Autofac;
+using Xunit;
+using lorvinor.controllers.facebook;
+using lorvinor.controllers.facebook.invitablefriendslogic;
+using lorvinor.controllers.facebook.invitefriendslogic;
+using lorvinor.data.constants;
+using lorvinor.data.providers;
+using lorvinor.presenters;
+using lorvinor.servercommunication;
+using lorvinor.servercommunication.uriprovider;
+using sm.shared;
+
+namespace Tests.Game
+{
+	public class FacebookTests
+	{
+		/// <summary>The Facebook service: it keeps what it is asked for and answers nothing.</summary>
+		class Facebook : VelvaDex.Haxe.Facebook.IFacebook
+		{
+			public readonly List<string> FriendsAskedFor = new List<string>();
+			public void GetInvitableFriends(string pictureSize) { FriendsAskedFor.Add(pictureSize); }
+			public void Logout() { }
+			public void Authenticate(string[] permissions = null, bool ignoreCachedToken = false) { }
+			public void ShowInviteFriendsDialog(string title, string message, string[] friends) { }
+			public void CheckIfNeedsNewToken() { }
+			public void Dispose() { }
+			public event Action DialogOpened, DialogClosed, AuthenticationCancelled, FriendsInviteCancelled, GetInvitableFriendsCancelled, LoginReached;
+			public event Action<string> AuthenticationSuccess, AuthenticationFailed, FriendsInviteFailed, GetInvitableFriendsSuccess, GetInvitableFriendsFailed;
+			public event Action<string[]> FriendsInviteSuccess;
+			public event Action<bool> NeedsAccessToken;
+			public event Action<IEnumerable<string>> LoginCompleted;
+		}
+
+		class MemoryStorage : lorvinor.storage.IStorage
+		{
+			public object get(string key, haxe.lang.Null<bool> userSpecific) => null;
+			public void save(string key, object value, haxe.lang.Null<bool> userSpecific) { }
+		}
+
+		/// <summary>Invite friends as the lobby starts it, for a player signed in with Facebook.</summary>
+		static InviteFriendsController StartInvite(AnsweringRequests server, Facebook facebook, Analytics analytics)
+		{
+			var user = new UserDataProvider { userId = 1001, accessToken = "token" };
+			var events = new lorvinor.events.EventDispatcher();
+			var tracker = new lorvinor.controllers.analytics.CsAnalyticsTracker(analytics);
+			var builder = new ContainerBuilder();
+			builder.RegisterType(typeof(ControllerFactory)).AsSelf().InstancePerLifetimeScope();
+			builder.RegisterType(typeof(InviteFriendsController)).ExternallyOwned();
+			builder.RegisterType(typeof(CsInviteLogic)).As(typeof(IInviteFriendsLogic)).ExternallyOwned();
+			builder.RegisterType(typeof(CsGetInvitableFriendsLogic)).As(typeof(IGetInvitableFriendsLogic)).ExternallyOwned();
+			builder.RegisterInstance<VelvaDex.Haxe.Facebook.IFacebook>(facebook);
+			builder.RegisterInstance(new PlayerServerCommunicator(server, events, tracker, new PlayerRequestFactory(user, new AppDataProvider(), new CsUriProvider())));
+			builder.RegisterInstance(user);
+			builder.RegisterInstance(events);
+			builder.RegisterInstance<SpinnerOverlayFactory>(new NoSpinners());
+			builder.RegisterInstance<lorvinor.controllers.analytics.IAnalyticsTracker>(tracker);
+			builder.RegisterInstance<lorvinor.storage.IStorage>(new MemoryStorage());
+			builder.RegisterInstance(new ABTestProvider());
+			var factory = builder.Build().Resolve<ControllerFactory>();
+
+			var invite = factory.createEx<InviteFriendsController>(typeof(InviteFriendsController), null).withContext(new NoViews()).build();
+			invite.start();
+			return invite;
+		}
+
+		[Fact]
+		public void InviteTakesTheServersFacebookInviteAndAsksFacebookForFriends()
+		{
+			var server = new AnsweringRequests { Body = @"{ ""Result"": [
+				{ ""InvitationType"": 1, ""Version"": 1, ""UrlId"": 1, ""Subject"": ""Mail"", ""Body"": ""Mail body"" },
+				{ ""InvitationType"": 3, ""Version"": 2, ""UrlId"": 5, ""Subject"": ""Join me"", ""Body"": ""Play with me"" } ] }" };
+			var facebook = new Facebook();
+
+			var invite = StartInvite(server, facebook, new Analytics());
+
+			Assert.Equal(PFWebConstants.API_GET_INVITATION_METHODS, Assert.Single(server.Sent).apiMethod);
+			Assert.Equal("Join me", invite._inviteMethod.Subject);
+			Assert.Equal(5, invite._inviteMethod.UrlId);
+			Assert.Equal(new[] { "70" }, facebook.FriendsAskedFor);
+		}
+
+		[Fact]
+		public void WithoutTheServersInviteMethodsTheDefaultOneIsUsed()
+		{
+			var server = new AnsweringRequests { Status = 500, Body = "" };
+			var facebook = new Facebook();
+			var analytics = new Analytics();
+
+			var invite = StartInvite(server, facebook, analytics);
+
+			Assert.Equal(3, invite._inviteMethod.InvitationType);
+			Assert.Contains("InviteFriends_NoSendInviteAction", analytics.Events);
+			Assert.Equal(new[] { "70" }, facebook.FriendsAskedFor);
+		}
+	}
+}
