@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using Xunit;
 using lorvinor.data.dto.division;
 using lorvinor.logic;
+using lorvinor.controllers;
+using lorvinor.data.providers;
+using lorvinor.servercommunication;
 using lorvinor.storage;
 
 namespace Tests.Game
@@ -63,6 +66,22 @@ namespace Tests.Game
 			var back = Players(1, 2, 2, 1);
 			slow.checkPlayerTrends(back, 7);
 			Assert.Equal(new[] { 1, -1 }, Trends(back));
+		}
+
+		// The login's settings step: the request listener calls the communicator's success callback
+		// by name, and the communicator hands the parsed settings to PlayerSettingsController.
+		[Fact]
+		public void SettingsAnswerReachesTheSettingsControllerThroughTheNamedCallbacks()
+		{
+			var communicator = new PlayerServerCommunicator(null, null, null, null);
+			var users = new UserDataProvider();
+			var controller = new PlayerSettingsController(communicator, users);
+			communicator.onGetPlayerSettingsData.add(new haxe.lang.Closure(controller, "handleSettings", 1596305384), default(haxe.lang.Null<int>));
+
+			var answer = new PFResponseMessage { content = @"{""AdsFree"":true,""Notifications"":[]}" };
+			new haxe.lang.Closure(communicator, "onGetPlayerSettingsSuccessCb", 58541895).__hx_invoke1_o(0.0, answer);
+
+			Assert.NotNull(users.userSettings);
 		}
 	}
 }

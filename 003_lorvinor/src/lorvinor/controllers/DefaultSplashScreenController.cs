@@ -19,6 +19,9 @@ namespace lorvinor.controllers
         {
             this._canvas.AddChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ));
         }
+        public override void onDispose()
+        {
+        }
         public override void onStop()
         {
             this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._splash) ), global::Evtero.Components.ComponentRemoveMode.Dispose);

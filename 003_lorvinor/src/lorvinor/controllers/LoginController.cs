@@ -32,6 +32,12 @@ namespace lorvinor.controllers
 			this._userDataProvider = userDataProvider;
 			this._guestLoginHelper = guestLoginHelper;
 		}
+		public override void onInitialize()
+		{
+		}
+		public override void onDispose()
+		{
+		}
 		public override void onStart()
 		{
 			// Someone already signed in asks for Facebook: that is a connect.

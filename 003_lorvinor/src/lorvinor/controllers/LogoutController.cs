@@ -16,6 +16,15 @@ namespace lorvinor.controllers
             this._userDataProvider = userDataProvider;
             this._guestLoginHelper = guestLoginHelper;
         }
+        public override void onInitialize()
+        {
+        }
+        public override void onDispose()
+        {
+        }
+        public override void onStop()
+        {
+        }
         public override void onStart()
         {
             this._loginLogic.logout();

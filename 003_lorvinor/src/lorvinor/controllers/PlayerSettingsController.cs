@@ -15,6 +15,12 @@ namespace lorvinor.controllers
             this._serverCommunicator = serverCommunicator;
             this._userDataProvider = userDataProvider;
         }
+        public override void onInitialize()
+        {
+        }
+        public override void onDispose()
+        {
+        }
         public override void onStart()
         {
             this._serverCommunicator.onGetPlayerSettingsData.add(new global::haxe.lang.Closure(this, "handleSettings", 1596305384));

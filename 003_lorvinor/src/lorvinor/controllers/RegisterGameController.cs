@@ -19,6 +19,12 @@ namespace lorvinor.controllers
             this._userDataProvider = userDataProvider;
             this._sessionDataProvider = sessionDataProvider;
         }
+        public override void onInitialize()
+        {
+        }
+        public override void onDispose()
+        {
+        }
         public override void onStart()
         {
             this._serverCommunicator.onRegisterOnlineGameData.add(new global::haxe.lang.Closure(this, "handleRegistered", 1150263585));

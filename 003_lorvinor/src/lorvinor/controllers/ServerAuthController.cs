@@ -27,6 +27,12 @@ namespace lorvinor.controllers
 			this._appDataProvider = appDataProvider;
 			this._guestLoginHelper = guestLoginHelper;
 		}
+		public override void onInitialize()
+		{
+		}
+		public override void onDispose()
+		{
+		}
 		public override void onStart()
 		{
 			this._serviceCommunicator.onAuthentificateData.@add(new Closure(this, "handleAuthData", 1012567001));

@@ -16,6 +16,12 @@ namespace lorvinor.controllers
             this._serverCommunicator = serverCommunicator;
             this._userDataProvider = userDataProvider;
         }
+        public override void onInitialize()
+        {
+        }
+        public override void onDispose()
+        {
+        }
         public override void onStart()
         {
             this._serverCommunicator.onPostUpdatePopupConsumptionData.add(new global::haxe.lang.Closure(this, "handleConsumed", 1830063311));

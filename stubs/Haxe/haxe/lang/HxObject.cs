@@ -89,11 +89,13 @@ namespace haxe.lang
 			return value;
 		}
 
-		/// <summary>Calls a field that holds a function (the generated overrides handle the methods).</summary>
+		/// <summary>Calls a field that holds a function (the generated overrides handle the methods); a
+		/// class written without the generated field tables has its method called by name.</summary>
 		public virtual object __hx_invokeField(string field, int hash, global::Array dynargs)
 		{
-			object f = this.__hx_getField(field, hash, true, false, false);
+			object f = this.__hx_getField(field, hash, false, true, false);
 			if (f is Function fn) return fn.__hx_invokeDynamic(dynargs);
+			if (f == Runtime.undefined) return Runtime.invokeNative(this, this.GetType(), field, Runtime.toArgs(dynargs));
 			throw HaxeException.wrap("Cannot call field " + field + ": not a function");
 		}
 

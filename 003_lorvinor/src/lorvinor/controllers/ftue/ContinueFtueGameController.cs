@@ -16,6 +16,12 @@ namespace lorvinor.controllers.ftue
             this._serverCommunicator = serverCommunicator;
             this._userDataProvider = userDataProvider;
         }
+        public override void onInitialize()
+        {
+        }
+        public override void onDispose()
+        {
+        }
         public override void onStart()
         {
             this._serverCommunicator.onGetCurrentPokerRoundData.add(new global::haxe.lang.Closure(this, "handleGetCurrentPokerRound", 18054272));
