@@ -27,17 +27,17 @@ namespace lorvinor.controllers
 			this._appDataProvider = appDataProvider;
 			this._guestLoginHelper = guestLoginHelper;
 		}
-		public override void onInitialize()
-		{
-		}
-		public override void onDispose()
-		{
-		}
 		public override void onStart()
 		{
 			this._serviceCommunicator.onAuthentificateData.@add(new Closure(this, "handleAuthData", 1012567001));
 			this._serviceCommunicator.onAuthentificateError.@add(new Closure(this, "handleAuthError", 1120938652));
 			this.authenticate();
+		}
+		public override void onInitialize()
+		{
+		}
+		public override void onDispose()
+		{
 		}
 		public override void onStop()
 		{
