@@ -52,6 +52,8 @@ public class PFApp : global::haxe.lang.HxObject
 	{
 		string cacheRoot = global::System.IO.Path.Combine(global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.LocalApplicationData), "VelvaDex");
 		global::VelvaDex.Haxe.Cache.FileCacheManager fileCacheManager = new global::VelvaDex.Haxe.Cache.FileCacheManager(new global::VelvaDex.Haxe.Storage.FileSystemStorage(cacheRoot).OpenDirectory("FileCache"));
+		// The billing connection opens here, before any purchase or restore can be asked for.
+		paymentService.Initialize();
 		global::lorvinor.bootstrap.PFBootstrapper bootstrapper = new global::lorvinor.bootstrap.PFBootstrapper(facebook, paymentService, analyticsTracker, fileCacheManager);
 		global::lorvinor.TalleNoGame newGame = new global::lorvinor.TalleNoGame(platform, bootstrapper);
 		global::sydenor.common.resources.ContentManagerResolver.init(newGame, global::PFApp.packageConfig(), new global::lorvinor.storage.CsFileCacheManager(fileCacheManager));

@@ -22,6 +22,14 @@ namespace lorvinor.controllers
 			this._userDataProvider = userDataProvider;
 		}
 		
+		public override void onInitialize()
+		{
+		}
+		
+		public override void onDispose()
+		{
+		}
+		
 		public override void onStart()
 		{
 			this._serverCommunicator.onCollectRewardData.@add(new haxe.lang.Closure(this, "onResponseSuccess", 1476764387));

@@ -21,6 +21,14 @@ namespace lorvinor.controllers
 			this._userDataProvider = userDataProvider;
 		}
 		
+		public override void onInitialize()
+		{
+		}
+		
+		public override void onDispose()
+		{
+		}
+		
 		public override void onStart()
 		{
 			this._facebook.AuthenticationSuccess += this.onFacebookSuccess;

@@ -20,6 +20,14 @@ namespace lorvinor.controllers
 			this._facebook = facebook;
 		}
 		
+		public override void onInitialize()
+		{
+		}
+		
+		public override void onDispose()
+		{
+		}
+		
 		public override void onStart()
 		{
 			this._facebook.GetInvitableFriendsSuccess += this.onSuccess;

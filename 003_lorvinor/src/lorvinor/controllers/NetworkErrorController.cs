@@ -9,6 +9,18 @@ namespace lorvinor.controllers {
 		
 		public global::sm.shared.ControllerFactory _controllerFactory;
 		
+		public override void onInitialize() {
+		}
+		
+		
+		public override void onStop() {
+		}
+		
+		
+		public override void onDispose() {
+		}
+		
+		
 		public override void onStart() {
 			global::lorvinor.controllers.popup.ErrorPopupController popup = this._controllerFactory.createEx<global::lorvinor.controllers.popup.ErrorPopupController>(typeof(global::lorvinor.controllers.popup.ErrorPopupController), null).withContext(this._viewContext).build();
 			popup.setErrorData(new lorvinor.presenters.SystemPopupData("Network Error", "Please check your internet connection and try again.", "RETRY", default(string)));

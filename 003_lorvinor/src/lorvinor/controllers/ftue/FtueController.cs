@@ -16,6 +16,10 @@ namespace lorvinor.controllers.ftue {
 		
 		public global::lorvinor.controllers.ftue.FtueFixedGameTableController _gameTableController;
 		
+		public override void onInitialize() {
+		}
+		
+		
 		public override void onStart() {
 			if (( this.ftueData.progress <= ((double) (10) ) )) {
 				this.showIntro();

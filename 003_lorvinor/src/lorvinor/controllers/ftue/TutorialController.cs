@@ -9,6 +9,18 @@ namespace lorvinor.controllers.ftue {
 		
 		public global::sm.shared.ControllerFactory _controllerFactory;
 		
+		public override void onInitialize() {
+		}
+		
+		
+		public override void onStop() {
+		}
+		
+		
+		public override void onDispose() {
+		}
+		
+		
 		public override void onStart() {
 			global::lorvinor.controllers.ftue.FtueController ftue = this._controllerFactory.createEx<global::lorvinor.controllers.ftue.FtueController>(typeof(global::lorvinor.controllers.ftue.FtueController), null).withContext(this._viewContext).build();
 			this.addController(ftue);

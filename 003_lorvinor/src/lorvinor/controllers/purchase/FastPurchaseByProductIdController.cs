@@ -13,6 +13,18 @@ namespace lorvinor.controllers.purchase {
 		
 		public global::haxe.lang.Null<int> screen;
 		
+		public override void onInitialize() {
+		}
+		
+		
+		public override void onStop() {
+		}
+		
+		
+		public override void onDispose() {
+		}
+		
+		
 		public override void onStart() {
 			global::lorvinor.controllers.purchase.FastPurchaseFlowController.buy(this, this._controllerFactory, this.productId, this.screen);
 		}

@@ -18,6 +18,10 @@ namespace lorvinor.controllers.purchase {
 		
 		public double targetAmount;
 		
+		public override void onInitialize() {
+		}
+		
+		
 		public override void onStart() {
 			if (!string.IsNullOrEmpty(this.productId)) {
 				global::lorvinor.controllers.purchase.FastPurchaseFlowController.buy(this, this._controllerFactory, this.productId, this.screen);

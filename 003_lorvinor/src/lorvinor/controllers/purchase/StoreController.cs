@@ -22,6 +22,10 @@ namespace lorvinor.controllers.purchase {
 			return this.screen = value;
 		}
 		
+		public override void onInitialize() {
+		}
+		
+		
 		public override void onStart() {
 			this._getStoreController = this._controllerFactory.createEx<global::lorvinor.controllers.GetStoreController>(typeof(global::lorvinor.controllers.GetStoreController), null).withContext(this._viewContext).build();
 			this.addController(this._getStoreController);
