@@ -45,6 +45,12 @@ namespace lorvinor.controllers
 				this.serverAuth();
 			}
 		}
+		public override void onInitialize()
+		{
+		}
+		public override void onDispose()
+		{
+		}
 		public override void onStop()
 		{
 			this.unsubscribe();

@@ -33,6 +33,12 @@ namespace lorvinor.controllers
 			this._serviceCommunicator.onAuthentificateError.@add(new Closure(this, "handleAuthError", 1120938652));
 			this.authenticate();
 		}
+		public override void onInitialize()
+		{
+		}
+		public override void onDispose()
+		{
+		}
 		public override void onStop()
 		{
 			this._serviceCommunicator.onAuthentificateData.@remove(new Closure(this, "handleAuthData", 1012567001));
