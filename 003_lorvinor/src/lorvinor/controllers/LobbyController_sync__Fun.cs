@@ -321,7 +321,7 @@ namespace lorvinor.controllers {
 	}
 	
 	/// <summary>
-	/// The league info popup is closed: its controller goes.
+	/// The league info popup is closed: its controller goes and the league info button answers again.
 	/// </summary>
 	public class LobbyController_showLeagueInfoPopup_33__Fun : global::haxe.lang.Function {
 		public LobbyController_showLeagueInfoPopup_33__Fun(global::lorvinor.controllers.popup.LeagueInfoPopupController controller, global::lorvinor.controllers.LobbyController _g, global::haxe.lang.Function errorHandler) : base(1, 0) {
@@ -344,6 +344,7 @@ namespace lorvinor.controllers {
 			}
 			
 			this._g.removeController(this.controller);
+			this._g._lobbyScreen.leagueInfoClicked.add(new global::haxe.lang.Closure(this._g, "onLeagueInfo", 939186620), default(global::haxe.lang.Null<int>));
 			return default(object);
 		}
 	}

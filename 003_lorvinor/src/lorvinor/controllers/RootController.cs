@@ -161,6 +161,9 @@ namespace lorvinor.controllers
 				this._eventDispatcher.addListener("FAST_PURCHASE_POPUP_HIDDEN", new Closure(this, "onFastPurchaseHidden", 780768966));
 
 				this._serviceCommunicator.onPingData.add(new Closure(this, "onPingSuccess", 1417208440));
+				// A deep link opened while the game runs and a new push token reach the handlers below.
+				((momo.signals.SignalBase1<object>) Runtime.getField(this._platformDataProvider, "onDeepLinkClicked", 2083846306, true)).add(new Closure(this, "onDeepLinkClicked", 2083846306));
+				((MobilePushNotificationService) this._pushNotificationService).notificationTokenUpdated.add(new Closure(this, "onNotificationTokenUpdated", 459514380));
 
 				// This must run before the login and preloader start, so the popup sound scope
 				// exists before any popup can be shown.
@@ -205,6 +208,8 @@ namespace lorvinor.controllers
 			this._eventDispatcher.removeListener("FAST_PURCHASE_POPUP_HIDDEN", new Closure(this, "onFastPurchaseHidden", 780768966));
 			
 			this._serviceCommunicator.onPingData.remove(new Closure(this, "onPingSuccess", 1417208440));
+			((momo.signals.SignalBase1<object>) Runtime.getField(this._platformDataProvider, "onDeepLinkClicked", 2083846306, true)).remove(new Closure(this, "onDeepLinkClicked", 2083846306));
+			((MobilePushNotificationService) this._pushNotificationService).notificationTokenUpdated.remove(new Closure(this, "onNotificationTokenUpdated", 459514380));
 		}
 		
 		public override void onDispose()
