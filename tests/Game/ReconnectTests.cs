@@ -31,7 +31,7 @@ namespace Tests.Game
 			public override void processRequest(PFRequestMessage request, haxe.lang.Function onSuccess, haxe.lang.Function onError) => sent.Add(request);
 		}
 
-		class Service : ServiceCommunicator
+		internal class Service : ServiceCommunicator
 		{
 			public readonly List<PFRequestMessage> sent = new List<PFRequestMessage>();
 			public Service(RequestManager requests, lorvinor.events.EventDispatcher events, UserDataProvider user, AppDataProvider app)
