@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Autofac;
 using Xunit;
 using lorvinor.controllers;
+using lorvinor.controllers.popup;
 using lorvinor.data.providers;
 using lorvinor.logic.guest;
 using lorvinor.servercommunication;
@@ -110,6 +111,52 @@ namespace Tests.Game
 			var result = controller.get_result().get_result().value;
 			Assert.Equal(GetLobbyResultType.Error, result.type);
 			Assert.Equal(401, result.error.httpStatus);
+		}
+			/// <summary>The view context the reconnect popup shows in; the test decides how showing ends.</summary>
+		class ViewContext : sydenor.common.ui.IViewContext
+		{
+			public readonly hxasync.TaskCompletionSource<core.OperationResult<lorvinor.presenters.SystemPopupResult>> Shown =
+				new hxasync.TaskCompletionSource<core.OperationResult<lorvinor.presenters.SystemPopupResult>>((hxasync.cancellation.CancellationTokenSource)null);
+
+			public hxasync.Task<core.OperationResult<T>> show<T>(sydenor.common.ui.Popup<T> popup, hxasync.cancellation.CancellationToken cancellationToken, sydenor.common.ui.IShowingBehavior showingBehavior) =>
+				(hxasync.Task<core.OperationResult<T>>)(object)Shown.task;
+
+			public Evtero.Scene.V3.ContainerNode get_view() => null;
+
+			public void Dispose() { }
+		}
+
+		/// <summary>No scenes here: the popup view is made without one.</summary>
+		class NoScenes : sm.shared.UIFactory
+		{
+			public NoScenes() : base(null, null) { }
+			public override T createAndInitialize<T>(System.Type type) => (T)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+		}
+
+		class Restarts : haxe.lang.HxObject, lorvinor.logic.reconnect.IAppRestartLogic
+		{
+			public int count;
+			public void restartApp() => count++;
+		}
+
+		// The reconnect popup's only button, REFRESH, closes it without a value; the app restarts.
+		[Fact]
+		public void RefreshOnTheReconnectPopupRestartsTheApp()
+		{
+			var context = new ViewContext();
+			var popup = new ReconnectPopupController(null, new NoScenes());
+			popup.set_viewContext(context);
+			popup.initialize();
+			popup.start();
+			var restarts = new Restarts();
+			var root = new RootController(null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, events, null, null, null, null, null, null, restarts, null, null, null);
+			var shown = new hxasync.TaskCompletionSource<Unit>((hxasync.cancellation.CancellationTokenSource)null);
+			root.ReconnectPopupControllerCallback(popup, shown)(null);
+
+			context.Shown.setResult(new core.OperationResult<lorvinor.presenters.SystemPopupResult>(default(haxe.lang.Null<lorvinor.presenters.SystemPopupResult>)));
+
+			Assert.Equal(1, restarts.count);
+			Assert.True(shown.task.get_isCompleted());
 		}
 	}
 }

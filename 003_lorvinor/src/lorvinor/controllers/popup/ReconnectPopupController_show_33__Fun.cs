@@ -1,7 +1,7 @@
 namespace lorvinor.controllers.popup {
 	/// <summary>
 	/// The popup was left: a shown popup ends the controller's task with its value (Unit: the system popup's own result is not passed on), a
-	/// popup closed without one cancels it, and a failed show goes to the error handler.
+	/// popup closed without one (its close button sends none) ends it too, and a failed show goes to the error handler.
 	/// </summary>
 	public class ReconnectPopupController_show_33__Fun : global::haxe.lang.Function {
 		public ReconnectPopupController_show_33__Fun(global::haxe.lang.Function onError, global::hxasync.TaskCompletionSource<global::Unit> tcs) : base(1, 0) {
@@ -25,7 +25,7 @@ namespace lorvinor.controllers.popup {
 				this.onError.__hx_invoke1_o(0.0, task.getResult().error);
 			}
 			else {
-				this.tcs.setCancelled();
+				this.tcs.setResult(global::Unit.NOTHING);
 			}
 			
 			return default(object);
