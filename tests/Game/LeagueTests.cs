@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Autofac;
 using Xunit;
 using lorvinor.data.dto;
 using lorvinor.data.providers;
@@ -39,6 +40,27 @@ namespace Tests.Game
 		public Heard() : base(1, 0) { }
 		public object value => values.Count == 0 ? null : values[values.Count - 1];
 		public override object __hx_invoke1_o(double f, object d) { values.Add(d == haxe.lang.Runtime.undefined ? f : d); return null; }
+	}
+
+	/// <summary>The view context a popup shows in; the test decides how showing ends.</summary>
+	class ShownIn<R> : sydenor.common.ui.IViewContext
+	{
+		public readonly hxasync.TaskCompletionSource<core.OperationResult<R>> Shown =
+			new hxasync.TaskCompletionSource<core.OperationResult<R>>((hxasync.cancellation.CancellationTokenSource)null);
+
+		public hxasync.Task<core.OperationResult<T>> show<T>(sydenor.common.ui.Popup<T> popup, hxasync.cancellation.CancellationToken cancellationToken, sydenor.common.ui.IShowingBehavior showingBehavior) =>
+			(hxasync.Task<core.OperationResult<T>>)(object)Shown.task;
+
+		public Evtero.Scene.V3.ContainerNode get_view() => null;
+
+		public void Dispose() { }
+	}
+
+	/// <summary>No scenes here: a popup view is made without one.</summary>
+	class NoScenes : sm.shared.UIFactory
+	{
+		public NoScenes() : base(null, null) { }
+		public override T createAndInitialize<T>(System.Type type) => (T)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
 	}
 
 	public class LeagueTests
@@ -82,6 +104,42 @@ namespace Tests.Game
 			var bonus = Assert.IsType<ClaimBonusResponseDTO>(data.value).result;
 			Assert.Equal(500, bonus.bonusAmount);
 			Assert.Equal("01:00:00", bonus.bonusTime);
+		}
+
+		// The server's league result (popup type 13) names the popup by the player's <status>.
+		[Fact]
+		public void LeagueEndMessageOpensThePopupItsStatusNames()
+		{
+			using (var platform = new Tests.Engine.NullPlatform(Tests.Engine.GameTests.EmptyZip()))
+			using (var game = new Tests.Scenes.SceneGame(platform))
+			{
+				var builder = new ContainerBuilder();
+				builder.RegisterModule(new lorvinor.serverpopup.ServerPopupModule());
+				builder.RegisterInstance<Evtero.Game>(game);
+				builder.Register(c => new NoScenes()).As<sm.shared.UIFactory>();
+				builder.Register(c => new sm.shared.ControllerFactory(c.Resolve<ILifetimeScope>()));
+				using (var container = builder.Build())
+				{
+					var context = new ShownIn<lorvinor.presenters.popup.leagueend.LeagueEndedPopupResult>();
+					var popupData = new ServerPopupDTO(haxe.lang.EmptyObject.EMPTY);
+					popupData.message = "<t>13</t><status>DEMOTED</status><leagueName>Bronze</leagueName><leagueId>1</leagueId>"
+						+ "<prevLeagueName>Silver</prevLeagueName><prevLeagueId>2</prevLeagueId><prevLeaguePosition>48</prevLeaguePosition><roomUnlocked>false</roomUnlocked>";
+					var leagueEnd = container.Resolve<sm.shared.ControllerFactory>()
+						.createExNamed<lorvinor.controllers.popup.DynamicPopupController>(typeof(lorvinor.controllers.popup.DynamicPopupController), "LEAGUE_END_POPUP", null)
+						.withContext(context).build();
+					leagueEnd.setupData(popupData);
+					leagueEnd.start();
+
+					var popup = Assert.IsType<lorvinor.controllers.popup.leagueend.LeagueEndDemotedPopupController>(leagueEnd._childControllers[0]);
+					Assert.Equal("Silver", popup._data.prevLeagueName);
+					Assert.Equal(2, popup._data.prevLeagueId);
+					Assert.Equal("48", popup._data.prevLeaguePosition);
+					Assert.Equal(1, popup._data.leagueId);
+
+					context.Shown.setResult(new core.OperationResult<lorvinor.presenters.popup.leagueend.LeagueEndedPopupResult>(default(haxe.lang.Null<lorvinor.presenters.popup.leagueend.LeagueEndedPopupResult>)));
+					Assert.Equal(lorvinor.serverpopup.ServerPopupResultType.CLOSED, ((lorvinor.serverpopup.ServerPopupResult)leagueEnd.get_result().get_result().value).type);
+				}
+			}
 		}
 
 		// The lobby shows its own error popup for a failed leagues-info request; an expired session

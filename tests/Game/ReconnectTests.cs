@@ -112,28 +112,7 @@ namespace Tests.Game
 			Assert.Equal(GetLobbyResultType.Error, result.type);
 			Assert.Equal(401, result.error.httpStatus);
 		}
-			/// <summary>The view context the reconnect popup shows in; the test decides how showing ends.</summary>
-		class ViewContext : sydenor.common.ui.IViewContext
-		{
-			public readonly hxasync.TaskCompletionSource<core.OperationResult<lorvinor.presenters.SystemPopupResult>> Shown =
-				new hxasync.TaskCompletionSource<core.OperationResult<lorvinor.presenters.SystemPopupResult>>((hxasync.cancellation.CancellationTokenSource)null);
-
-			public hxasync.Task<core.OperationResult<T>> show<T>(sydenor.common.ui.Popup<T> popup, hxasync.cancellation.CancellationToken cancellationToken, sydenor.common.ui.IShowingBehavior showingBehavior) =>
-				(hxasync.Task<core.OperationResult<T>>)(object)Shown.task;
-
-			public Evtero.Scene.V3.ContainerNode get_view() => null;
-
-			public void Dispose() { }
-		}
-
-		/// <summary>No scenes here: the popup view is made without one.</summary>
-		class NoScenes : sm.shared.UIFactory
-		{
-			public NoScenes() : base(null, null) { }
-			public override T createAndInitialize<T>(System.Type type) => (T)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
-		}
-
-		class Restarts : haxe.lang.HxObject, lorvinor.logic.reconnect.IAppRestartLogic
+			class Restarts : haxe.lang.HxObject, lorvinor.logic.reconnect.IAppRestartLogic
 		{
 			public int count;
 			public void restartApp() => count++;
@@ -143,7 +122,7 @@ namespace Tests.Game
 		[Fact]
 		public void RefreshOnTheReconnectPopupRestartsTheApp()
 		{
-			var context = new ViewContext();
+			var context = new ShownIn<lorvinor.presenters.SystemPopupResult>();
 			var popup = new ReconnectPopupController(null, new NoScenes());
 			popup.set_viewContext(context);
 			popup.initialize();
