@@ -77,7 +77,7 @@ namespace momo.signals
 		{
 			if (( hash == 1125490259 ))
 			{
-				this.emit(((T1) (dynargs[0]) ), ((T2) (dynargs[1]) ), ((T3) (dynargs[2]) ));
+				this.emit(global::haxe.lang.Runtime.genericCast<T1>(dynargs[0]), global::haxe.lang.Runtime.genericCast<T2>(dynargs[1]), global::haxe.lang.Runtime.genericCast<T3>(dynargs[2]));
 				return null;
 			}
 			
