@@ -7,7 +7,7 @@ public class Std
 
 	public static string @string(object s)
 	{
-		return haxe.lang.Runtime.toString(s);
+		return haxe.lang.Runtime.toString(s) ?? "null";
 	}
 
 	public static bool @is(object v, object t)

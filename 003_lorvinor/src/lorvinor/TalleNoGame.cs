@@ -242,7 +242,7 @@ namespace lorvinor
 		public virtual     void loadNextResourcePackage()
 		{
 			// shift() returns null once the queue is empty, and that ends the chain.
-			string packageName = ((string) (this._essentialResources.shift().toDynamic()));
+			string packageName = global::haxe.lang.Runtime.toString(this._essentialResources.shift().toDynamic());
 			
 			if (( ! (global::System.String.Equals(packageName, null)) )) 
 			{

@@ -70,7 +70,7 @@ namespace haxe.ds
 		{
 			var sb = new System.Text.StringBuilder("{");
 			for (int i = 0; i < this.order.Count; i++)
-				sb.Append(i > 0 ? ", " : "").Append(haxe.lang.Runtime.toString(this.order[i])).Append(" => ").Append(haxe.lang.Runtime.toString(this.d[this.order[i]]));
+				sb.Append(i > 0 ? ", " : "").Append(global::Std.@string(this.order[i])).Append(" => ").Append(global::Std.@string(this.d[this.order[i]]));
 			return sb.Append("}").ToString();
 		}
 

@@ -60,9 +60,13 @@ namespace haxe.lang
 			return Convert.ToBoolean(o, CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>
+		/// Haxe's own conversion: null stays null (the generated code tests for it); Std.string and
+		/// string concatenation write it as "null".
+		/// </summary>
 		public static string toString(object o)
 		{
-			if (o == null) return "null";
+			if (o == null) return null;
 			if (o is string s) return s;
 			if (o is bool b) return b ? "true" : "false";
 			if (o is double d) return numberToString(d);
@@ -83,7 +87,7 @@ namespace haxe.lang
 
 		public static string concat(object a, object b)
 		{
-			return toString(a) + toString(b);
+			return (toString(a) ?? "null") + (toString(b) ?? "null");
 		}
 
 		public static T genericCast<T>(object o)

@@ -93,7 +93,7 @@ namespace haxe.lang
 
 		public void add(object x)
 		{
-			b.Append(Runtime.toString(x));
+			b.Append(global::Std.@string(x));
 		}
 
 		public void addChar(int c)
