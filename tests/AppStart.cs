@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 
 namespace Tests
@@ -5,12 +6,19 @@ namespace Tests
 	static class AppStart
 	{
 		/// <summary>
+		/// The log collector the app's logger sends to: a listener on this machine (the logger reads its address once).
+		/// </summary>
+		internal static Services004.LocalServer LogCollector;
+
+		/// <summary>
 		/// The app sets up its logger before anything logs (MainActivity.OnCreate): the game's log
 		/// printers write through it.
 		/// </summary>
 		[ModuleInitializer]
 		internal static void InitializeLogger()
 		{
+			LogCollector = new Services004.LocalServer(200, "logs-key-1");
+			Environment.SetEnvironmentVariable("VELVADEX_LOGS_URL", LogCollector.Url + "logs/collect");
 			VelvaDex.Haxe.Logs.Logger.Initialize();
 		}
 	}

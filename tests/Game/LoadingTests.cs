@@ -1,0 +1,43 @@
+using System;
+using System.Threading;
+using Android.OS;
+using OpenTK.Platform.Android;
+using Xunit;
+using lorvinor.controllers;
+
+namespace Tests.Game
+{
+	[Collection("Android game")]
+	public class LoadingTests
+	{
+		static void RunFrames(AndroidGameView view, Func<bool> done)
+		{
+			for (int i = 0; i < 500 && !done(); i++)
+			{
+				Looper.MainLooper.RunPending();
+				view.RunFrame(1.0 / 60);
+				Thread.Sleep(10);
+			}
+		}
+
+		[Fact]
+		public void PreloaderLoadsTheQueuedPackage()
+		{
+			Looper.PrepareMainLooper();
+			VelvaDex.Android.MainActivity activity = new VelvaDex.Android.MainActivity { Intent = new Android.Content.Intent(Android.Content.Intent.ActionMain) };
+			activity.PerformCreate(null);
+			activity.PerformResume();
+			AndroidGameView view = (AndroidGameView)((Android.Views.ViewGroup)activity.ContentView).GetChildAt(1);
+			RunFrames(view, () => activity.Game is lorvinor.TalleNoGame game && game._rootController != null);
+			RootController root = PFApp.game._rootController;
+
+			var preloader = new PreloaderController(null, PFApp.game.get_resourceManager());
+			preloader._contentResolver = sydenor.common.resources.ContentManagerResolver.instance;
+			preloader.resetResult();
+			preloader.addResourceToLoad("Ftue");
+			RunFrames(view, () => preloader.get_result().get_isCompleted());
+			Assert.True(preloader.get_result().get_isCompleted());
+			Assert.NotNull(PFApp.game.get_resourceManager().getOwnedContentManager("Ftue"));
+		}
+	}
+}
