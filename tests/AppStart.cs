@@ -10,6 +10,9 @@ namespace Tests
 		/// </summary>
 		internal static Services004.LocalServer LogCollector;
 
+		/// <summary>The app's logger (tests that make their own logger replace the shared instance).</summary>
+		internal static VelvaDex.Haxe.Logs.BaseLogger AppLogger;
+
 		/// <summary>
 		/// The app sets up its logger before anything logs (MainActivity.OnCreate): the game's log
 		/// printers write through it.
@@ -20,6 +23,7 @@ namespace Tests
 			LogCollector = new Services004.LocalServer(200, "logs-key-1");
 			Environment.SetEnvironmentVariable("VELVADEX_LOGS_URL", LogCollector.Url + "logs/collect");
 			VelvaDex.Haxe.Logs.Logger.Initialize();
+			AppLogger = VelvaDex.Haxe.Logs.BaseLogger.Instance;
 		}
 	}
 }

@@ -2,17 +2,76 @@ using System;
 using System.Threading.Tasks;
 using Xunit;
 using lorvinor.controllers.popup;
+using System.Threading;
+using Android.OS;
+using OpenTK.Platform.Android;
 using lorvinor.log;
 
 namespace Tests.Game
 {
+	[Collection("Android game")]
 	public class CrashLogTests
 	{
+		class RecordingTracker : haxe.lang.HxObject, lorvinor.controllers.analytics.IAnalyticsTracker
+		{
+			public readonly System.Collections.Generic.List<string> Events = new System.Collections.Generic.List<string>();
+			public void trackEvent(string @event, haxe.ds.StringMap<object> parameters, haxe.lang.Null<int> lifeTimeValue) =>
+				Events.Add(@event + " " + Std.@string(parameters.@get("ItemPrice").toDynamic()) + " " + (lifeTimeValue.hasValue ? lifeTimeValue.@value.ToString() : "-"));
+			public void trackPurchase(double cost, string @event, string currency) { }
+			public void trackKeyPerformanceEvent(string @event, haxe.lang.Null<int> count) { }
+			public void trackRetention() { }
+			public void trackFirstTimeDeposit(double cost) { }
+			public void trackLevelFiveReached(int previousLevel, int reachedLevel) { }
+		}
+
+		// A purchase from the store's payment page (StoreController tells it with the item's price): the started
+		// root controller's analytics handler tracks it with the price, and its value in cents.
+		[Fact]
+		public void PaymentPagePurchaseIsTrackedWithItsPriceInCents()
+		{
+			Looper.PrepareMainLooper();
+			var activity = new VelvaDex.Android.MainActivity { Intent = new Android.Content.Intent(Android.Content.Intent.ActionMain) };
+			activity.PerformCreate(null);
+			activity.PerformResume();
+			var view = (AndroidGameView)((Android.Views.ViewGroup)activity.ContentView).GetChildAt(1);
+			RunFrames(view, () => activity.Game is lorvinor.TalleNoGame game && game._rootController != null);
+			var tracker = new RecordingTracker();
+			PFApp.game._rootController._analyticsTracker = tracker;
+
+			PFApp.game._rootController._eventDispatcher.dispatchEvent("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", 4.99);
+
+			Assert.Equal(new[] { "_PaymentPage_PurchaseCompleted 4.99 499" }, tracker.Events);
+			activity.PerformPause();
+			activity.PerformStop();
+			activity.PerformDestroy();
+		}
+
+		static void RunFrames(AndroidGameView view, Func<bool> done)
+		{
+			for (int i = 0; i < 500 && !done(); i++)
+			{
+				Looper.MainLooper.RunPending();
+				view.RunFrame(1.0 / 60);
+				Thread.Sleep(10);
+			}
+		}
+	}
+
+	// In turn with the service tests, whose loggers of their own replace the app's shared one.
+	[Collection("Android host")]
+	public class SendLogsTests
+	{
+		class AppLogger : VelvaDex.Haxe.Logs.BaseLogger
+		{
+			internal static void Reinstate() => Instance = AppStart.AppLogger;
+		}
+
 		// The send-logs popup's step: PFLog.send has the app's logger (005) upload its log files to the collector,
 		// and the key the collector answers comes back to the popup's callback.
 		[Fact]
 		public async Task SentLogsAreAnsweredWithTheCollectorsKey()
 		{
+			AppLogger.Reinstate();
 			var reply = new TaskCompletionSource<string>();
 			PFLog.send(new SendLogsState_process_Fun(key => reply.TrySetResult("sent " + key)),
 				new SendLogsState_process_Fun(message => reply.TrySetResult("failed " + message)));

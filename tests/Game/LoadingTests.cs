@@ -20,6 +20,9 @@ namespace Tests.Game
 			}
 		}
 
+		// After the login the root controller has the preloader load the tutorial's package (preloadFtue): the
+		// content resolver loads it, the preloader builds it into the game's resources and its result completes.
+		// (The preloader's splash scene is not in the repository, so the controller runs without it.)
 		[Fact]
 		public void PreloaderLoadsTheQueuedPackage()
 		{
@@ -38,6 +41,9 @@ namespace Tests.Game
 			RunFrames(view, () => preloader.get_result().get_isCompleted());
 			Assert.True(preloader.get_result().get_isCompleted());
 			Assert.NotNull(PFApp.game.get_resourceManager().getOwnedContentManager("Ftue"));
+			activity.PerformPause();
+			activity.PerformStop();
+			activity.PerformDestroy();
 		}
 	}
 }

@@ -72,6 +72,30 @@ namespace Tests.Game
 			End(activity);
 		}
 
+		// The Facebook dialog cancelled (the Android stand-in answers it so): the returning player goes on as a guest,
+		// and the next start asks Facebook no more.
+		[Fact]
+		public void CancelledFacebookLoginGoesOnAsGuest()
+		{
+			AnsweringMainActivity activity = Start(out AndroidGameView view);
+			RootController root = PFApp.game._rootController;
+			Xamarin.Facebook.AccessToken.CurrentAccessToken = null;
+
+			LoginController login = PFApp.game._controllerFactory.createEx<LoginController>(typeof(LoginController), null)
+				.withContext(root.get_viewContext()).withCanvas(root._rootScene).build();
+			login._guestLoginHelper.setFBToken(true);
+			root.addController(login);
+			int requestCode = 0;
+			RunFrames(view, () => activity.Started.TryTake(out requestCode));
+			activity.PerformActivityResult(requestCode, Result.Canceled, null);
+			RunFrames(view, () => login.get_result().get_isCompleted());
+
+			Assert.True(login.get_result().get_result().value.success);
+			Assert.Null(root._userDataProvider.accessToken);
+			Assert.False(login._guestLoginHelper.hasFBAccessToken());
+			End(activity);
+		}
+
 		// The client version check's update popup: its UPDATE button tells the root controller, which opens the
 		// game's store page.
 		[Fact]

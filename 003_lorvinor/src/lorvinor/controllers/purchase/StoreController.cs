@@ -6,9 +6,17 @@ namespace lorvinor.controllers.purchase {
 	/// Ends with the purchase's result, or Error when the page was closed or could not load.
 	/// </summary>
 	public class StoreController : global::sm.shared.UIControllerWithResultBase1<global::lorvinor.controllers.purchase.PurchaseResult> {
-		public StoreController(global::sm.shared.UIFactory uiFactory, global::sm.shared.ControllerFactory controllerFactory) : base(uiFactory, null) {
+		public StoreController(global::sm.shared.UIFactory uiFactory, global::sm.shared.ControllerFactory controllerFactory, global::lorvinor.events.EventDispatcher eventDispatcher) : base(uiFactory, null) {
 			this._controllerFactory = controllerFactory;
+			this._eventDispatcher = eventDispatcher;
 		}
+		
+		/// <summary>
+		/// Tells the root controller's analytics of the payment page's picks and purchases, with the item's price.
+		/// </summary>
+		public global::lorvinor.events.EventDispatcher _eventDispatcher;
+		
+		public double _selectedPrice;
 		
 		public global::sm.shared.ControllerFactory _controllerFactory;
 		
@@ -37,6 +45,14 @@ namespace lorvinor.controllers.purchase {
 			this._paymentPage.setup(store);
 			this.addController(this._paymentPage);
 			global::hxasync.tools.AsyncCallStack.csWrap<global::lorvinor.presenters.PaymentPagePopupResult>(this._paymentPage.get_result()).continueWith<object>(new global::lorvinor.controllers.purchase.StoreController_showPaymentPage_33__Fun(this), null, null);
+		}
+		
+		public override void complete(global::lorvinor.controllers.purchase.PurchaseResult result) {
+			if (result.type == global::lorvinor.controllers.purchase.PurchaseResultType.Success) {
+				this._eventDispatcher.dispatchEvent("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", this._selectedPrice);
+			}
+			
+			base.complete(result);
 		}
 		
 		public virtual void fail() {
@@ -84,6 +100,8 @@ namespace lorvinor.controllers.purchase {
 			this._g.removeController(this._g._paymentPage);
 			global::lorvinor.presenters.PaymentPagePopupResult result = (task.get_isFaulted() || task.get_isCancelled()) ? null : task.get_result().value;
 			if (result != null && result.type == global::lorvinor.presenters.PaymentPageResultType.Selected) {
+				this._g._selectedPrice = result.price;
+				this._g._eventDispatcher.dispatchEvent("ANALYTICS_PAYMENT_PAGE_ITEM_CLICKED", result.price);
 				global::lorvinor.controllers.purchase.FastPurchaseFlowController.buy(this._g, this._g._controllerFactory, result.productId, this._g.screen);
 			}
 			else {
