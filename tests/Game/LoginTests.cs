@@ -47,14 +47,17 @@ namespace Tests.Game
 			activity.PerformDestroy();
 		}
 
-		// A player who had signed in with Facebook starts the game: the login asks Facebook (005) for its token,
-		// the player accepts the dialog, and the server signs the player in with that token.
+		// A player who had signed in with Facebook starts the game: after the launch data the login asks Facebook
+		// (005) for the permissions the server named, the player accepts the dialog, and the server signs the
+		// player in with the token.
 		[Fact]
 		public void ReturningFacebookPlayerSignsInWithTheFacebookToken()
 		{
 			AnsweringMainActivity activity = Start(out AndroidGameView view);
 			RootController root = PFApp.game._rootController;
 			Xamarin.Facebook.AccessToken.CurrentAccessToken = null;
+			hxasync.Task<Unit> launchData = root.getPostTrackingData();
+			RunFrames(view, () => launchData.get_isCompleted());
 
 			LoginController login = PFApp.game._controllerFactory.createEx<LoginController>(typeof(LoginController), null)
 				.withContext(root.get_viewContext()).withCanvas(root._rootScene).build();
@@ -67,6 +70,7 @@ namespace Tests.Game
 
 			Assert.True(login.get_result().get_result().value.success);
 			Assert.Equal("stand-in-access-token", root._userDataProvider.accessToken);
+			Assert.Equal(new[] { "public_profile", "email", "user_friends" }, Xamarin.Facebook.AccessToken.CurrentAccessToken.Permissions);
 			Assert.True(login._guestLoginHelper.hasFBAccessToken());
 			login._guestLoginHelper.setFBToken(false);
 			End(activity);

@@ -23,9 +23,11 @@ namespace lorvinor.controllers
 		public VelvaDex.Haxe.Facebook.IFacebook _facebook;
 		public UserDataProvider _userDataProvider;
 		public GuestLoginHelper _guestLoginHelper;
+		public SessionDataProvider _sessionDataProvider;
 		public bool _connecting;
-		public LoginController(UIFactory uiFactory, ControllerFactory controllerFactory, ILoginLogic loginLogic, VelvaDex.Haxe.Facebook.IFacebook facebook, UserDataProvider userDataProvider, GuestLoginHelper guestLoginHelper) : base(uiFactory, null)
+		public LoginController(UIFactory uiFactory, ControllerFactory controllerFactory, ILoginLogic loginLogic, VelvaDex.Haxe.Facebook.IFacebook facebook, UserDataProvider userDataProvider, GuestLoginHelper guestLoginHelper, SessionDataProvider sessionDataProvider) : base(uiFactory, null)
 		{
+			this._sessionDataProvider = sessionDataProvider;
 			this._controllerFactory = controllerFactory;
 			this._loginLogic = loginLogic;
 			this._facebook = facebook;
@@ -60,7 +62,8 @@ namespace lorvinor.controllers
 			this._facebook.AuthenticationSuccess += this.onFacebookSuccess;
 			this._facebook.AuthenticationFailed += this.onFacebookFailed;
 			this._facebook.AuthenticationCancelled += this.onFacebookCancelled;
-			this._loginLogic.login(LoginController.FACEBOOK_SCOPE, this._connecting);
+			// The permissions the server answered at launch (PostClientTrackingDataOnLaunch).
+			this._loginLogic.login(this._sessionDataProvider.getFBReadPermissions().concat(this._sessionDataProvider.getFBWritePermissions()), this._connecting);
 		}
 		public virtual void unsubscribe()
 		{
