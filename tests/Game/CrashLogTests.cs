@@ -12,16 +12,16 @@ namespace Tests.Game
 	[Collection("Android game")]
 	public class CrashLogTests
 	{
-		class RecordingTracker : haxe.lang.HxObject, lorvinor.controllers.analytics.IAnalyticsTracker
+		/// <summary>The platform's analytics service (005's AnalyticsTracker in the app): it keeps what it is told.</summary>
+		class RecordingAnalytics : VelvaDex.Haxe.Analytics.IAnalyticsService
 		{
 			public readonly System.Collections.Generic.List<string> Events = new System.Collections.Generic.List<string>();
-			public void trackEvent(string @event, haxe.ds.StringMap<object> parameters, haxe.lang.Null<int> lifeTimeValue) =>
-				Events.Add(@event + " " + Std.@string(parameters.@get("ItemPrice").toDynamic()) + " " + (lifeTimeValue.hasValue ? lifeTimeValue.@value.ToString() : "-"));
-			public void trackPurchase(double cost, string @event, string currency) { }
-			public void trackKeyPerformanceEvent(string @event, haxe.lang.Null<int> count) { }
-			public void trackRetention() { }
-			public void trackFirstTimeDeposit(double cost) { }
-			public void trackLevelFiveReached(int previousLevel, int reachedLevel) { }
+			public void TrackUserInteractionEvent(string eventName, System.Collections.Generic.Dictionary<string, string> attributes, long customerValueIncrease = 0) =>
+				Events.Add(eventName + " " + string.Join(",", attributes) + " " + customerValueIncrease);
+			public void TrackUserInteractionEvent(string eventName) => Events.Add(eventName);
+			public void TrackPurchaseEvent(double cost, string currency) { }
+			public void TrackPurchaseEvent(string eventName, double cost, string currency) { }
+			public void TrackKeyPerformanceEvent(string eventName, int count) { }
 		}
 
 		// A purchase from the store's payment page (StoreController tells it with the item's price): the started
@@ -35,12 +35,12 @@ namespace Tests.Game
 			activity.PerformResume();
 			var view = (AndroidGameView)((Android.Views.ViewGroup)activity.ContentView).GetChildAt(1);
 			RunFrames(view, () => activity.Game is lorvinor.TalleNoGame game && game._rootController != null);
-			var tracker = new RecordingTracker();
-			PFApp.game._rootController._analyticsTracker = tracker;
+			var analytics = new RecordingAnalytics();
+			PFApp.game._rootController._analyticsTracker = new lorvinor.controllers.analytics.CsAnalyticsTracker(analytics);
 
 			PFApp.game._rootController._eventDispatcher.dispatchEvent("ANALYTICS_PAYMENT_PAGE_PURCHASE_SUCESSFULL", 4.99);
 
-			Assert.Equal(new[] { "_PaymentPage_PurchaseCompleted 4.99 499" }, tracker.Events);
+			Assert.Equal(new[] { "_PaymentPage_PurchaseCompleted [ItemPrice, 4.99] 499" }, analytics.Events);
 			activity.PerformPause();
 			activity.PerformStop();
 			activity.PerformDestroy();
