@@ -76,7 +76,7 @@ namespace Tests.Game
 			End(activity);
 		}
 
-		// The Facebook dialog cancelled (the Android stand-in answers it so): the returning player goes on as a guest,
+		// The player closes the Facebook dialog: the returning player goes on as a guest,
 		// and the next start asks Facebook no more.
 		[Fact]
 		public void CancelledFacebookLoginGoesOnAsGuest()
