@@ -237,7 +237,9 @@ namespace haxe.lang
 		{
 			if (obj == null) throw HaxeException.wrap("Cannot call field '" + field + "' of null.");
 			object[] a = toArgs(args);
-			if (obj is IHxObject hx && !(obj is System.Type)) return hx.__hx_invokeField(field, FieldLookup.hash(field), args);
+			// A class's generated __hx_invokeField sends its own methods here to be called by reflection; only an
+			// anonymous structure calls the function it holds.
+			if (obj is DynamicObject hx) return hx.__hx_invokeField(field, FieldLookup.hash(field), args);
 			if (obj is string s) return StringMethod.call(s, field, a);
 			System.Type t = obj as System.Type ?? obj.GetType();
 			object target = obj is System.Type ? null : obj;
