@@ -100,6 +100,24 @@ namespace Tests.Game
 			Assert.Equal("Nice hand!", ((PlayerInTableDTO)round.Players[1]).ChatText);
 		}
 
+		// A rebuy at the table the player sits at: the server answers with the round, the player's new stack in it.
+		[Fact]
+		public void RebuyIsSentForTheTableAndItsRoundHoldsThePlayersNewStack()
+		{
+			var server = new AnsweringRequests { Body = @"{ ""PokerRound"": " + Round + " }" };
+			var table = Table(server);
+			var data = new Heard();
+			table.onRegisterGameData.addOnce(data);
+
+			table.registerGame(1001, 990, 501);
+
+			var request = Assert.Single(server.Sent);
+			Assert.Equal("RegisterGame", request.apiMethod);
+			Assert.Equal(new[] { 990.0, 501 }, new[] { "buyIn", "pokerGameId" }.Select(name => haxe.lang.Runtime.toDouble(Field(request, name))));
+			var round = Assert.IsType<RegisterGameResponseDTO>(data.value).pokerRound;
+			Assert.Equal(990, new GameTableProcessor(1001, 5, null).getCurrentUserInfo(round.Players).Stack);
+		}
+
 		// Leaving the table tells the server which game the player leaves; its answer ends the table.
 		[Fact]
 		public void LeaveIsSentForTheGameAndItsAnswerEndsTheTable()
