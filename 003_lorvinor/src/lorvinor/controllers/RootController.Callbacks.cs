@@ -268,6 +268,7 @@ namespace lorvinor.controllers
 			return (getStoreResult) =>
 			{
 				this.removeController(getStoreController);
+				if (getStoreResult.type == GetStoreResultType.Success) this._fastPurchaseItemsProvider.setupFastPurchaseItems(getStoreResult.data.Items);
 			};
 		}
 
