@@ -4,8 +4,8 @@ namespace lorvinor.controllers
 {
     /// <summary>
     /// The panel at the top of the lobby and the table: the player's chips and level and the
-    /// menu. Its Facebook button is passed on to whoever shows the panel; settings, rate-us and
-    /// full screen are handled here.
+    /// menu. Its Facebook button and the settings popup's connect and sign-out are passed on to
+    /// whoever shows the panel; settings, support, rate-us and full screen are handled here.
     /// </summary>
     public class TopPanelController : global::sm.shared.UIControllerBase
     {
@@ -18,9 +18,11 @@ namespace lorvinor.controllers
         public global::momo.signals.SignalBase0 fbLoginFromSettings;
         public global::momo.signals.SignalBase0 logoutClicked;
         public global::sm.shared.ControllerFactory _controllerFactory;
-        public TopPanelController(global::sm.shared.UIFactory uiFactory, global::lorvinor.logic.rateapp.IRateAppLogic rateAppLogic, global::lorvinor.controllers.facebook.fullscreenlogic.IToggleFullScreenLogic fullScreenLogic, global::sm.shared.ControllerFactory controllerFactory) : base(uiFactory, null)
+        public global::lorvinor.logic.SupportPageLogic _supportPageLogic;
+        public TopPanelController(global::sm.shared.UIFactory uiFactory, global::lorvinor.logic.rateapp.IRateAppLogic rateAppLogic, global::lorvinor.controllers.facebook.fullscreenlogic.IToggleFullScreenLogic fullScreenLogic, global::sm.shared.ControllerFactory controllerFactory, global::lorvinor.logic.SupportPageLogic supportPageLogic) : base(uiFactory, null)
         {
             this._controllerFactory = controllerFactory;
+            this._supportPageLogic = supportPageLogic;
             this._rateAppLogic = rateAppLogic;
             this._fullScreenLogic = fullScreenLogic;
             this.fbLoginClicked = global::momo.signals._Signal0.Signal0_Impl_._new();
@@ -38,6 +40,7 @@ namespace lorvinor.controllers
             this._view.rateUsClicked.@add(new global::haxe.lang.Closure(this, "onRateUsClicked", 1590624005));
             this._view.fullScreenClicked.@add(new global::haxe.lang.Closure(this, "onFullScreenClicked", 1843196350));
             this._view.settingsClicked.@add(new global::haxe.lang.Closure(this, "onSettingsClicked", global::haxe.lang.FieldLookup.hash("onSettingsClicked")));
+            this._view.supportClicked.@add(new global::haxe.lang.Closure(this, "onSupportClicked", global::haxe.lang.FieldLookup.hash("onSupportClicked")));
         }
         public override void onStop()
         {
@@ -45,6 +48,7 @@ namespace lorvinor.controllers
             this._view.rateUsClicked.@remove(new global::haxe.lang.Closure(this, "onRateUsClicked", 1590624005));
             this._view.fullScreenClicked.@remove(new global::haxe.lang.Closure(this, "onFullScreenClicked", 1843196350));
             this._view.settingsClicked.@remove(new global::haxe.lang.Closure(this, "onSettingsClicked", global::haxe.lang.FieldLookup.hash("onSettingsClicked")));
+            this._view.supportClicked.@remove(new global::haxe.lang.Closure(this, "onSupportClicked", global::haxe.lang.FieldLookup.hash("onSupportClicked")));
             this._canvas.RemoveChild(((global::Evtero.Scene.V3.AbstractNode) (this._view) ));
         }
         public override void onDispose()
@@ -81,16 +85,33 @@ namespace lorvinor.controllers
             this.fbLoginClicked.emit();
         }
         /// <summary>
-        /// The settings popup shows over the panel's screen until it is closed.
+        /// The settings popup shows over the panel's screen until it is closed; closed by its header's
+        /// connect or sign-out, it raises fbLoginFromSettings or logoutClicked.
         /// </summary>
         public virtual void onSettingsClicked()
         {
             global::lorvinor.controllers.popup.SettingsPopupController popup = this._controllerFactory.createEx<global::lorvinor.controllers.popup.SettingsPopupController>(typeof(global::lorvinor.controllers.popup.SettingsPopupController), null).withContext(this.get_viewContext()).build();
             this.addController(popup);
-            global::hxasync.tools.AsyncCallStack.csWrap<global::Unit>(popup.get_result()).continueWith<object>(delegate (global::hxasync.Task<global::Unit> t) {
+            global::hxasync.tools.AsyncCallStack.csWrap<string>(popup.get_result()).continueWith<object>(delegate (global::hxasync.Task<string> t) {
                 this.removeController(popup);
+                if (!( t.get_isFaulted() || t.get_isCancelled() ))
+                {
+                    string result = t.getResult();
+                    if (( result == "fbConnect" ))
+                    {
+                        this.fbLoginFromSettings.emit();
+                    }
+                    else if (( result == "signOut" ))
+                    {
+                        this.logoutClicked.emit();
+                    }
+                }
                 return null;
             }, null, null);
+        }
+        public virtual void onSupportClicked()
+        {
+            this._supportPageLogic.openSupportPage();
         }
         public virtual void onRateUsClicked()
         {

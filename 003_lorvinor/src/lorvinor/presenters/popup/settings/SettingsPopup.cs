@@ -1,10 +1,11 @@
 namespace lorvinor.presenters.popup.settings {
 	/// <summary>
-	/// The app settings as switches: row i of the scene (item0, item1, ...) shows the name and state
-	/// of the i-th SettingsItemModel, and toggling its switch hands the new state to the model's
-	/// onActiveChanged. The close button closes it.
+	/// The app settings as switches under the Facebook header: row i of the scene (item0, item1, ...)
+	/// shows the name and state of the i-th SettingsItemModel, and toggling its switch hands the new
+	/// state to the model's onActiveChanged. The header's connect or sign-out closes it with
+	/// "fbConnect" or "signOut", the close button with null.
 	/// </summary>
-	public class SettingsPopup : global::lorvinor.presenters.popup.BasePopup<global::Unit> {
+	public class SettingsPopup : global::lorvinor.presenters.popup.BasePopup<string> {
 		static SettingsPopup() {
 			object sceneMeta = new global::haxe.lang.DynamicObject(new int[]{68505250}, new object[]{new global::Array<object>(new object[]{"Popups/Settings/sceneSettings@.object"})}, new int[0], new double[0]);
 			global::lorvinor.presenters.popup.settings.SettingsPopup.__meta__ = new global::haxe.lang.DynamicObject(new int[]{5541879}, new object[]{sceneMeta}, new int[0], new double[0]);
@@ -43,8 +44,24 @@ namespace lorvinor.presenters.popup.settings {
 		}
 		
 		
+		public virtual void setHeader(global::lorvinor.presenters.popup.settings.SettingsHeaderView header, object model) {
+			this._contItems.AddChild(((global::Evtero.Scene.V3.AbstractNode) (header) ));
+			header.setData(model);
+		}
+		
+		
+		public virtual void onConnectClicked() {
+			this.doClose("fbConnect");
+		}
+		
+		
+		public virtual void onSignOutClicked() {
+			this.doClose("signOut");
+		}
+		
+		
 		public virtual void onCloseClicked() {
-			this.doClose(global::Unit.NOTHING);
+			this.doClose(default(string));
 		}
 		
 		
