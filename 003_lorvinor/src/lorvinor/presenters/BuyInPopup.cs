@@ -142,9 +142,9 @@ namespace lorvinor.presenters
 			string minString = global::lorvinor.utils.TextUtils.amountToShortString(min, default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>));
 			global::Evtero.Utils.EditedLine label1Line = this._label1.EditedLine;
 			label1Line.Text = minString;
-			// The middle label shows half of the range, not min plus half: min 100 and max 500
-			// give 200.
-			string midString = global::lorvinor.utils.TextUtils.amountToShortString(global::Math.round(max - min) / 2d, default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>));
+			// The middle label shows the value at the middle of the bar: min 100 and max 500 give
+			// 300.
+			string midString = global::lorvinor.utils.TextUtils.amountToShortString(min + global::Math.round(max - min) / 2d, default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>));
 			global::Evtero.Utils.EditedLine label2Line = this._label2.EditedLine;
 			label2Line.Text = midString;
 			string maxString = global::lorvinor.utils.TextUtils.amountToShortString(max, default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>));
