@@ -63,20 +63,11 @@ namespace lorvinor {
 
 
 namespace lorvinor {
-	public class TalleNoGame_initResourcesAsync_365__Fun : global::haxe.lang.Function {
-		public TalleNoGame_initResourcesAsync_365__Fun(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.___tryCatch.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as TalleNoGame_OnInitialize_365__Fun.
+	/// </summary>
+	public class TalleNoGame_initResourcesAsync_365__Fun : global::lorvinor.TalleNoGame_OnInitialize_365__Fun {
+		public TalleNoGame_initResourcesAsync_365__Fun(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }

@@ -41,20 +41,11 @@ namespace lorvinor.bootstrap {
 
 
 namespace lorvinor.bootstrap {
-	public class PFBootstrapper_register_365__Fun : global::haxe.lang.Function {
-		public PFBootstrapper_register_365__Fun(global::haxe.lang.Function rejectTask) : base(1, 0) {
-			this.rejectTask = rejectTask;
-		}
-
-		public global::haxe.lang.Function rejectTask;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.rejectTask.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as PFBootstrapper_registerGlobalServices_365__Fun.
+	/// </summary>
+	public class PFBootstrapper_register_365__Fun : global::lorvinor.bootstrap.PFBootstrapper_registerGlobalServices_365__Fun {
+		public PFBootstrapper_register_365__Fun(global::haxe.lang.Function rejectTask) : base(rejectTask) {
 		}
 	}
 }
@@ -83,20 +74,11 @@ namespace lorvinor.bootstrap {
 
 
 namespace lorvinor.bootstrap {
-	public class PFBootstrapper_register_545__Fun : global::haxe.lang.Function {
-		public PFBootstrapper_register_545__Fun(global::hxasync.TaskCompletionSource<Unit> tcs) : base(1, 0) {
-			this.tcs = tcs;
-		}
-
-		public global::hxasync.TaskCompletionSource<Unit> tcs;
-
-		/// <summary>
-		/// Ends the task with the error.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.tcs.setException(err);
-			return default(object);
+	/// <summary>
+	/// The same step as PFBootstrapper_registerGlobalServices_545__Fun.
+	/// </summary>
+	public class PFBootstrapper_register_545__Fun : global::lorvinor.bootstrap.PFBootstrapper_registerGlobalServices_545__Fun {
+		public PFBootstrapper_register_545__Fun(global::hxasync.TaskCompletionSource<Unit> tcs) : base(tcs) {
 		}
 	}
 }

@@ -41,20 +41,11 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class BuyInPopupController_show_365__Fun : global::haxe.lang.Function {
-		public BuyInPopupController_show_365__Fun(global::haxe.lang.Function fail) : base(1, 0) {
-			this.fail = fail;
-		}
-
-		public global::haxe.lang.Function fail;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.fail.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class BuyInPopupController_show_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public BuyInPopupController_show_365__Fun(global::haxe.lang.Function fail) : base(fail) {
 		}
 	}
 }

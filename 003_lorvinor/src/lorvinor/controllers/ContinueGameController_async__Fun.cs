@@ -2,20 +2,11 @@ using System;
 using haxe.lang;
 
 namespace lorvinor.controllers {
-	public class ContinueGameController_onStart_365__Fun : global::haxe.lang.Function {
-		public ContinueGameController_onStart_365__Fun(global::haxe.lang.Function handler) : base(1, 0) {
-			this.handler = handler;
-		}
-
-		public global::haxe.lang.Function handler;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.handler.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class ContinueGameController_onStart_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public ContinueGameController_onStart_365__Fun(global::haxe.lang.Function handler) : base(handler) {
 		}
 	}
 }

@@ -51,108 +51,55 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun_0 : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun_0(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun_0 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun_0(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun_1 : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun_1(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun_1 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun_1(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun_2 : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun_2(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun_2 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun_2(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_makeFastPurchaseOnJoinNewTable_545__Fun : global::haxe.lang.Function {
-		public GameTableController_makeFastPurchaseOnJoinNewTable_545__Fun(global::hxasync.TaskCompletionSource<Unit> result) : base(1, 0) {
-			this.result = result;
-		}
-
-		public global::hxasync.TaskCompletionSource<Unit> result;
-
-		/// <summary>
-		/// Ends the task with the error.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.result.setException(err);
-			return default(object);
+	/// <summary>
+	/// The same step as GameTableController_dispatchLongActionEnded_545__Fun.
+	/// </summary>
+	public class GameTableController_makeFastPurchaseOnJoinNewTable_545__Fun : global::lorvinor.controllers.GameTableController_dispatchLongActionEnded_545__Fun {
+		public GameTableController_makeFastPurchaseOnJoinNewTable_545__Fun(global::hxasync.TaskCompletionSource<Unit> result) : base(result) {
 		}
 	}
 }
@@ -179,20 +126,11 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_refreshTargetListData_545__Fun : global::haxe.lang.Function {
-		public GameTableController_refreshTargetListData_545__Fun(global::hxasync.TaskCompletionSource<Unit> result) : base(1, 0) {
-			this.result = result;
-		}
-
-		public global::hxasync.TaskCompletionSource<Unit> result;
-
-		/// <summary>
-		/// Ends the task with the error.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.result.setException(err);
-			return default(object);
+	/// <summary>
+	/// The same step as GameTableController_dispatchLongActionEnded_545__Fun.
+	/// </summary>
+	public class GameTableController_refreshTargetListData_545__Fun : global::lorvinor.controllers.GameTableController_dispatchLongActionEnded_545__Fun {
+		public GameTableController_refreshTargetListData_545__Fun(global::hxasync.TaskCompletionSource<Unit> result) : base(result) {
 		}
 	}
 }

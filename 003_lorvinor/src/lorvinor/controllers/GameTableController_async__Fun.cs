@@ -1,84 +1,44 @@
 using haxe.lang;
 
 namespace lorvinor.controllers {
-	public class GameTableController_dispatchLongActionEnded_365__Fun : global::haxe.lang.Function {
-		public GameTableController_dispatchLongActionEnded_365__Fun(global::haxe.lang.Function failResult) : base(1, 0) {
-			this.failResult = failResult;
-		}
-
-		public global::haxe.lang.Function failResult;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.failResult.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_dispatchLongActionEnded_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_dispatchLongActionEnded_365__Fun(global::haxe.lang.Function failResult) : base(failResult) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_dispatchLongActionEnded_39__Fun : global::haxe.lang.Function {
-		public GameTableController_dispatchLongActionEnded_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_dispatchLongActionEnded_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_dispatchLongActionEnded_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_handleMajorGameRequestError_365__Fun : global::haxe.lang.Function {
-		public GameTableController_handleMajorGameRequestError_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_handleMajorGameRequestError_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_handleMajorGameRequestError_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_handleMajorGameRequestError_39__Fun : global::haxe.lang.Function {
-		public GameTableController_handleMajorGameRequestError_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_handleMajorGameRequestError_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_handleMajorGameRequestError_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -104,42 +64,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinGame_365__Fun : global::haxe.lang.Function {
-		public GameTableController_joinGame_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_joinGame_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_joinGame_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinGame_39__Fun : global::haxe.lang.Function {
-		public GameTableController_joinGame_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinGame_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinGame_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -165,86 +105,44 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_365__Fun : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_joinNewTable_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun_3 : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun_3(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun_3 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun_3(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun_4 : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun_4(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun_4 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun_4(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_joinNewTable_39__Fun_5 : global::haxe.lang.Function {
-		public GameTableController_joinNewTable_39__Fun_5(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_joinNewTable_39__Fun_5 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_joinNewTable_39__Fun_5(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -270,84 +168,44 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_makeFastPurchaseOnJoinNewTable_365__Fun : global::haxe.lang.Function {
-		public GameTableController_makeFastPurchaseOnJoinNewTable_365__Fun(global::haxe.lang.Function failResult) : base(1, 0) {
-			this.failResult = failResult;
-		}
-
-		public global::haxe.lang.Function failResult;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.failResult.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_makeFastPurchaseOnJoinNewTable_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_makeFastPurchaseOnJoinNewTable_365__Fun(global::haxe.lang.Function failResult) : base(failResult) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_makeFastPurchaseOnJoinNewTable_39__Fun : global::haxe.lang.Function {
-		public GameTableController_makeFastPurchaseOnJoinNewTable_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_makeFastPurchaseOnJoinNewTable_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_makeFastPurchaseOnJoinNewTable_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onGetChipsClicked_365__Fun : global::haxe.lang.Function {
-		public GameTableController_onGetChipsClicked_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_onGetChipsClicked_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_onGetChipsClicked_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onGetChipsClicked_39__Fun : global::haxe.lang.Function {
-		public GameTableController_onGetChipsClicked_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_onGetChipsClicked_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_onGetChipsClicked_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -373,42 +231,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onInviteBtnClicked_365__Fun : global::haxe.lang.Function {
-		public GameTableController_onInviteBtnClicked_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_onInviteBtnClicked_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_onInviteBtnClicked_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onInviteBtnClicked_39__Fun : global::haxe.lang.Function {
-		public GameTableController_onInviteBtnClicked_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_onInviteBtnClicked_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_onInviteBtnClicked_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -434,20 +272,11 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onNewTableClicked_365__Fun : global::haxe.lang.Function {
-		public GameTableController_onNewTableClicked_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_onNewTableClicked_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_onNewTableClicked_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
@@ -473,42 +302,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onRebuy_365__Fun : global::haxe.lang.Function {
-		public GameTableController_onRebuy_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_onRebuy_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_onRebuy_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onRebuy_39__Fun : global::haxe.lang.Function {
-		public GameTableController_onRebuy_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_onRebuy_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_onRebuy_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -534,42 +343,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onStart_365__Fun : global::haxe.lang.Function {
-		public GameTableController_onStart_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_onStart_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_onStart_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_onStart_39__Fun : global::haxe.lang.Function {
-		public GameTableController_onStart_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_onStart_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_onStart_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -595,62 +384,33 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_proceedFastPurchaseByProductId_365__Fun : global::haxe.lang.Function {
-		public GameTableController_proceedFastPurchaseByProductId_365__Fun(global::haxe.lang.Function failResult) : base(1, 0) {
-			this.failResult = failResult;
-		}
-
-		public global::haxe.lang.Function failResult;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.failResult.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_proceedFastPurchaseByProductId_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_proceedFastPurchaseByProductId_365__Fun(global::haxe.lang.Function failResult) : base(failResult) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_proceedFastPurchaseByProductId_39__Fun : global::haxe.lang.Function {
-		public GameTableController_proceedFastPurchaseByProductId_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_proceedFastPurchaseByProductId_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_proceedFastPurchaseByProductId_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_proceedRebuy_365__Fun : global::haxe.lang.Function {
-		public GameTableController_proceedRebuy_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_proceedRebuy_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_proceedRebuy_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
@@ -676,42 +436,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_proceedServerErrorOnJoinRebuy_365__Fun : global::haxe.lang.Function {
-		public GameTableController_proceedServerErrorOnJoinRebuy_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_proceedServerErrorOnJoinRebuy_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_proceedServerErrorOnJoinRebuy_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_proceedServerErrorOnJoinRebuy_39__Fun : global::haxe.lang.Function {
-		public GameTableController_proceedServerErrorOnJoinRebuy_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_proceedServerErrorOnJoinRebuy_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_proceedServerErrorOnJoinRebuy_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -737,84 +477,44 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_refreshTargetListData_365__Fun : global::haxe.lang.Function {
-		public GameTableController_refreshTargetListData_365__Fun(global::haxe.lang.Function failResult) : base(1, 0) {
-			this.failResult = failResult;
-		}
-
-		public global::haxe.lang.Function failResult;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.failResult.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_refreshTargetListData_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_refreshTargetListData_365__Fun(global::haxe.lang.Function failResult) : base(failResult) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_refreshTargetListData_39__Fun : global::haxe.lang.Function {
-		public GameTableController_refreshTargetListData_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_refreshTargetListData_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_refreshTargetListData_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showBuyInPopup_365__Fun : global::haxe.lang.Function {
-		public GameTableController_showBuyInPopup_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_showBuyInPopup_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_showBuyInPopup_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showBuyInPopup_39__Fun : global::haxe.lang.Function {
-		public GameTableController_showBuyInPopup_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_showBuyInPopup_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_showBuyInPopup_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -840,42 +540,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showEmptyTablePopup_365__Fun : global::haxe.lang.Function {
-		public GameTableController_showEmptyTablePopup_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_showEmptyTablePopup_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_showEmptyTablePopup_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showEmptyTablePopup_39__Fun : global::haxe.lang.Function {
-		public GameTableController_showEmptyTablePopup_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_showEmptyTablePopup_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_showEmptyTablePopup_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -901,84 +581,44 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showErrorPopup_365__Fun : global::haxe.lang.Function {
-		public GameTableController_showErrorPopup_365__Fun(global::haxe.lang.Function failResult) : base(1, 0) {
-			this.failResult = failResult;
-		}
-
-		public global::haxe.lang.Function failResult;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.failResult.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_showErrorPopup_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_showErrorPopup_365__Fun(global::haxe.lang.Function failResult) : base(failResult) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showErrorPopup_39__Fun : global::haxe.lang.Function {
-		public GameTableController_showErrorPopup_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_showErrorPopup_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_showErrorPopup_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showProfilePopup_365__Fun : global::haxe.lang.Function {
-		public GameTableController_showProfilePopup_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_showProfilePopup_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_showProfilePopup_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_showProfilePopup_39__Fun : global::haxe.lang.Function {
-		public GameTableController_showProfilePopup_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_showProfilePopup_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_showProfilePopup_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }
@@ -1004,42 +644,22 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_updatePokerRound_365__Fun : global::haxe.lang.Function {
-		public GameTableController_updatePokerRound_365__Fun(global::haxe.lang.Function unhandledError) : base(1, 0) {
-			this.unhandledError = unhandledError;
-		}
-
-		public global::haxe.lang.Function unhandledError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.unhandledError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GameTableController_updatePokerRound_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GameTableController_updatePokerRound_365__Fun(global::haxe.lang.Function unhandledError) : base(unhandledError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GameTableController_updatePokerRound_39__Fun : global::haxe.lang.Function {
-		public GameTableController_updatePokerRound_39__Fun(global::haxe.lang.Function handleError) : base(1, 0) {
-			this.handleError = handleError;
-		}
-
-		public global::haxe.lang.Function handleError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GameTableController_updatePokerRound_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GameTableController_updatePokerRound_39__Fun(global::haxe.lang.Function handleError) : base(handleError) {
 		}
 	}
 }

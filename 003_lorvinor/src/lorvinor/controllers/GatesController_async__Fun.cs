@@ -1,63 +1,32 @@
 
 namespace lorvinor.controllers {
-	public class GatesController_onInitialize_365__Fun : global::haxe.lang.Function {
-		public GatesController_onInitialize_365__Fun(global::haxe.lang.Function onCatchError) : base(1, 0) {
-			this.onCatchError = onCatchError;
-		}
-
-		public global::haxe.lang.Function onCatchError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onCatchError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GatesController_onInitialize_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GatesController_onInitialize_365__Fun(global::haxe.lang.Function onCatchError) : base(onCatchError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GatesController_onInitialize_39__Fun : global::haxe.lang.Function {
-		public GatesController_onInitialize_39__Fun(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GatesController_onInitialize_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GatesController_onInitialize_39__Fun(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GatesController_onInitialize_39__Fun_0 : global::haxe.lang.Function {
-		public GatesController_onInitialize_39__Fun_0(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GatesController_onInitialize_39__Fun_0 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GatesController_onInitialize_39__Fun_0(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }

@@ -1,19 +1,10 @@
 
 namespace lorvinor.controllers {
-	public class GetDivisionCompetitorsController_onStart_365__Fun : global::haxe.lang.Function {
-		public GetDivisionCompetitorsController_onStart_365__Fun(global::haxe.lang.Function onCatchError) : base(1, 0) {
-			this.onCatchError = onCatchError;
-		}
-
-		public global::haxe.lang.Function onCatchError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onCatchError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GetDivisionCompetitorsController_onStart_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GetDivisionCompetitorsController_onStart_365__Fun(global::haxe.lang.Function onCatchError) : base(onCatchError) {
 		}
 	}
 }

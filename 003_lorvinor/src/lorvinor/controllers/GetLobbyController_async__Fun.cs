@@ -1,20 +1,11 @@
 using haxe.lang;
 
 namespace lorvinor.controllers {
-	public class GetLobbyController_onStart_365__Fun : global::haxe.lang.Function {
-		public GetLobbyController_onStart_365__Fun(global::haxe.lang.Function defaultHandler) : base(1, 0) {
-			this.defaultHandler = defaultHandler;
-		}
-
-		public global::haxe.lang.Function defaultHandler;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.defaultHandler.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GetLobbyController_onStart_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GetLobbyController_onStart_365__Fun(global::haxe.lang.Function defaultHandler) : base(defaultHandler) {
 		}
 	}
 }
@@ -40,64 +31,33 @@ namespace lorvinor.controllers {
 
 
 namespace lorvinor.controllers {
-	public class GetLobbyController_reloginAndRetry_365__Fun : global::haxe.lang.Function {
-		public GetLobbyController_reloginAndRetry_365__Fun(global::haxe.lang.Function defaultHandler) : base(1, 0) {
-			this.defaultHandler = defaultHandler;
-		}
-
-		public global::haxe.lang.Function defaultHandler;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.defaultHandler.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GetLobbyController_reloginAndRetry_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GetLobbyController_reloginAndRetry_365__Fun(global::haxe.lang.Function defaultHandler) : base(defaultHandler) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GetLobbyController_reloginAndRetry_39__Fun : global::haxe.lang.Function {
-		public GetLobbyController_reloginAndRetry_39__Fun(global::haxe.lang.Function ___tryCatch) : base(1, 0) {
-			this.___tryCatch = ___tryCatch;
-		}
-
-		public global::haxe.lang.Function ___tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.___tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GetLobbyController_reloginAndRetry_39__Fun : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GetLobbyController_reloginAndRetry_39__Fun(global::haxe.lang.Function ___tryCatch) : base(___tryCatch) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers {
-	public class GetLobbyController_reloginAndRetry_39__Fun_0 : global::haxe.lang.Function {
-		public GetLobbyController_reloginAndRetry_39__Fun_0(global::haxe.lang.Function tryCatch) : base(1, 0) {
-			this.tryCatch = tryCatch;
-		}
-
-		public global::haxe.lang.Function tryCatch;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.tryCatch.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_show_39__Fun.
+	/// </summary>
+	public class GetLobbyController_reloginAndRetry_39__Fun_0 : global::lorvinor.controllers.BuyInPopupController_show_39__Fun {
+		public GetLobbyController_reloginAndRetry_39__Fun_0(global::haxe.lang.Function tryCatch) : base(tryCatch) {
 		}
 	}
 }

@@ -1,20 +1,11 @@
 using haxe.lang;
 
 namespace lorvinor.controllers {
-	public class GetPostTrackingDataController_onStart_365__Fun : global::haxe.lang.Function {
-		public GetPostTrackingDataController_onStart_365__Fun(global::haxe.lang.Function rethrowFun) : base(1, 0) {
-			this.rethrowFun = rethrowFun;
-		}
-
-		public global::haxe.lang.Function rethrowFun;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.rethrowFun.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class GetPostTrackingDataController_onStart_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public GetPostTrackingDataController_onStart_365__Fun(global::haxe.lang.Function rethrowFun) : base(rethrowFun) {
 		}
 	}
 }

@@ -1,19 +1,10 @@
 
 namespace lorvinor.controllers {
-	public class UpdateProfileController_onStart_365__Fun : global::haxe.lang.Function {
-		public UpdateProfileController_onStart_365__Fun(global::haxe.lang.Function get_err) : base(1, 0) {
-			this.get_err = get_err;
-		}
-
-		public global::haxe.lang.Function get_err;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.get_err.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as BuyInPopupController_proceedFastPurchase_365__Fun.
+	/// </summary>
+	public class UpdateProfileController_onStart_365__Fun : global::lorvinor.controllers.BuyInPopupController_proceedFastPurchase_365__Fun {
+		public UpdateProfileController_onStart_365__Fun(global::haxe.lang.Function get_err) : base(get_err) {
 		}
 	}
 }

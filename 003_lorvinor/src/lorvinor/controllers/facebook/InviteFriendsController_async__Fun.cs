@@ -77,42 +77,22 @@ namespace lorvinor.controllers.facebook {
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsFailCb_365__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsFailCb_365__Fun(global::haxe.lang.Function onError) : base(1, 0) {
-			this.onError = onError;
-		}
-
-		public global::haxe.lang.Function onError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_365__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsFailCb_365__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_365__Fun {
+		public InviteFriendsController_onGetInvitableFriendsFailCb_365__Fun(global::haxe.lang.Function onError) : base(onError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsFailCb_39__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsFailCb_39__Fun(global::haxe.lang.Function onCompleteCb) : base(1, 0) {
-			this.onCompleteCb = onCompleteCb;
-		}
-
-		public global::haxe.lang.Function onCompleteCb;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onCompleteCb.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_39__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsFailCb_39__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_39__Fun {
+		public InviteFriendsController_onGetInvitableFriendsFailCb_39__Fun(global::haxe.lang.Function onCompleteCb) : base(onCompleteCb) {
 		}
 	}
 }
@@ -137,57 +117,33 @@ namespace lorvinor.controllers.facebook {
 }
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsFailCb_539__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsFailCb_539__Fun(object err) : base(0, 0) {
-			this.err = err;
-		}
-
-		public object err;
-
-		public override object __hx_invoke0_o() {
-			throw global::haxe.lang.HaxeException.wrap(this.err);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_539__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsFailCb_539__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_539__Fun {
+		public InviteFriendsController_onGetInvitableFriendsFailCb_539__Fun(object err) : base(err) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_365__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_365__Fun(global::haxe.lang.Function onError) : base(1, 0) {
-			this.onError = onError;
-		}
-
-		public global::haxe.lang.Function onError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_365__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_365__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_365__Fun {
+		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_365__Fun(global::haxe.lang.Function onError) : base(onError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_39__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_39__Fun(global::haxe.lang.Function onCompleteCb) : base(1, 0) {
-			this.onCompleteCb = onCompleteCb;
-		}
-
-		public global::haxe.lang.Function onCompleteCb;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onCompleteCb.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_39__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_39__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_39__Fun {
+		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_39__Fun(global::haxe.lang.Function onCompleteCb) : base(onCompleteCb) {
 		}
 	}
 }
@@ -212,57 +168,33 @@ namespace lorvinor.controllers.facebook {
 }
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_539__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_539__Fun(object err) : base(0, 0) {
-			this.err = err;
-		}
-
-		public object err;
-
-		public override object __hx_invoke0_o() {
-			throw global::haxe.lang.HaxeException.wrap(this.err);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_539__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_539__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_539__Fun {
+		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_539__Fun(object err) : base(err) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsSuccessCb_365__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsSuccessCb_365__Fun(global::haxe.lang.Function onError) : base(1, 0) {
-			this.onError = onError;
-		}
-
-		public global::haxe.lang.Function onError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_365__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsSuccessCb_365__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_365__Fun {
+		public InviteFriendsController_onGetInvitableFriendsSuccessCb_365__Fun(global::haxe.lang.Function onError) : base(onError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsSuccessCb_39__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsSuccessCb_39__Fun(global::haxe.lang.Function onCompleteCb) : base(1, 0) {
-			this.onCompleteCb = onCompleteCb;
-		}
-
-		public global::haxe.lang.Function onCompleteCb;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onCompleteCb.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_39__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsSuccessCb_39__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_39__Fun {
+		public InviteFriendsController_onGetInvitableFriendsSuccessCb_39__Fun(global::haxe.lang.Function onCompleteCb) : base(onCompleteCb) {
 		}
 	}
 }
@@ -287,57 +219,33 @@ namespace lorvinor.controllers.facebook {
 }
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onGetInvitableFriendsSuccessCb_539__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsSuccessCb_539__Fun(object err) : base(0, 0) {
-			this.err = err;
-		}
-
-		public object err;
-
-		public override object __hx_invoke0_o() {
-			throw global::haxe.lang.HaxeException.wrap(this.err);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_539__Fun.
+	/// </summary>
+	public class InviteFriendsController_onGetInvitableFriendsSuccessCb_539__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_539__Fun {
+		public InviteFriendsController_onGetInvitableFriendsSuccessCb_539__Fun(object err) : base(err) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onStart_365__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onStart_365__Fun(global::haxe.lang.Function onError) : base(1, 0) {
-			this.onError = onError;
-		}
-
-		public global::haxe.lang.Function onError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_365__Fun.
+	/// </summary>
+	public class InviteFriendsController_onStart_365__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_365__Fun {
+		public InviteFriendsController_onStart_365__Fun(global::haxe.lang.Function onError) : base(onError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onStart_39__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onStart_39__Fun(global::haxe.lang.Function onCompleteCb) : base(1, 0) {
-			this.onCompleteCb = onCompleteCb;
-		}
-
-		public global::haxe.lang.Function onCompleteCb;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onCompleteCb.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_39__Fun.
+	/// </summary>
+	public class InviteFriendsController_onStart_39__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_39__Fun {
+		public InviteFriendsController_onStart_39__Fun(global::haxe.lang.Function onCompleteCb) : base(onCompleteCb) {
 		}
 	}
 }
@@ -362,57 +270,33 @@ namespace lorvinor.controllers.facebook {
 }
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_onStart_539__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onStart_539__Fun(object err) : base(0, 0) {
-			this.err = err;
-		}
-
-		public object err;
-
-		public override object __hx_invoke0_o() {
-			throw global::haxe.lang.HaxeException.wrap(this.err);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_539__Fun.
+	/// </summary>
+	public class InviteFriendsController_onStart_539__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_539__Fun {
+		public InviteFriendsController_onStart_539__Fun(object err) : base(err) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_showConnectToFBPopup_365__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_showConnectToFBPopup_365__Fun(global::haxe.lang.Function __temp_handler32843) : base(1, 0) {
-			this.__temp_handler32843 = __temp_handler32843;
-		}
-
-		public global::haxe.lang.Function __temp_handler32843;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.__temp_handler32843.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_365__Fun.
+	/// </summary>
+	public class InviteFriendsController_showConnectToFBPopup_365__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_365__Fun {
+		public InviteFriendsController_showConnectToFBPopup_365__Fun(global::haxe.lang.Function __temp_handler32843) : base(__temp_handler32843) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_showConnectToFBPopup_39__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_showConnectToFBPopup_39__Fun(global::haxe.lang.Function onError) : base(1, 0) {
-			this.onError = onError;
-		}
-
-		public global::haxe.lang.Function onError;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onError.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_39__Fun.
+	/// </summary>
+	public class InviteFriendsController_showConnectToFBPopup_39__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_39__Fun {
+		public InviteFriendsController_showConnectToFBPopup_39__Fun(global::haxe.lang.Function onError) : base(onError) {
 		}
 	}
 }
@@ -439,42 +323,22 @@ namespace lorvinor.controllers.facebook {
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_showErrorPopup_365__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_showErrorPopup_365__Fun(global::haxe.lang.Function __temp_handler32852) : base(1, 0) {
-			this.__temp_handler32852 = __temp_handler32852;
-		}
-
-		public global::haxe.lang.Function __temp_handler32852;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.__temp_handler32852.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_365__Fun.
+	/// </summary>
+	public class InviteFriendsController_showErrorPopup_365__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_365__Fun {
+		public InviteFriendsController_showErrorPopup_365__Fun(global::haxe.lang.Function __temp_handler32852) : base(__temp_handler32852) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.facebook {
-	public class InviteFriendsController_showErrorPopup_39__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_showErrorPopup_39__Fun(global::haxe.lang.Function handleFail) : base(1, 0) {
-			this.handleFail = handleFail;
-		}
-
-		public global::haxe.lang.Function handleFail;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleFail.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InviteFriendsController_inviteFailCb_39__Fun.
+	/// </summary>
+	public class InviteFriendsController_showErrorPopup_39__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_inviteFailCb_39__Fun {
+		public InviteFriendsController_showErrorPopup_39__Fun(global::haxe.lang.Function handleFail) : base(handleFail) {
 		}
 	}
 }

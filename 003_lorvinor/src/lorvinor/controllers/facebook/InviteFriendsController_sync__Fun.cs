@@ -91,25 +91,8 @@ namespace lorvinor.controllers.facebook {
 	/// <summary>
 	/// The friends permission is missing; after its popup the flow ends.
 	/// </summary>
-	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_33__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_33__Fun(global::lorvinor.controllers.facebook.InviteFriendsController _g, global::haxe.lang.Function onCompleteCb) : base(1, 0) {
-			this._g = _g;
-			this.onCompleteCb = onCompleteCb;
-		}
-		
-		public global::lorvinor.controllers.facebook.InviteFriendsController _g;
-		
-		public global::haxe.lang.Function onCompleteCb;
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<global::lorvinor.presenters.SystemPopupResult> task = ((global::hxasync.Task<global::lorvinor.presenters.SystemPopupResult>) (__fn_dyn1) );
-			if (( task.get_isFaulted() || task.get_isCancelled() )) {
-				this.onCompleteCb.__hx_invoke1_o(0.0, task.get_error());
-				return default(object);
-			}
-			
-			this._g.complete(null);
-			return default(object);
+	public class InviteFriendsController_onGetInvitableFriendsNoPermissionCb_33__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_onGetInvitableFriendsFailCb_33__Fun {
+		public InviteFriendsController_onGetInvitableFriendsNoPermissionCb_33__Fun(global::lorvinor.controllers.facebook.InviteFriendsController _g, global::haxe.lang.Function onCompleteCb) : base(_g, onCompleteCb) {
 		}
 	}
 }
@@ -119,25 +102,8 @@ namespace lorvinor.controllers.facebook {
 	/// <summary>
 	/// Sending invites failed; after its error popup the flow ends (the invite popup stays disabled until then).
 	/// </summary>
-	public class InviteFriendsController_inviteFailCb_33__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_inviteFailCb_33__Fun(global::lorvinor.controllers.facebook.InviteFriendsController _g, global::haxe.lang.Function onCompleteCb) : base(1, 0) {
-			this._g = _g;
-			this.onCompleteCb = onCompleteCb;
-		}
-		
-		public global::lorvinor.controllers.facebook.InviteFriendsController _g;
-		
-		public global::haxe.lang.Function onCompleteCb;
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<global::lorvinor.presenters.SystemPopupResult> task = ((global::hxasync.Task<global::lorvinor.presenters.SystemPopupResult>) (__fn_dyn1) );
-			if (( task.get_isFaulted() || task.get_isCancelled() )) {
-				this.onCompleteCb.__hx_invoke1_o(0.0, task.get_error());
-				return default(object);
-			}
-			
-			this._g.complete(null);
-			return default(object);
+	public class InviteFriendsController_inviteFailCb_33__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_onGetInvitableFriendsFailCb_33__Fun {
+		public InviteFriendsController_inviteFailCb_33__Fun(global::lorvinor.controllers.facebook.InviteFriendsController _g, global::haxe.lang.Function onCompleteCb) : base(_g, onCompleteCb) {
 		}
 	}
 }

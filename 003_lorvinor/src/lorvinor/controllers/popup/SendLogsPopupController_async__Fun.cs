@@ -1,42 +1,22 @@
 using System;
 
 namespace lorvinor.controllers.popup {
-	public class SendLogsPopupController_onActionButtonClicked_365__Fun : global::haxe.lang.Function {
-		public SendLogsPopupController_onActionButtonClicked_365__Fun(global::haxe.lang.Function onComplete1) : base(1, 0) {
-			this.onComplete1 = onComplete1;
-		}
-
-		public global::haxe.lang.Function onComplete1;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onComplete1.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InAppPopupController_show_365__Fun.
+	/// </summary>
+	public class SendLogsPopupController_onActionButtonClicked_365__Fun : global::lorvinor.controllers.popup.InAppPopupController_show_365__Fun {
+		public SendLogsPopupController_onActionButtonClicked_365__Fun(global::haxe.lang.Function onComplete1) : base(onComplete1) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.popup {
-	public class SendLogsPopupController_onActionButtonClicked_39__Fun : global::haxe.lang.Function {
-		public SendLogsPopupController_onActionButtonClicked_39__Fun(global::haxe.lang.Function onError1) : base(1, 0) {
-			this.onError1 = onError1;
-		}
-
-		public global::haxe.lang.Function onError1;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onError1.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InAppPopupController_show_39__Fun.
+	/// </summary>
+	public class SendLogsPopupController_onActionButtonClicked_39__Fun : global::lorvinor.controllers.popup.InAppPopupController_show_39__Fun {
+		public SendLogsPopupController_onActionButtonClicked_39__Fun(global::haxe.lang.Function onError1) : base(onError1) {
 		}
 	}
 }
@@ -75,62 +55,33 @@ namespace lorvinor.controllers.popup {
 
 
 namespace lorvinor.controllers.popup {
-	public class SendLogsPopupController_show_365__Fun : global::haxe.lang.Function {
-		public SendLogsPopupController_show_365__Fun(global::haxe.lang.Function onComplete1) : base(1, 0) {
-			this.onComplete1 = onComplete1;
-		}
-
-		public global::haxe.lang.Function onComplete1;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onComplete1.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as InAppPopupController_show_365__Fun.
+	/// </summary>
+	public class SendLogsPopupController_show_365__Fun : global::lorvinor.controllers.popup.InAppPopupController_show_365__Fun {
+		public SendLogsPopupController_show_365__Fun(global::haxe.lang.Function onComplete1) : base(onComplete1) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.popup {
-	public class SendLogsPopupController_show_39__Fun : global::haxe.lang.Function {
-		public SendLogsPopupController_show_39__Fun(global::haxe.lang.Function onError1) : base(1, 0) {
-			this.onError1 = onError1;
-		}
-
-		public global::haxe.lang.Function onError1;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.onError1.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as InAppPopupController_show_39__Fun.
+	/// </summary>
+	public class SendLogsPopupController_show_39__Fun : global::lorvinor.controllers.popup.InAppPopupController_show_39__Fun {
+		public SendLogsPopupController_show_39__Fun(global::haxe.lang.Function onError1) : base(onError1) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.popup {
-	public class SendLogsPopupController_show_545__Fun : global::haxe.lang.Function {
-		public SendLogsPopupController_show_545__Fun(global::hxasync.TaskCompletionSource<Unit> tcs) : base(1, 0) {
-			this.tcs = tcs;
-		}
-
-		public global::hxasync.TaskCompletionSource<Unit> tcs;
-
-		/// <summary>
-		/// Ends the task with the error.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.tcs.setException(err);
-			return default(object);
+	/// <summary>
+	/// The same step as LeagueInfoPopupController_show_545__Fun.
+	/// </summary>
+	public class SendLogsPopupController_show_545__Fun : global::lorvinor.controllers.popup.LeagueInfoPopupController_show_545__Fun {
+		public SendLogsPopupController_show_545__Fun(global::hxasync.TaskCompletionSource<Unit> tcs) : base(tcs) {
 		}
 	}
 }

@@ -1,62 +1,33 @@
 using haxe.lang;
 
 namespace lorvinor.controllers.popup.ftue {
-	public class FtueIntroPopupController_show_365__Fun : global::haxe.lang.Function {
-		public FtueIntroPopupController_show_365__Fun(global::haxe.lang.Function onError) : base(1, 0) {
-			this.onError = onError;
-		}
-
-		public global::haxe.lang.Function onError;
-
-		/// <summary>
-		/// Hands the error to the wrapped handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.onError.__hx_invoke1_o(0.0, err);
-			return default(object);
+	/// <summary>
+	/// The same step as FtueFixedOutroPopupController_show_365__Fun.
+	/// </summary>
+	public class FtueIntroPopupController_show_365__Fun : global::lorvinor.controllers.popup.ftue.FtueFixedOutroPopupController_show_365__Fun {
+		public FtueIntroPopupController_show_365__Fun(global::haxe.lang.Function onError) : base(onError) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.popup.ftue {
-	public class FtueIntroPopupController_show_39__Fun : global::haxe.lang.Function {
-		public FtueIntroPopupController_show_39__Fun(global::haxe.lang.Function handleReject) : base(1, 0) {
-			this.handleReject = handleReject;
-		}
-
-		public global::haxe.lang.Function handleReject;
-
-		/// <summary>
-		/// Only a faulted or cancelled task goes on to the error handler.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::hxasync.Task<object> task = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::hxasync.Task<object>) ((object) (__fn_float1) )) : ((global::hxasync.Task<object>) (__fn_dyn1) ));
-			if (task.get_isFaulted() || task.get_isCancelled()) {
-				this.handleReject.__hx_invoke1_o(0.0, task.get_error());
-			}
-			return default(object);
+	/// <summary>
+	/// The same step as FtueFixedOutroPopupController_show_39__Fun.
+	/// </summary>
+	public class FtueIntroPopupController_show_39__Fun : global::lorvinor.controllers.popup.ftue.FtueFixedOutroPopupController_show_39__Fun {
+		public FtueIntroPopupController_show_39__Fun(global::haxe.lang.Function handleReject) : base(handleReject) {
 		}
 	}
 }
 
 
 namespace lorvinor.controllers.popup.ftue {
-	public class FtueIntroPopupController_show_545__Fun : global::haxe.lang.Function {
-		public FtueIntroPopupController_show_545__Fun(global::hxasync.TaskCompletionSource<Unit> taskSource) : base(1, 0) {
-			this.taskSource = taskSource;
-		}
-
-		public global::hxasync.TaskCompletionSource<Unit> taskSource;
-
-		/// <summary>
-		/// Ends the task with the error.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			object err = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((object) (__fn_float1) )) : (__fn_dyn1));
-			this.taskSource.setException(err);
-			return default(object);
+	/// <summary>
+	/// The same step as FtueFixedOutroPopupController_show_545__Fun.
+	/// </summary>
+	public class FtueIntroPopupController_show_545__Fun : global::lorvinor.controllers.popup.ftue.FtueFixedOutroPopupController_show_545__Fun {
+		public FtueIntroPopupController_show_545__Fun(global::hxasync.TaskCompletionSource<Unit> taskSource) : base(taskSource) {
 		}
 	}
 }
