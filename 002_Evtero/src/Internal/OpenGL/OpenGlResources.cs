@@ -105,9 +105,38 @@ namespace Evtero.Internal.OpenGL
 		}
 	}
 
-	static class OpenGlBuffers
+	/// <summary>
+	/// One GL buffer object as the vertex and index buffers keep it: created with its size and
+	/// usage, written and mapped on its target, rebuilt after a lost context.
+	/// </summary>
+	sealed class OpenGlBuffer
 	{
-		public static BufferUsageHint Hint(BufferUsage usage)
+		readonly OpenGlAbstractGraphicsDevice _device;
+		readonly BufferTarget _target;
+		readonly int _size;
+		readonly BufferUsage _usage;
+		IntPtr _shadow;
+		bool _mappedShadow;
+
+		public OpenGlBuffer(OpenGlAbstractGraphicsDevice device, BufferTarget target, int size, BufferUsage usage)
+		{
+			_device = device;
+			_target = target;
+			_size = size;
+			_usage = usage;
+			Create();
+		}
+
+		public int BufferId { get; private set; }
+
+		public void Create()
+		{
+			BufferId = GL.GenBuffer();
+			GL.BindBuffer(_target, BufferId);
+			GL.BufferData(_target, new IntPtr(_size), IntPtr.Zero, Hint(_usage));
+		}
+
+		static BufferUsageHint Hint(BufferUsage usage)
 		{
 			switch (usage)
 			{
@@ -117,155 +146,146 @@ namespace Evtero.Internal.OpenGL
 			}
 		}
 
+		public void SetData(IntPtr data, int offset, int size)
+		{
+			GL.BindBuffer(_target, BufferId);
+			GL.BufferSubData(_target, new IntPtr(offset), new IntPtr(size), data);
+		}
+
 		/// <summary>
 		/// Maps the buffer through the device's map-buffer-range extension; without one the
 		/// writes go to a copy that UnMap uploads.
 		/// </summary>
-		public static IntPtr Map(IGlMapBufferRange mapBufferRange, BufferTarget target, int bufferId, int size, BufferMapMode mode, ref IntPtr shadow)
+		public IntPtr Map(BufferMapMode mode)
 		{
-			GL.BindBuffer(target, bufferId);
+			GL.BindBuffer(_target, BufferId);
+			IGlMapBufferRange mapBufferRange = _device.Specific.MapBufferRange;
 			if (mapBufferRange != null)
 			{
 				// GL_MAP_WRITE_BIT plus invalidate-buffer or unsynchronized.
 				int access = 0x2 | (mode == BufferMapMode.WriteDiscard ? 0x8 : 0x20);
-				var p = mapBufferRange.MapBufferRange((int)target, 0, size, access);
+				var p = mapBufferRange.MapBufferRange((int)_target, 0, _size, access);
+				_mappedShadow = false;
 				if (p != IntPtr.Zero) return p;
 			}
-			if (shadow == IntPtr.Zero) shadow = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
-			return shadow;
+			if (_shadow == IntPtr.Zero) _shadow = System.Runtime.InteropServices.Marshal.AllocHGlobal(_size);
+			_mappedShadow = true;
+			return _shadow;
+		}
+
+		public void UnMap()
+		{
+			if (_mappedShadow) SetData(_shadow, 0, _size);
+			else if (_device.Specific.MapBufferRange != null) _device.Specific.MapBufferRange.UnMapBuffer((int)_target);
+		}
+
+		public void ContextLost()
+		{
+			BufferId = 0;
+		}
+
+		public void Dispose(bool disposing)
+		{
+			if (disposing && BufferId != 0) GL.DeleteBuffer(BufferId);
+			if (_shadow != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(_shadow);
+			_shadow = IntPtr.Zero;
 		}
 	}
 
 	public class OpenGlVertexBuffer : VertexBuffer
 	{
-		readonly OpenGlAbstractGraphicsDevice _device;
-		int _bufferId;
-		IntPtr _shadow;
-		bool _mappedShadow;
+		readonly OpenGlBuffer _buffer;
 
 		public OpenGlVertexBuffer(OpenGlAbstractGraphicsDevice device, int stride, int vertexCount, BufferUsage usage)
 			: base(device, stride, vertexCount, usage)
 		{
-			_device = device;
-			Create();
+			_buffer = new OpenGlBuffer(device, BufferTarget.ArrayBuffer, Stride * ElementsCount, BufferUsage);
 		}
 
-		public int BufferId { get { return _bufferId; } }
-
-		void Create()
-		{
-			_bufferId = GL.GenBuffer();
-			GL.BindBuffer(BufferTarget.ArrayBuffer, _bufferId);
-			GL.BufferData(BufferTarget.ArrayBuffer, new IntPtr(Stride * ElementsCount), IntPtr.Zero, OpenGlBuffers.Hint(BufferUsage));
-		}
+		public int BufferId { get { return _buffer.BufferId; } }
 
 		protected override void SetDataInternal(IntPtr data, int count)
 		{
-			GL.BindBuffer(BufferTarget.ArrayBuffer, _bufferId);
-			GL.BufferSubData(BufferTarget.ArrayBuffer, IntPtr.Zero, new IntPtr(count * Stride), data);
+			_buffer.SetData(data, 0, count * Stride);
 		}
 
 		protected override void SetSubDataInternal(IntPtr data, int offset, int count)
 		{
-			GL.BindBuffer(BufferTarget.ArrayBuffer, _bufferId);
-			GL.BufferSubData(BufferTarget.ArrayBuffer, new IntPtr(offset * Stride), new IntPtr(count * Stride), data);
+			_buffer.SetData(data, offset * Stride, count * Stride);
 		}
 
 		protected override IntPtr MapInternal(BufferMapMode mapMode)
 		{
-			var p = OpenGlBuffers.Map(_device.Specific.MapBufferRange, BufferTarget.ArrayBuffer, _bufferId, Stride * ElementsCount, mapMode, ref _shadow);
-			_mappedShadow = p == _shadow;
-			return p;
+			return _buffer.Map(mapMode);
 		}
 
 		protected override void UnMapInternal()
 		{
-			if (_mappedShadow) SetDataInternal(_shadow, ElementsCount);
-			else if (_device.Specific.MapBufferRange != null) _device.Specific.MapBufferRange.UnMapBuffer((int)BufferTarget.ArrayBuffer);
+			_buffer.UnMap();
 		}
 
 		protected override void OnContextLost()
 		{
-			_bufferId = 0;
+			_buffer.ContextLost();
 		}
 
 		protected override void OnContextReady()
 		{
-			Create();
+			_buffer.Create();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && _bufferId != 0) GL.DeleteBuffer(_bufferId);
-			if (_shadow != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(_shadow);
-			_shadow = IntPtr.Zero;
+			_buffer.Dispose(disposing);
 			base.Dispose(disposing);
 		}
 	}
 
 	public class OpenGlIndexBuffer : IndexBuffer
 	{
-		readonly OpenGlAbstractGraphicsDevice _device;
-		int _bufferId;
-		IntPtr _shadow;
-		bool _mappedShadow;
+		readonly OpenGlBuffer _buffer;
 
 		public OpenGlIndexBuffer(OpenGlAbstractGraphicsDevice device, IndexSize size, int indexCount, BufferUsage usage)
 			: base(device, size, indexCount, usage)
 		{
-			_device = device;
-			Create();
+			_buffer = new OpenGlBuffer(device, BufferTarget.ElementArrayBuffer, Stride * ElementsCount, BufferUsage);
 		}
 
-		public int BufferId { get { return _bufferId; } }
-
-		void Create()
-		{
-			_bufferId = GL.GenBuffer();
-			GL.BindBuffer(BufferTarget.ElementArrayBuffer, _bufferId);
-			GL.BufferData(BufferTarget.ElementArrayBuffer, new IntPtr(Stride * ElementsCount), IntPtr.Zero, OpenGlBuffers.Hint(BufferUsage));
-		}
+		public int BufferId { get { return _buffer.BufferId; } }
 
 		protected override void SetDataInternal(IntPtr data, int count)
 		{
-			GL.BindBuffer(BufferTarget.ElementArrayBuffer, _bufferId);
-			GL.BufferSubData(BufferTarget.ElementArrayBuffer, IntPtr.Zero, new IntPtr(count * Stride), data);
+			_buffer.SetData(data, 0, count * Stride);
 		}
 
 		protected override void SetSubDataInternal(IntPtr data, int offset, int count)
 		{
-			GL.BindBuffer(BufferTarget.ElementArrayBuffer, _bufferId);
-			GL.BufferSubData(BufferTarget.ElementArrayBuffer, new IntPtr(offset * Stride), new IntPtr(count * Stride), data);
+			_buffer.SetData(data, offset * Stride, count * Stride);
 		}
 
 		protected override IntPtr MapInternal(BufferMapMode mapMode)
 		{
-			var p = OpenGlBuffers.Map(_device.Specific.MapBufferRange, BufferTarget.ElementArrayBuffer, _bufferId, Stride * ElementsCount, mapMode, ref _shadow);
-			_mappedShadow = p == _shadow;
-			return p;
+			return _buffer.Map(mapMode);
 		}
 
 		protected override void UnMapInternal()
 		{
-			if (_mappedShadow) SetDataInternal(_shadow, ElementsCount);
-			else if (_device.Specific.MapBufferRange != null) _device.Specific.MapBufferRange.UnMapBuffer((int)BufferTarget.ElementArrayBuffer);
+			_buffer.UnMap();
 		}
 
 		protected override void OnContextLost()
 		{
-			_bufferId = 0;
+			_buffer.ContextLost();
 		}
 
 		protected override void OnContextReady()
 		{
-			Create();
+			_buffer.Create();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && _bufferId != 0) GL.DeleteBuffer(_bufferId);
-			if (_shadow != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(_shadow);
-			_shadow = IntPtr.Zero;
+			_buffer.Dispose(disposing);
 			base.Dispose(disposing);
 		}
 	}
