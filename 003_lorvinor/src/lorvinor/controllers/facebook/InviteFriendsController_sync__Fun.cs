@@ -206,16 +206,11 @@ namespace lorvinor.controllers.facebook {
 	/// <summary>
 	/// An invited friend, as the id stored in today's record.
 	/// </summary>
-	public class InviteFriendsController_saveInvitedFriends_318__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_saveInvitedFriends_318__Fun() : base(1, 0) {
+	public class InviteFriendsController_saveInvitedFriends_318__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_sendInvites_214__Fun {
+		public InviteFriendsController_saveInvitedFriends_318__Fun() : base() {
 		}
 		
-		public static global::lorvinor.controllers.facebook.InviteFriendsController_saveInvitedFriends_318__Fun __hx_current;
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::lorvinor.facebook.FacebookFriend friend = ((global::lorvinor.facebook.FacebookFriend) (__fn_dyn1) );
-			return friend.id;
-		}
+		public static new global::lorvinor.controllers.facebook.InviteFriendsController_saveInvitedFriends_318__Fun __hx_current;
 	}
 }
 
@@ -224,16 +219,11 @@ namespace lorvinor.controllers.facebook {
 	/// <summary>
 	/// An invited friend, as the id stored in today's record.
 	/// </summary>
-	public class InviteFriendsController_saveInvitedFriends_324__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_saveInvitedFriends_324__Fun() : base(1, 0) {
+	public class InviteFriendsController_saveInvitedFriends_324__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_sendInvites_214__Fun {
+		public InviteFriendsController_saveInvitedFriends_324__Fun() : base() {
 		}
 		
-		public static global::lorvinor.controllers.facebook.InviteFriendsController_saveInvitedFriends_324__Fun __hx_current;
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::lorvinor.facebook.FacebookFriend friend = ((global::lorvinor.facebook.FacebookFriend) (__fn_dyn1) );
-			return friend.id;
-		}
+		public static new global::lorvinor.controllers.facebook.InviteFriendsController_saveInvitedFriends_324__Fun __hx_current;
 	}
 }
 
@@ -242,16 +232,11 @@ namespace lorvinor.controllers.facebook {
 	/// <summary>
 	/// An invited friend, as the id stored in today's record.
 	/// </summary>
-	public class InviteFriendsController_saveInvitedFriends_332__Fun : global::haxe.lang.Function {
-		public InviteFriendsController_saveInvitedFriends_332__Fun() : base(1, 0) {
+	public class InviteFriendsController_saveInvitedFriends_332__Fun : global::lorvinor.controllers.facebook.InviteFriendsController_sendInvites_214__Fun {
+		public InviteFriendsController_saveInvitedFriends_332__Fun() : base() {
 		}
 		
-		public static global::lorvinor.controllers.facebook.InviteFriendsController_saveInvitedFriends_332__Fun __hx_current;
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::lorvinor.facebook.FacebookFriend friend = ((global::lorvinor.facebook.FacebookFriend) (__fn_dyn1) );
-			return friend.id;
-		}
+		public static new global::lorvinor.controllers.facebook.InviteFriendsController_saveInvitedFriends_332__Fun __hx_current;
 	}
 }
 

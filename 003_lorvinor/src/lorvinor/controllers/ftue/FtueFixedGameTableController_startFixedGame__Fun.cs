@@ -86,26 +86,12 @@ namespace lorvinor.controllers.ftue {
 	}
 	
 	
-	public class FtueFixedGameTableController_startFixedGame_301__Fun : global::haxe.lang.Function {
-		
-		public   FtueFixedGameTableController_startFixedGame_301__Fun(global::lorvinor.controllers.ftue.FtueFixedGameTableController me) : base(0, 0) {
-			this.me = me;
+	/// <summary>
+	/// The same step as FtueFixedGameTableController_startFixedGame_285__Fun.
+	/// </summary>
+	public class FtueFixedGameTableController_startFixedGame_301__Fun : global::lorvinor.controllers.ftue.FtueFixedGameTableController_startFixedGame_285__Fun {
+		public FtueFixedGameTableController_startFixedGame_301__Fun(global::lorvinor.controllers.ftue.FtueFixedGameTableController me) : base(me) {
 		}
-		
-		
-		public override object __hx_invoke0_o() {
-			this.Delegate();
-			return null;
-		}
-		
-		
-		public  void Delegate() {
-			this.me._gameScene.forceUpdatePot(this.me._totalPot);
-		}
-		
-		
-		public global::lorvinor.controllers.ftue.FtueFixedGameTableController me;
-		
 	}
 	
 	
@@ -137,26 +123,12 @@ namespace lorvinor.controllers.ftue {
 	}
 	
 	
-	public class FtueFixedGameTableController_startFixedGame_314__Fun : global::haxe.lang.Function {
-		
-		public   FtueFixedGameTableController_startFixedGame_314__Fun(global::lorvinor.controllers.ftue.FtueFixedGameTableController me) : base(0, 0) {
-			this.me = me;
+	/// <summary>
+	/// The same step as FtueFixedGameTableController_startFixedGame_285__Fun.
+	/// </summary>
+	public class FtueFixedGameTableController_startFixedGame_314__Fun : global::lorvinor.controllers.ftue.FtueFixedGameTableController_startFixedGame_285__Fun {
+		public FtueFixedGameTableController_startFixedGame_314__Fun(global::lorvinor.controllers.ftue.FtueFixedGameTableController me) : base(me) {
 		}
-		
-		
-		public override object __hx_invoke0_o() {
-			this.Delegate();
-			return null;
-		}
-		
-		
-		public  void Delegate() {
-			this.me._gameScene.forceUpdatePot(this.me._totalPot);
-		}
-		
-		
-		public global::lorvinor.controllers.ftue.FtueFixedGameTableController me;
-		
 	}
 	
 	
