@@ -48,17 +48,6 @@ namespace Tests.Game
 			public Payments(PaidBilling billing) : base(billing, billing) { }
 		}
 
-		class GameThread : Evtero.IThreadEnvironment
-		{
-			public int ManagedThreadId => Environment.CurrentManagedThreadId;
-			public SynchronizationContext SynchronizationContext => null;
-			public TaskScheduler TaskScheduler => TaskScheduler.Default;
-			public void AssignThread() { }
-			public void Marshal(Action action) => action();
-			public void MarshalAsync(Action action) => action();
-			public void MarshalAsync<T>(Action<T> action, T state) => action(state);
-		}
-
 		/// <summary>The fast-purchase popup without its scene: it keeps the item it offers.</summary>
 		class Offer : FastPurhasePopup
 		{
@@ -97,7 +86,7 @@ namespace Tests.Game
 		/// <summary>The flow as a table starts it (the factory's FastPurchaseFlowController for a buy-in), with the store's items preloaded.</summary>
 		static FastPurchaseFlowController Flow(PaidBilling billing, AnsweringRequests server, IBalance balance, lorvinor.events.EventDispatcher events, Popups popups, double targetAmount)
 		{
-			if (evtero.ext.TaskUtils.syncContext == null) evtero.ext.TaskUtils.initialize(new GameThread());
+			if (evtero.ext.TaskUtils.syncContext == null) evtero.ext.TaskUtils.initialize(new StoreTests.GameThread());
 			var user = new UserDataProvider { userId = 1001 };
 			var items = new FastPurchaseItemsProvider();
 			items.setupFastPurchaseItems(new global::Array<object>(new object[] { Item("chips_10000", 10000, 0.99), Item("chips_200000", 200000, 9.99), Item("chips_50000", 50000, 4.99) }));

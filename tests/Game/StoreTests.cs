@@ -89,7 +89,7 @@ namespace Tests.Game
 		}
 
 		/// <summary>The game thread the purchase's answer is handed to: here it runs at once.</summary>
-		class GameThread : Evtero.IThreadEnvironment
+		internal class GameThread : Evtero.IThreadEnvironment
 		{
 			public int ManagedThreadId => Environment.CurrentManagedThreadId;
 			public SynchronizationContext SynchronizationContext => null;
