@@ -87,10 +87,19 @@ namespace Tests.Game
 			Assert.Equal(2400, bot2.Stack);
 		}
 
+		/// <summary>Counts the calls of the river raise bar listeners.</summary>
+		class CountingTable : FtueFixedGameTableController
+		{
+			public int Heard;
+			public CountingTable() : base(null, null, null, new lorvinor.data.providers.UserDataProvider(), null, null) { }
+			public override void onRiverRaiseBarAppear() { Heard++; }
+			public override void onRaiseBarFtueEnded() { Heard++; }
+		}
+
 		[Fact]
 		public void RiverBetUnhooksTheRiverRaiseBarHint()
 		{
-			FtueFixedGameTableController table = Table(0, 0);
+			var table = new CountingTable();
 			var scene = (lorvinor.presenters.GameTable)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(lorvinor.presenters.GameTable));
 			scene.raiseBarShowed = momo.signals._Signal0.Signal0_Impl_._new();
 			var hint = (lorvinor.presenters.ftue.FtueRaiseBarExtension)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(lorvinor.presenters.ftue.FtueRaiseBarExtension));
@@ -104,8 +113,9 @@ namespace Tests.Game
 			new FtueFixedGameTableController_proceedRiver_749__Fun(betAmount, 400, table).Delegate();
 
 			Assert.Equal(400, betAmount[0]);
-			Assert.Equal(0, scene.raiseBarShowed.get_numListeners());
-			Assert.Equal(0, hint.ftueHandEnded.get_numListeners());
+			scene.raiseBarShowed.emit();
+			hint.ftueHandEnded.emit();
+			Assert.Equal(0, table.Heard);
 		}
 	}
 }

@@ -128,17 +128,6 @@ namespace momo.signals
 		}
 		
 		
-		public virtual int get_numListeners()
-		{
-			if (( this._slots != null ))
-			{
-				return this._slots.length;
-			}
-			
-			return ( (( this._singleSlot != null )) ? (1) : (0) );
-		}
-		
-		
 		/// <summary>
 		/// Takes the slots to call for one emit, in order, and drops the once-slots among them, so a
 		/// listener added or removed while the signal runs only counts from the next emit.
