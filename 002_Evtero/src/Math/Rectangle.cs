@@ -92,31 +92,6 @@ namespace Evtero
 			return r.X >= X && r.Y >= Y && r.Right <= Right && r.Bottom <= Bottom;
 		}
 
-		/// <summary>
-		/// True when the two rectangles overlap by a non-empty area.
-		/// </summary>
-		public bool Intersects(Rectangle r)
-		{
-			return r.X < Right && X < r.Right && r.Y < Bottom && Y < r.Bottom;
-		}
-
-		/// <summary>
-		/// The overlap of the two rectangles, or Empty when they do not overlap.
-		/// </summary>
-		public static Rectangle Intersect(Rectangle a, Rectangle b)
-		{
-			int x = System.Math.Max(a.X, b.X), y = System.Math.Max(a.Y, b.Y);
-			int r = System.Math.Min(a.Right, b.Right), btm = System.Math.Min(a.Bottom, b.Bottom);
-			if (r <= x || btm <= y) return Empty;
-			return new Rectangle(x, y, r - x, btm - y);
-		}
-
-		public static Rectangle Union(Rectangle a, Rectangle b)
-		{
-			int x = System.Math.Min(a.X, b.X), y = System.Math.Min(a.Y, b.Y);
-			return new Rectangle(x, y, System.Math.Max(a.Right, b.Right) - x, System.Math.Max(a.Bottom, b.Bottom) - y);
-		}
-
 		public static Rectangle Lerp(Rectangle from, Rectangle to, float amount)
 		{
 			return new Rectangle(

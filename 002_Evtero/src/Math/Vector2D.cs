@@ -32,11 +32,6 @@ namespace Evtero
 			return (float)System.Math.Sqrt(X * X + Y * Y);
 		}
 
-		public float LengthSquared()
-		{
-			return X * X + Y * Y;
-		}
-
 		public static float Distance(Vector2D a, Vector2D b)
 		{
 			float dx = a.X - b.X, dy = a.Y - b.Y;

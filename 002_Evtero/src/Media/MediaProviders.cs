@@ -25,16 +25,6 @@ namespace Evtero.Media
 		{
 			_table[inFormat] = outFormat;
 		}
-
-		/// <summary>
-		/// The format an image of inFormat is turned into; inFormat itself when it needs no
-		/// conversion.
-		/// </summary>
-		public SurfaceFormat GetOutFormat(SurfaceFormat inFormat)
-		{
-			SurfaceFormat outFormat;
-			return _table.TryGetValue(inFormat, out outFormat) ? outFormat : inFormat;
-		}
 	}
 
 	/// <summary>

@@ -134,11 +134,6 @@ namespace Evtero.Models
 			get { return this.worldTransform; }
 		}
 
-		public Color WorldColor
-		{
-			get { return this.worldColor; }
-		}
-
 		/// <summary>
 		/// World values of a model with no parent: its own.
 		/// </summary>

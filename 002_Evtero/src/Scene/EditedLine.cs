@@ -92,11 +92,6 @@ namespace Evtero.Utils
             }
         }
 
-        public string VisualText
-        {
-            get { return _visualText; }
-        }
-
         void UpdateVisualText()
         {
             var visual = _mode != EditedLineMode.Text && _text.Length == 0 ? _watermark ?? string.Empty : _text;

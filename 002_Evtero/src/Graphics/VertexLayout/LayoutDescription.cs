@@ -64,19 +64,6 @@ namespace Evtero.Graphics.VertexLayout
 namespace Evtero.Graphics
 {
 	[StructLayout(LayoutKind.Sequential)]
-	public struct VertexPosition2D
-	{
-		public Vector2D Position;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
-	public struct VertexPosition2DColor
-	{
-		public Vector2D Position;
-		public Color Color;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
 	public struct VertexPosition2DTexture
 	{
 		public Vector2D Position;
