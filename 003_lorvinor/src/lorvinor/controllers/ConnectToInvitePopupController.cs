@@ -6,10 +6,5 @@ namespace lorvinor.controllers {
 	public class ConnectToInvitePopupController : sm.shared.BasePopupController<lorvinor.presenters.SystemPopupResult, lorvinor.presenters.SystemPopup> {
 		public ConnectToInvitePopupController(Evtero.Game game, sm.shared.UIFactory uiFactory) : base(game, uiFactory) {
 		}
-		
-		public override void onInitialize() {
-			base.onInitialize();
-			this._popup.setData(new lorvinor.presenters.SystemPopupData("Connect to Facebook", "Connect with Facebook to invite your friends.", "CONNECT", "NOT NOW"));
-		}
 	}
 }
