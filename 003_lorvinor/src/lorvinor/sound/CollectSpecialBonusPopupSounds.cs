@@ -8,13 +8,8 @@ namespace lorvinor.sound {
 /// initializeComponents must run before any of them.
 /// </summary>
 public class CollectSpecialBonusPopupSounds : global::sydenor.common.ui.UIControl {
-		/// <summary>
-		/// The sound players under the container, the first one first.
-		/// </summary>
 		public static global::System.Collections.Generic.List<global::Evtero.Scene.V3.SoundPlayerNode> getFirstSound(global::Evtero.Scene.V3.ContainerNode container) {
-			global::System.Collections.Generic.List<global::Evtero.Scene.V3.SoundPlayerNode> sounds = new global::System.Collections.Generic.List<global::Evtero.Scene.V3.SoundPlayerNode>();
-			container.FindByType<global::Evtero.Scene.V3.SoundPlayerNode>(sounds);
-			return sounds;
+			return global::lorvinor.sound.GameTableSounds.getFirstSound(container);
 		}
 		
 
