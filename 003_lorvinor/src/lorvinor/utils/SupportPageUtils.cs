@@ -1,11 +1,10 @@
 using haxe.lang;
 namespace lorvinor.utils {
 	/// <summary>
-	/// Where the game's support page is. VELVADEX_SUPPORT_URL points it at another address, as
-	/// VELVADEX_SERVER_URL does for the game server.
+	/// Where the game's support page is.
 	/// </summary>
 	public class SupportPageUtils : global::haxe.lang.HxObject {
-		public static string SUPPORT_PAGE_URL = global::System.Environment.GetEnvironmentVariable("VELVADEX_SUPPORT_URL") ?? "https://support.gameservice.example/";
+		public static string SUPPORT_PAGE_URL = "https://support.gameservice.example/";
 		
 		public SupportPageUtils() {
 		}
