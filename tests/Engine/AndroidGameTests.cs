@@ -1,11 +1,15 @@
 using System.IO;
 using System.IO.Compression;
 using Android.OS;
+using Android.Views;
 using Evtero;
 using Evtero.Components;
 using Evtero.Graphics;
+using Evtero.Input;
 using Evtero.Platform;
 using Evtero.Platform.Android;
+using Evtero.Scene.V3;
+using Evtero.Scene.V3.Widgets;
 using OpenTK.Platform.Android;
 using Xunit;
 
@@ -54,8 +58,7 @@ namespace Tests.Engine
             }
         }
 
-        [Fact]
-        public void GameOnTheAndroidPlatformRunsFramesAndComponents()
+        static TestActivity Start()
         {
             // The platform's assets come from the app's package (an empty one here).
             var context = Android.App.Application.Context;
@@ -73,12 +76,41 @@ namespace Tests.Engine
                 Looper.MainLooper.RunPending();
                 view.RunFrame(1.0 / 60);
             }
+            return activity;
+        }
+
+        [Fact]
+        public void GameOnTheAndroidPlatformRunsFramesAndComponents()
+        {
+            var activity = Start();
 
             Assert.NotNull(activity.Game);
             Assert.Equal(activity.Game.TotalFrames, activity.Component.Updates);
             Assert.True(activity.Component.Draws > 0);
             Assert.IsType<AndroidView>(activity.Platform.GameView);
             activity.PerformDestroy();
+        }
+
+        [Fact]
+        public void TouchOnTheGameViewClicksAButton()
+        {
+            var activity = Start();
+            var root = new ContainerNode(activity.Game);
+            var button = new ButtonNode(activity.Game) { TouchableArea = new Rectangle(0, 0, 100, 50) };
+            root.AddChild(button);
+            int clicks = 0;
+            button.Clicked += () => clicks++;
+
+            var view = (AndroidView)activity.ContentView;
+            using (new TouchTranslator(activity.Platform.TouchPanel, root, default(ViewPort), RectangleF.Empty))
+            {
+                view.OnTouchEvent(new MotionEvent(MotionEventActions.Down, 10, 10, 0));
+                view.OnTouchEvent(new MotionEvent(MotionEventActions.Up, 10, 10, 50));
+                view.RunFrame(1.0 / 60);
+            }
+
+            activity.PerformDestroy();
+            Assert.Equal(1, clicks);
         }
     }
 }

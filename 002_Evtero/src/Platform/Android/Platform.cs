@@ -31,7 +31,7 @@ namespace Evtero.Platform.Android
 
         private readonly IFileSystem _fileSystem;
 
-        private readonly AbstractTouchPanel _touchPanel;
+        private readonly Input.AndroidTouchPanel _touchPanel;
         private readonly AbstractSoftInput _softInput;
 
         private readonly AndroidInclenometr _inclenometr;
@@ -67,6 +67,7 @@ namespace Evtero.Platform.Android
             _fileSystem = new FileSystem(_activity);
 
             _touchPanel = new Input.AndroidTouchPanel(_gameView.GameThreadEnvironment);
+            _gameView.Touch += _touchPanel.OnTouchEvent;
             _softInput = new Input.SoftInput(_activity, _gameView);
             _keyboard = new Input.Keyboard(_gameView);
             _audioDevice = new AndroidAudioDevice(_activity);
@@ -247,6 +248,7 @@ namespace Evtero.Platform.Android
                 _audioDevice.Dispose();
                 _gameView.DisposeInRenderThread(_device);
                 _fileSystem.Dispose();
+                _gameView.Touch -= _touchPanel.OnTouchEvent;
                 _touchPanel.Dispose();
                 _keyboard.Dispose();
                 _softInput.Dispose();
