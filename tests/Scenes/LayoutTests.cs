@@ -2,6 +2,8 @@ using Evtero;
 using Evtero.Layouts;
 using Evtero.Layouts.Segments;
 using Evtero.Models;
+using Evtero.Scene.V3.Layout;
+using Tests.Engine;
 using Xunit;
 
 namespace Tests.Scenes
@@ -51,6 +53,32 @@ namespace Tests.Scenes
             Assert.Equal(20f, fixedOne.Size.Width);
             Assert.Equal(80f, growing.Size.Width);
             Assert.Equal(new Vector2D(20, 0), growing.TransformModel.Position);
+        }
+
+        [Fact]
+        public void LayoutGroupNodeMovesItsSizeElementNodes()
+        {
+            using (var platform = new NullPlatform(GameTests.EmptyZip()))
+            using (var game = new SceneGame(platform))
+            {
+                var row = new LinearLayoutGroupNode(game, StrategyCollection.DefaultStrategyCollection[StrategyCollection.LinearStrategy],
+                                                    StrategyCollection.DefaultStrategyCollection[StrategyCollection.FitStrategy]);
+                row.BoundingRect = new Rectangle(20, 10, 200, 40);
+                row.LinearLayoutGroup.HorizontalPadding = new Size(6, 6);
+                row.LinearLayoutGroup.HorizontalSpacing = 4;
+                row.LinearLayoutGroup.VerticalAlign = SegmentAlignMode.Middle;
+                var first = new SizeLayoutElementNode(game);
+                first.LayoutElement.PrefferedSize = new Size(40, 10);
+                var second = new SizeLayoutElementNode(game);
+                second.LayoutElement.PrefferedSize = new Size(50, 20);
+                row.AddLayoutElementAsChild(first);
+                row.AddLayoutElementAsChild(second);
+
+                row.Update(GameTime.Zero);
+
+                Assert.Equal(new Vector2D(26, 25), first.TransformModel.Position);
+                Assert.Equal(new Vector2D(70, 20), second.TransformModel.Position);
+            }
         }
     }
 }

@@ -16,6 +16,7 @@ namespace Evtero.Scene.V2.Layout
         public SizeLayoutElementSceneObject(Game game)
             : base(game, new SizeLayoutElement())
         {
+            LayoutElement.TransformModel = TransformModel;
         }
 
         public override PropertyMap GetPropertyMap()

@@ -10,7 +10,7 @@ namespace Evtero.Scene.V3.Layout
     {
         public SizeLayoutElementNode(Game game, int capacity = 0) : base(game, new SizeLayoutElement(), capacity)
         {
-
+            LayoutElement.TransformModel = TransformModel;
         }
 
         public override PropertyMap GetPropertyMap()
