@@ -50,8 +50,7 @@ public class PFApp : global::haxe.lang.HxObject
 	/// </summary>
 	public static global::lorvinor.TalleNoGame initMobile(global::Evtero.Platform.IPlatform platform, global::VelvaDex.Haxe.Facebook.IFacebook facebook, global::VelvaDex.Haxe.Payments.PaymentService paymentService, global::VelvaDex.Haxe.Analytics.IAnalyticsService analyticsTracker)
 	{
-		string cacheRoot = global::System.IO.Path.Combine(global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.LocalApplicationData), "VelvaDex");
-		global::VelvaDex.Haxe.Cache.FileCacheManager fileCacheManager = new global::VelvaDex.Haxe.Cache.FileCacheManager(new global::VelvaDex.Haxe.Storage.FileSystemStorage(cacheRoot).OpenDirectory("FileCache"));
+		global::VelvaDex.Haxe.Cache.FileCacheManager fileCacheManager = new global::VelvaDex.Haxe.Cache.FileCacheManager(new global::VelvaDex.Haxe.Storage.FileSystemStorage(global::Android.App.Application.Context.FilesDir.AbsolutePath).OpenDirectory("FileCache"));
 		// The billing connection opens here, before any purchase or restore can be asked for.
 		paymentService.Initialize();
 		global::lorvinor.bootstrap.PFBootstrapper bootstrapper = new global::lorvinor.bootstrap.PFBootstrapper(facebook, paymentService, analyticsTracker, fileCacheManager);

@@ -61,17 +61,11 @@ namespace Tests.Game
 	[Collection("Android host")]
 	public class SendLogsTests
 	{
-		class AppLogger : VelvaDex.Haxe.Logs.BaseLogger
-		{
-			internal static void Reinstate() => Instance = AppStart.AppLogger;
-		}
-
 		// The send-logs popup's step: PFLog.send has the app's logger (005) upload its log files to the collector,
 		// and the key the collector answers comes back to the popup's callback.
 		[Fact]
 		public async Task SentLogsAreAnsweredWithTheCollectorsKey()
 		{
-			AppLogger.Reinstate();
 			var reply = new TaskCompletionSource<string>();
 			PFLog.send(new SendLogsState_process_Fun(key => reply.TrySetResult("sent " + key)),
 				new SendLogsState_process_Fun(message => reply.TrySetResult("failed " + message)));

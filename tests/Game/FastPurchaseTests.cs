@@ -22,8 +22,13 @@ using VelvaDex.Haxe.Payments;
 
 namespace Tests.Game
 {
-	public class FastPurchaseTests
+	[Collection("Game thread")]
+	public class FastPurchaseTests : IDisposable
 	{
+		readonly Evtero.IThreadEnvironment _gameThread = evtero.ext.TaskUtils.syncContext;
+
+		public void Dispose() => evtero.ext.TaskUtils.initialize(_gameThread);
+
 		/// <summary>Billing that pays for whatever product is asked for.</summary>
 		class PaidBilling : ITransactionManager, IProductStore, IProduct, IPaymentTransaction
 		{
@@ -86,7 +91,7 @@ namespace Tests.Game
 		/// <summary>The flow as a table starts it (the factory's FastPurchaseFlowController for a buy-in), with the store's items preloaded.</summary>
 		static FastPurchaseFlowController Flow(PaidBilling billing, AnsweringRequests server, IBalance balance, lorvinor.events.EventDispatcher events, Popups popups, double targetAmount)
 		{
-			if (evtero.ext.TaskUtils.syncContext == null) evtero.ext.TaskUtils.initialize(new StoreTests.GameThread());
+			evtero.ext.TaskUtils.initialize(new StoreTests.GameThread());
 			var user = new UserDataProvider { userId = 1001 };
 			var items = new FastPurchaseItemsProvider();
 			items.setupFastPurchaseItems(new global::Array<object>(new object[] { Item("chips_10000", 10000, 0.99), Item("chips_200000", 200000, 9.99), Item("chips_50000", 50000, 4.99) }));

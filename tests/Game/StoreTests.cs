@@ -67,8 +67,14 @@ namespace Tests.Game
 		public void TrackKeyPerformanceEvent(string eventName, int count) { }
 	}
 
-	public class StoreTests
+	// In turn with FastPurchaseTests: each test sets the game thread and puts back the one it found.
+	[Collection("Game thread")]
+	public class StoreTests : IDisposable
 	{
+		readonly Evtero.IThreadEnvironment _gameThread = evtero.ext.TaskUtils.syncContext;
+
+		public void Dispose() => evtero.ext.TaskUtils.initialize(_gameThread);
+
 		/// <summary>The store's billing: every product is there and the purchase is paid with a signed receipt.</summary>
 		class PaidBilling : ITransactionManager, IProductStore, IProduct, IPaymentTransaction
 		{
@@ -108,7 +114,7 @@ namespace Tests.Game
 		/// <summary>Buys a product as a fast purchase does (PurchaseItemController from the controller factory) and waits for its end.</summary>
 		static PurchaseResult Buy(PaidBilling billing, AnsweringRequests server, IBalance balance)
 		{
-			if (evtero.ext.TaskUtils.syncContext == null) evtero.ext.TaskUtils.initialize(new GameThread());
+			evtero.ext.TaskUtils.initialize(new GameThread());
 			var user = new UserDataProvider { userId = 1001 };
 			var builder = new ContainerBuilder();
 			builder.RegisterType(typeof(ControllerFactory)).AsSelf().InstancePerLifetimeScope();

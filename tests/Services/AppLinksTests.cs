@@ -68,27 +68,46 @@ namespace Tests.Services
 		[Fact]
 		public void RestoreUserData_ReadsThePreviousVersionsUserIdAndPlayerMode()
 		{
-			global::Android.App.Application.Context.GetSharedPreferences("c.pref", FileCreationMode.Private).Edit()
-				.PutLong("user_id", 9007199254740992L).PutInt("player_mode", 2).Commit();
+			var preferences = global::Android.App.Application.Context.GetSharedPreferences("c.pref", FileCreationMode.Private);
+			long userId = preferences.GetLong("user_id", 0);
+			int playerMode = preferences.GetInt("player_mode", -1);
+			preferences.Edit().PutLong("user_id", 9007199254740992L).PutInt("player_mode", 2).Commit();
+			try
+			{
+				var logic = new RestoreUserDataLogic();
 
-			var logic = new RestoreUserDataLogic();
-
-			Assert.Equal(9007199254740992d, logic.TryRestoreUserId());
-			Assert.Equal(2, logic.TryRestorePlayerMode());
+				Assert.Equal(9007199254740992d, logic.TryRestoreUserId());
+				Assert.Equal(2, logic.TryRestorePlayerMode());
+			}
+			finally
+			{
+				// Puts back what the app read before (0 and -1: nothing saved).
+				preferences.Edit().PutLong("user_id", userId).PutInt("player_mode", playerMode).Commit();
+			}
 		}
 
 		[Fact]
 		public void NetworkSettings_TakeTheDeviceProxy()
 		{
-			Java.Lang.JavaSystem.SetProperty("http.proxyHost", "127.0.0.1");
-			Java.Lang.JavaSystem.SetProperty("http.proxyPort", "3128");
+			string proxyHost = Java.Lang.JavaSystem.SetProperty("http.proxyHost", "127.0.0.1");
+			string proxyPort = Java.Lang.JavaSystem.SetProperty("http.proxyPort", "3128");
+			var instance = typeof(NetworkSettings).GetProperty("Instance");
+			object settings = instance.GetValue(null);
+			try
+			{
+				// Initialize keeps the first instance of the run: start from none, as the app does.
+				instance.SetValue(null, null);
+				AndroidNetworkSettings.Initialize(new LifecycleActivity());
 
-			// Initialize keeps the first instance of the run: start from none, as the app does.
-			typeof(NetworkSettings).GetProperty("Instance").SetValue(null, null);
-			AndroidNetworkSettings.Initialize(new LifecycleActivity());
-
-			Assert.True(NetworkSettings.Instance.IsProxyEnabled);
-			Assert.Equal(new Uri("http://127.0.0.1:3128/"), ((WebProxy)NetworkSettings.Instance.GetProxy()).Address);
+				Assert.True(NetworkSettings.Instance.IsProxyEnabled);
+				Assert.Equal(new Uri("http://127.0.0.1:3128/"), ((WebProxy)NetworkSettings.Instance.GetProxy()).Address);
+			}
+			finally
+			{
+				Java.Lang.JavaSystem.SetProperty("http.proxyHost", proxyHost);
+				Java.Lang.JavaSystem.SetProperty("http.proxyPort", proxyPort);
+				instance.SetValue(null, settings);
+			}
 		}
 	}
 }

@@ -16,8 +16,22 @@ using Xunit;
 namespace Tests.Services004
 {
 	[Collection("Android host")]
-	public class ServicesTests
+	public class ServicesTests : IDisposable
 	{
+		// What the tests replace, put back after each.
+		readonly BaseLogger _logger = BaseLogger.Instance;
+		readonly XLog.LogManager _logs = XLog.LogManager.Default;
+		readonly NetworkSettings _networkSettings = NetworkSettings.Instance;
+		readonly string _logsUrl = Environment.GetEnvironmentVariable("VELVADEX_LOGS_URL");
+
+		public void Dispose()
+		{
+			typeof(BaseLogger).GetProperty("Instance").SetValue(null, _logger);
+			typeof(XLog.LogManager).GetProperty("Default").SetValue(null, _logs);
+			typeof(NetworkSettings).GetProperty("Instance").SetValue(null, _networkSettings);
+			Environment.SetEnvironmentVariable("VELVADEX_LOGS_URL", _logsUrl);
+		}
+
 		class NoProxySettings : NetworkSettings
 		{
 			public NoProxySettings() { Instance = this; }
@@ -141,7 +155,7 @@ namespace Tests.Services004
 				{
 					Environment.SetEnvironmentVariable("VELVADEX_LOGS_URL", server.Url + "logs/collect");
 					logger = new FileLogger(TempFolder());
-					Environment.SetEnvironmentVariable("VELVADEX_LOGS_URL", null);
+					Environment.SetEnvironmentVariable("VELVADEX_LOGS_URL", _logsUrl);
 					logger.Info("table joined");
 					logger.Error(new InvalidOperationException("lost connection"));
 					var text = Encoding.UTF8.GetString(BaseLogger.GetFlatLogData());

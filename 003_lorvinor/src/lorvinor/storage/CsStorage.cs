@@ -1,13 +1,12 @@
 namespace lorvinor.storage {
 	/// <summary>
-	/// The game's saved values, one file a key in the app's settings folder. A user-specific
+	/// The game's saved values, one file a key in the Settings folder of the app's files directory. A user-specific
 	/// value is kept under the signed-in user's id, so every player on the device has their own.
 	/// </summary>
 	public class CsStorage : global::haxe.lang.HxObject, global::lorvinor.storage.IStorage {
 		public CsStorage(global::lorvinor.data.providers.UserDataProvider userDataProvider) {
 			this._userDataProvider = userDataProvider;
-			string root = global::System.IO.Path.Combine(global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.LocalApplicationData), "VelvaDex");
-			this._storage = new global::VelvaDex.Haxe.Settings.FilePerKeyValueStorage(new global::VelvaDex.Haxe.Storage.FileSystemStorage(root).OpenDirectory("Settings"), new global::VelvaDex.Haxe.Serializers.JsonObjectSerializer());
+			this._storage = new global::VelvaDex.Haxe.Settings.FilePerKeyValueStorage(new global::VelvaDex.Haxe.Storage.FileSystemStorage(global::Android.App.Application.Context.FilesDir.AbsolutePath).OpenDirectory("Settings"), new global::VelvaDex.Haxe.Serializers.JsonObjectSerializer());
 		}
 		
 		
