@@ -121,7 +121,7 @@ namespace GameServer
 		}
 
 		// A string "${name}" or "${name|other:default}" takes the request's first field of those names (a number stays a
-		// number), or else the default; "${in:seconds}" is the date that many seconds from now;
+		// number, NaN and Infinity stay text), or else the default; "${in:seconds}" is the date that many seconds from now;
 		// "@name" is the answer of that name (a part several answers share).
 		private JsonNode Fill(JsonNode node, JsonObject fields)
 		{
@@ -157,7 +157,7 @@ namespace GameServer
 				}
 				return fallback;
 			});
-			return whole && !text.StartsWith("${in:") && double.TryParse(filled, NumberStyles.Float, CultureInfo.InvariantCulture, out double number)
+			return whole && !text.StartsWith("${in:") && double.TryParse(filled, NumberStyles.Float, CultureInfo.InvariantCulture, out double number) && double.IsFinite(number)
 				? JsonValue.Create(number) : JsonValue.Create(filled);
 		}
 
