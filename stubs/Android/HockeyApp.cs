@@ -1,5 +1,5 @@
-// Stand-in for the HockeyApp crash reporting SDK: it keeps the registered listener and the traces written, and sends
-// nothing.
+// Stand-in for the HockeyApp crash reporting SDK: Register, Initialize and WriteTrace do nothing; it keeps, writes and
+// sends nothing.
 using System;
 using System.Collections.Generic;
 using Android.Content;
