@@ -1,7 +1,8 @@
 // Stand-in for the InAppBilling.Android library (Google Play in-app billing): it charges nothing. Every product asked
-// for is listed at price 0, nothing is owned, and a purchase opens the store's purchase activity for a result: it is
-// paid only when that activity comes back Ok with purchase data (INAPP_PURCHASE_DATA, INAPP_DATA_SIGNATURE), which
-// only a test's own call does; otherwise (no store app here) it comes back cancelled, answered unpaid.
+// for is listed at price 0, and a purchase opens the store's purchase activity for a result: it is paid only when
+// that activity comes back Ok with purchase data (INAPP_PURCHASE_DATA, INAPP_DATA_SIGNATURE), which only a test's own
+// call does; otherwise (no store app here) it comes back cancelled, answered unpaid. A paid purchase is owned, and
+// listed by GetPurchases, until ConsumePurchase consumes it.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -89,7 +90,7 @@ namespace InAppBilling.Android
 
 		internal override Task<GetPurchasesResponse> Send(BillingService service)
 		{
-			return Task.FromResult(new GetPurchasesResponse { PurchasedItems = new List<Purchase>() });
+			return Task.FromResult(new GetPurchasesResponse { PurchasedItems = new List<Purchase>(service.Owned) });
 		}
 	}
 
@@ -119,12 +120,16 @@ namespace InAppBilling.Android
 
 	public class ConsumePurchase : Request<ConsumePurchaseResponse>
 	{
+		private readonly Purchase _purchase;
+
 		public ConsumePurchase(Purchase purchase)
 		{
+			_purchase = purchase;
 		}
 
 		internal override Task<ConsumePurchaseResponse> Send(BillingService service)
 		{
+			service.Owned.Remove(_purchase);
 			return Task.FromResult(new ConsumePurchaseResponse());
 		}
 	}
@@ -151,6 +156,7 @@ namespace InAppBilling.Android
 
 		private readonly Activity _activity;
 		private TaskCompletionSource<GetBuyIntentResponse> _purchase;
+		internal readonly List<Purchase> Owned = new List<Purchase>();
 
 		public BillingService(Activity activity)
 		{
@@ -201,7 +207,9 @@ namespace InAppBilling.Android
 				purchase.SetResult(new GetBuyIntentResponse { ResponseCode = ResultBadResponse, Message = "No purchase data." });
 				return;
 			}
-			purchase.SetResult(new GetBuyIntentResponse { Purchase = new Purchase(purchaseData, data.GetStringExtra("INAPP_DATA_SIGNATURE")) });
+			var paid = new Purchase(purchaseData, data.GetStringExtra("INAPP_DATA_SIGNATURE"));
+			Owned.Add(paid);
+			purchase.SetResult(new GetBuyIntentResponse { Purchase = paid });
 		}
 
 		public void Dispose()

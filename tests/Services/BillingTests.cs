@@ -49,6 +49,21 @@ namespace Tests.Services
 		}
 
 		[Fact]
+		public async Task Purchase_PaidAndNotConsumed_IsPending()
+		{
+			var activity = new AnsweringActivity();
+			var service = new AndroidPaymentService(new BillingServiceFacade(activity, activity));
+			service.Initialize();
+
+			service.Purchase("chips_100");
+			activity.Answer(Result.Ok, new Intent().PutExtra("INAPP_PURCHASE_DATA", "{\"orderId\":\"GPA.2\",\"productId\":\"chips_100\"}").PutExtra("INAPP_DATA_SIGNATURE", "sig"));
+
+			var pending = new TaskCompletionSource<IPaymentTransaction[]>();
+			service.GetPendingPurchases(transactions => pending.TrySetResult(transactions));
+			Assert.Equal("GPA.2", Assert.Single(await pending.Task).TransactionId);
+		}
+
+		[Fact]
 		public async Task ProductRequest_BeforeTheStoreIsConnected_Fails()
 		{
 			var activity = new LifecycleActivity();
