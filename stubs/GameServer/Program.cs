@@ -1,17 +1,21 @@
 // Stands in for the game's server (the GameServices.svc that PFWebConstants names): a plain HTTP listener on
 // 127.0.0.1 that answers each API method the game's request factories send with the JSON its DTO parsers read.
 // It is no poker server: the answers are fixed in Answers.json, filled in from what the request carries.
+// It also answers the Graph API calls FacebookApi makes (me/permissions, me/invitable_friends), in the form its
+// parsers read: point them at it with VELVADEX_GRAPH_URL=http://127.0.0.1:PORT/graph/.
 //
 // Start: GameServer [port]   (or VELVADEX_SERVER_PORT; default 8642). Point the game at it with
 // VELVADEX_SERVER_URL=http://127.0.0.1:PORT/GameServices.svc (and VELVADEX_ASSETS_URL=http://127.0.0.1:PORT/mobile_assets/).
 // Each request is logged to stdout as "METHOD /path".
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web;
 using System.Text.Json.Nodes;
 using System.Threading;
 
@@ -96,7 +100,7 @@ namespace GameServer
 			response.Close();
 		}
 
-		// GET requests carry their fields in the query, POST requests as a JSON body.
+		// GET requests carry their fields in the query, POST requests as a JSON body (the Graph API's as a form).
 		private static JsonObject RequestFields(HttpListenerRequest request)
 		{
 			JsonObject fields = new JsonObject();
@@ -108,6 +112,8 @@ namespace GameServer
 			{
 				using StreamReader reader = new StreamReader(request.InputStream, Encoding.UTF8);
 				string text = reader.ReadToEnd();
+				NameValueCollection form = HttpUtility.ParseQueryString(request.ContentType == "application/x-www-form-urlencoded" ? text : "");
+				foreach (string key in form.AllKeys) if (key != null) fields[key] = form[key];
 				try
 				{
 					if (JsonNode.Parse(text) is JsonObject json)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Autofac;
 using Xunit;
 using lorvinor.controllers.facebook;
@@ -14,6 +15,7 @@ using sm.shared;
 
 namespace Tests.Game
 {
+	[Collection("Android host")]
 	public class FacebookTests
 	{
 		/// <summary>The Facebook service: it keeps what it is asked for and answers nothing.</summary>
@@ -33,6 +35,24 @@ namespace Tests.Game
 			public event Action<IEnumerable<string>> LoginCompleted;
 		}
 
+		/// <summary>The friend picker without its scene: it keeps the friends it is given.</summary>
+		class FriendsPicker : lorvinor.controllers.popup.invitefriends.InviteFriendsPopupController
+		{
+			public FriendsPicker() : base(null, null) { }
+			public override void onInitialize() { }
+			public override void onStart() { }
+			public override void setupData(global::Array<object> friends, int total, haxe.lang.Null<double> reward) { _friends = friends; }
+		}
+
+		/// <summary>The error popup without its scene: it stays open, so a failed flow stops there.</summary>
+		class OpenErrorPopup : lorvinor.controllers.popup.ErrorPopupController
+		{
+			public OpenErrorPopup() : base(null, null) { }
+			public override void onInitialize() { }
+			public override void onStart() { }
+			public override void setErrorData(SystemPopupData errorData) { }
+		}
+
 		class MemoryStorage : lorvinor.storage.IStorage
 		{
 			public object get(string key, haxe.lang.Null<bool> userSpecific) => null;
@@ -40,7 +60,7 @@ namespace Tests.Game
 		}
 
 		/// <summary>Invite friends as the lobby starts it, for a player signed in with Facebook.</summary>
-		static InviteFriendsController StartInvite(AnsweringRequests server, Facebook facebook, Analytics analytics)
+		static InviteFriendsController StartInvite(AnsweringRequests server, VelvaDex.Haxe.Facebook.IFacebook facebook, Analytics analytics)
 		{
 			var user = new UserDataProvider { userId = 1001, accessToken = "token" };
 			var events = new lorvinor.events.EventDispatcher();
@@ -50,6 +70,8 @@ namespace Tests.Game
 			builder.RegisterType(typeof(InviteFriendsController)).ExternallyOwned();
 			builder.RegisterType(typeof(CsInviteLogic)).As(typeof(IInviteFriendsLogic)).ExternallyOwned();
 			builder.RegisterType(typeof(CsGetInvitableFriendsLogic)).As(typeof(IGetInvitableFriendsLogic)).ExternallyOwned();
+			builder.RegisterType(typeof(FriendsPicker)).As(typeof(lorvinor.controllers.popup.invitefriends.InviteFriendsPopupController)).ExternallyOwned();
+			builder.RegisterType(typeof(OpenErrorPopup)).As(typeof(lorvinor.controllers.popup.ErrorPopupController)).ExternallyOwned();
 			builder.RegisterInstance<VelvaDex.Haxe.Facebook.IFacebook>(facebook);
 			builder.RegisterInstance(new PlayerServerCommunicator(server, events, tracker, new PlayerRequestFactory(user, new AppDataProvider(), new CsUriProvider())));
 			builder.RegisterInstance(user);
@@ -93,6 +115,28 @@ namespace Tests.Game
 			Assert.Equal(3, invite._inviteMethod.InvitationType);
 			Assert.Contains("InviteFriends_NoSendInviteAction", analytics.Events);
 			Assert.Equal(new[] { "70" }, facebook.FriendsAskedFor);
+		}
+
+		/// <summary>After a Facebook login the player answers Ok, invite friends gets the friends the Graph API's stand-in lists.</summary>
+		[Fact]
+		public async Task InviteGetsTheFriendsTheGraphListsAfterAFacebookLogin()
+		{
+			var activity = new Tests.Services.AnsweringActivity();
+			var facebook = new VelvaDex.Haxe.Facebook.Facebook(activity, activity, new VelvaDex.Haxe.Facebook.FacebookSettings("app-id", "velvadex", TimeSpan.FromSeconds(30), 20), TaskScheduler.Default);
+			facebook.Logout();
+			var signedIn = new TaskCompletionSource<string>();
+			facebook.AuthenticationSuccess += token => signedIn.TrySetResult(token);
+			facebook.Authenticate(new[] { "public_profile", "user_friends" });
+			activity.Answer(Android.App.Result.Ok);
+			await signedIn.Task.WaitAsync(TimeSpan.FromSeconds(10));
+
+			var invite = StartInvite(new AnsweringRequests { Body = @"{ ""Result"": [ { ""InvitationType"": 3, ""Version"": 2, ""UrlId"": 5, ""Subject"": ""Join me"", ""Body"": ""Play with me"" } ] }" }, facebook, new Analytics());
+			for (int i = 0; i < 500 && (invite._inviteFriendsPopupController?._friends.length ?? 0) == 0; i++)
+				await Task.Delay(10);
+			facebook.Logout();
+
+			var friends = invite._inviteFriendsPopupController._friends;
+			Assert.Equal(new[] { "Ada", "Ben" }, new[] { ((lorvinor.facebook.FacebookFriend)friends[0]).firstName, ((lorvinor.facebook.FacebookFriend)friends[1]).firstName });
 		}
 	}
 }

@@ -30,6 +30,7 @@ namespace Tests.Game
 			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 			probe.Stop();
 			Environment.SetEnvironmentVariable("VELVADEX_SERVER_URL", "http://127.0.0.1:" + port + "/GameServices.svc");
+			Environment.SetEnvironmentVariable("VELVADEX_GRAPH_URL", "http://127.0.0.1:" + port + "/graph/");
 			JsonObject answers = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Answers.json"))).AsObject();
 			_server = new GameServer.Server(port, answers, Requests);
 			_server.Start();

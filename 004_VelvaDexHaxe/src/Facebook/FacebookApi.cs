@@ -12,7 +12,8 @@ namespace VelvaDex.Haxe.Facebook
 {
 	public class FacebookApi : IDisposable
 	{
-		const string GraphRequestBaseUrl = "https://graph.facebook.com/v2.2/";
+		// VELVADEX_GRAPH_URL points the Graph API elsewhere (a test server on this machine).
+		static readonly string GraphRequestBaseUrl = Environment.GetEnvironmentVariable("VELVADEX_GRAPH_URL") ?? "https://graph.facebook.com/v2.2/";
 		const int FriendsLimit = 5000;
 
 		static readonly string[] EmptyPermissions = new string[0];
