@@ -38,7 +38,7 @@ namespace Tests.Game
 		/// <summary>The friend picker without its scene: it keeps the friends it is given.</summary>
 		class FriendsPicker : lorvinor.controllers.popup.invitefriends.InviteFriendsPopupController
 		{
-			public FriendsPicker() : base(null, null) { }
+			public FriendsPicker() : base(null, null, null) { }
 			public override void onInitialize() { }
 			public override void onStart() { }
 			public override void setupData(global::Array<object> friends, int total, haxe.lang.Null<double> reward) { _friends = friends; }
@@ -51,6 +51,14 @@ namespace Tests.Game
 			public override void onInitialize() { }
 			public override void onStart() { }
 			public override void setErrorData(SystemPopupData errorData) { }
+		}
+
+		/// <summary>No scenes here: it keeps the popup type each call asks for.</summary>
+		class AskedPopups : UIFactory
+		{
+			public readonly List<System.Type> Asked = new List<System.Type>();
+			public AskedPopups() : base(null, null) { }
+			public override T createAndInitialize<T>(System.Type type) { Asked.Add(type); throw new InvalidOperationException("no scene"); }
 		}
 
 		class MemoryStorage : lorvinor.storage.IStorage
@@ -137,6 +145,20 @@ namespace Tests.Game
 
 			var friends = invite._inviteFriendsPopupController._friends;
 			Assert.Equal(new[] { "Ada", "Ben" }, new[] { ((lorvinor.facebook.FacebookFriend)friends[0]).firstName, ((lorvinor.facebook.FacebookFriend)friends[1]).firstName });
+		}
+
+		[Theory]
+		[InlineData(1, typeof(lorvinor.presenters.invitefriends.IncitationInviteFriendsPopup))]
+		[InlineData(0, typeof(lorvinor.presenters.invitefriends.SimpleInviteFriendsPopup))]
+		public void TheFriendPickerIsThePopupTheABTestPicks(int fbIncentInvite, System.Type popup)
+		{
+			var abTests = new ABTestProvider();
+			abTests.setAbTestData(new global::Array<object>(new object[] { new lorvinor.data.dto.AbTestElement { Name = "fbincentinvite", Value = fbIncentInvite } }));
+			var scenes = new AskedPopups();
+			var picker = new lorvinor.controllers.popup.invitefriends.InviteFriendsPopupController(null, scenes, abTests);
+
+			Assert.Throws<InvalidOperationException>(() => picker.onInitialize());
+			Assert.Equal(new[] { popup }, scenes.Asked);
 		}
 	}
 }

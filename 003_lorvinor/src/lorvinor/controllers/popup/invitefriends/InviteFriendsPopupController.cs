@@ -7,7 +7,8 @@ namespace lorvinor.controllers.popup.invitefriends {
 	/// popup ends when the player closes it.
 	/// </summary>
 	public class InviteFriendsPopupController : sm.shared.BasePopupController<global::Unit, global::lorvinor.presenters.invitefriends.InviteFriendsPopup> {
-		public InviteFriendsPopupController(Evtero.Game game, sm.shared.UIFactory uiFactory) : base(game, uiFactory) {
+		public InviteFriendsPopupController(Evtero.Game game, sm.shared.UIFactory uiFactory, global::lorvinor.data.providers.ABTestProvider abTestProvider) : base(game, uiFactory) {
+			this._abTestProvider = abTestProvider;
 			this.friendsSelected = momo.signals._Signal1.Signal1_Impl_._new<object>();
 			this._friends = new global::Array<object>();
 			this._searchText = "";
@@ -20,6 +21,19 @@ namespace lorvinor.controllers.popup.invitefriends {
 		public int _total;
 		
 		public string _searchText;
+		
+		public global::lorvinor.data.providers.ABTestProvider _abTestProvider;
+		
+		/// <summary>
+		/// The base popup has no scene: the A/B test picks the incentivised picker or the simple one.
+		/// </summary>
+		public override global::lorvinor.presenters.invitefriends.InviteFriendsPopup createPopupInstance() {
+			if (this._abTestProvider.isFbIncentInvite()) {
+				return this._uiFactory.createAndInitialize<global::lorvinor.presenters.invitefriends.IncitationInviteFriendsPopup>(typeof(global::lorvinor.presenters.invitefriends.IncitationInviteFriendsPopup));
+			}
+			
+			return this._uiFactory.createAndInitialize<global::lorvinor.presenters.invitefriends.SimpleInviteFriendsPopup>(typeof(global::lorvinor.presenters.invitefriends.SimpleInviteFriendsPopup));
+		}
 		
 		public override void onInitialize() {
 			base.onInitialize();
