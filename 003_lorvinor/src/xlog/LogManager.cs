@@ -21,10 +21,14 @@ namespace xlog
 		public virtual global::xlog.Logger getLogger(string tag, global::haxe.lang.Null<int> level)
 		{
 			global::xlog.Logger logger = null;
-			if ( ! (this._loggers.TryGetValue(tag, out logger)) )
+			// Classes on different threads ask for their loggers from their static initializers.
+			lock (this._loggers)
 			{
-				logger = new global::xlog.Logger(tag, ( (level.hasValue) ? (level.@value) : (65535) ));
-				this._loggers[tag] = logger;
+				if ( ! (this._loggers.TryGetValue(tag, out logger)) )
+				{
+					logger = new global::xlog.Logger(tag, ( (level.hasValue) ? (level.@value) : (65535) ));
+					this._loggers[tag] = logger;
+				}
 			}
 			
 			return logger;
