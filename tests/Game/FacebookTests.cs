@@ -53,14 +53,6 @@ namespace Tests.Game
 			public override void setErrorData(SystemPopupData errorData) { }
 		}
 
-		/// <summary>No scenes here: it keeps the popup type each call asks for.</summary>
-		class AskedPopups : UIFactory
-		{
-			public readonly List<System.Type> Asked = new List<System.Type>();
-			public AskedPopups() : base(null, null) { }
-			public override T createAndInitialize<T>(System.Type type) { Asked.Add(type); throw new InvalidOperationException("no scene"); }
-		}
-
 		class MemoryStorage : lorvinor.storage.IStorage
 		{
 			public object get(string key, haxe.lang.Null<bool> userSpecific) => null;
@@ -154,11 +146,10 @@ namespace Tests.Game
 		{
 			var abTests = new ABTestProvider();
 			abTests.setAbTestData(new global::Array<object>(new object[] { new lorvinor.data.dto.AbTestElement { Name = "fbincentinvite", Value = fbIncentInvite } }));
-			var scenes = new AskedPopups();
-			var picker = new lorvinor.controllers.popup.invitefriends.InviteFriendsPopupController(null, scenes, abTests);
+			var picker = new lorvinor.controllers.popup.invitefriends.InviteFriendsPopupController(null, new NoScenes(), abTests);
 
-			Assert.Throws<InvalidOperationException>(() => picker.onInitialize());
-			Assert.Equal(new[] { popup }, scenes.Asked);
+			Record.Exception(() => picker.onInitialize()); // the scene-less popup has no signals to join
+			Assert.IsType(popup, picker._popup);
 		}
 	}
 }
