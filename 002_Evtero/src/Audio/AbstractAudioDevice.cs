@@ -76,6 +76,7 @@ namespace Evtero.Audio
             lock (AllAudioVoices)
             {
                 AllAudioVoices.Remove(obj);
+                _voiceForResume.Remove(obj);
             }
         }
 
