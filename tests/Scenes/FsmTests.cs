@@ -62,5 +62,19 @@ namespace Tests.Scenes
             root.SendEvent(new SignalEvent(sender, "tick"));
             Assert.Equal(StateStatus.Entered, b.Status);
         }
+
+        [Fact]
+        public void TransitionWithoutATargetLeavesTheActiveStateAsItIs()
+        {
+            var sender = new object();
+            var root = new ExclusiveState();
+            var idle = new ExclusiveState(root);
+            new RuleTransition(null, idle) { Rule = new SignalRule(sender, "tick") };
+            root.Start();
+
+            root.SendEvent(new SignalEvent(sender, "tick"));
+
+            Assert.Equal(StateStatus.Entered, idle.Status);
+        }
     }
 }

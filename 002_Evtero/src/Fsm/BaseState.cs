@@ -112,7 +112,7 @@ namespace Evtero.Fsm
 					var transition = stateTransitions[j];
 					if (!transition.EventTest(e)) continue;
 
-					if (transition.SourceState.ParentState == this && transition.TargetState.ParentState == this)
+					if (transition.SourceState.ParentState == this && (transition.TargetState == null || transition.TargetState.ParentState == this))
 					{
 						result = transition;
 					}
