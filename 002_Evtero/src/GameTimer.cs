@@ -175,6 +175,7 @@ namespace Evtero
 			{
 				// The registration is disposed whether the wait completes or is canceled.
 				registration.Dispose();
+				GC.KeepAlive(timer);
 			}
 		}
 
