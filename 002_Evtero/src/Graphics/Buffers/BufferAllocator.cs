@@ -37,7 +37,7 @@ namespace Evtero.Graphics.Buffers
             // Rounds the start up to the alignment, e.g. start 5 with alignment 4 becomes 8.
             _start = (bufferChunk.Start + _alignment) & ~_alignment;
             _capacity = bufferChunk.Capacity;
-            _pointer = ((byte*) bufferChunk.Pointer) + _stride*_start;
+            _pointer = ((byte*) bufferChunk.Pointer) + _stride*bufferChunk.Start;
             // Counts the padding skipped by alignment as already allocated, so CheckCapacity
             // includes it.
             _allocatedElements = _start - bufferChunk.Start;
