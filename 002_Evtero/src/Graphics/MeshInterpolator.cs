@@ -149,6 +149,7 @@ namespace Evtero.Graphics
                 // its old values.
                 if ((_dirty & DirtyFlags.All) != 0)
                 {
+                    _dirty = DirtyFlags.All;
                     _renderMesh = new RenderMesh
                     {
                         PrimitiveType = _mesh.PrimitiveType,
