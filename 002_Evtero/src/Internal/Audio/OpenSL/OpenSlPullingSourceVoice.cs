@@ -15,6 +15,7 @@ namespace Evtero.Internal.Audio.OpenSL
         internal readonly IntPtr Player;
         private readonly Queue<OpenSlAudioBuffer> _buffers;
         internal float NativeVolume = 1;
+        private bool _disposed;
 
         public OpenSlPullingSourceVoice(OpenSlPullingAudioDevice device, PcmFormat format, IntPtr player) : base(device, format)
         {
@@ -34,6 +35,11 @@ namespace Evtero.Internal.Audio.OpenSL
 
             lock (_buffers)
             {
+                if (_disposed)
+                {
+                    return;
+                }
+
                 var status = OpenSlPullingAudioDevice.CheckBufferStatus(Player);
 
                 // A finish state with an empty queue is ignored, so a stopped voice raises no
@@ -67,14 +73,14 @@ namespace Evtero.Internal.Audio.OpenSL
         {
             // With an empty queue nothing is playing, so the first buffer goes to the player
             // straight away; later ones wait for the poller.
-            if (_buffers.Count == 0)
-            {
-                var openSlBuffer = (OpenSlAudioBuffer)buffer;
-                ((OpenSlPullingAudioDevice)AudioDevice).SetBuffer(Player, openSlBuffer.Data, openSlBuffer.DataSize);
-            }
-
             lock (_buffers)
             {
+                if (_buffers.Count == 0)
+                {
+                    var openSlBuffer = (OpenSlAudioBuffer)buffer;
+                    ((OpenSlPullingAudioDevice)AudioDevice).SetBuffer(Player, openSlBuffer.Data, openSlBuffer.DataSize);
+                }
+
                 _buffers.Enqueue((OpenSlAudioBuffer)buffer);
             }
         }
@@ -119,7 +125,11 @@ namespace Evtero.Internal.Audio.OpenSL
             // The native player is released before the base disposes the voice.
             if (disposing)
             {
-                ((OpenSlPullingAudioDevice)AudioDevice).DoneSlPlayer(Player);
+                lock (_buffers)
+                {
+                    _disposed = true;
+                    ((OpenSlPullingAudioDevice)AudioDevice).DoneSlPlayer(Player);
+                }
             }
 
             base.Dispose(disposing);
