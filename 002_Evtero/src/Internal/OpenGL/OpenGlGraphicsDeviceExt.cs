@@ -52,6 +52,14 @@ namespace Evtero.Internal.OpenGL
                         info.Capabilities |= GraphicsDeviceCapabilities.BlendMinMax;
                         blendEquation = new GlExtBlendEquation();
                     }
+                    else if (String.Compare(Extensions[i], "GL_EXT_map_buffer_range", StringComparison.OrdinalIgnoreCase) == 0)
+                    {
+                        capabilities |= GraphicsDeviceCapabilities.MapBufferRange;
+                    }
+                    else if (String.Compare(Extensions[i], "GL_EXT_instanced_arrays", StringComparison.OrdinalIgnoreCase) == 0)
+                    {
+                        capabilities |= GraphicsDeviceCapabilities.Instancing;
+                    }
                 }
             }
 
