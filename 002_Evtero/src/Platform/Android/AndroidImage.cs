@@ -47,8 +47,8 @@ namespace Evtero.Platform.Android
 
                     Bitmap tmpBitmap = BitmapFactory.DecodeStream(st, null, opt);
 
-                    bitmap = Bitmap.CreateScaledBitmap(tmpBitmap, option.OutWidth, option.OutHeight, false);
-                    if (bitmap != tmpBitmap)
+                    bitmap = (tmpBitmap == null) ? null : Bitmap.CreateScaledBitmap(tmpBitmap, option.OutWidth, option.OutHeight, false);
+                    if (tmpBitmap != null && bitmap != tmpBitmap)
                         tmpBitmap.Dispose();
                 }
                 else
