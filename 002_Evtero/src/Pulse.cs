@@ -163,6 +163,7 @@ namespace Evtero
 	{
 		private List<Action> _list1;
 		private List<Action> _list2;
+		private readonly object _sync = new object ();
 
 		public ActionPass (int capacity)
 		{
@@ -172,7 +173,7 @@ namespace Evtero
 
 		public void Add (Action action)
 		{
-			lock (_list1)
+			lock (_sync)
 			{
 				_list1.Add (action);
 			}
@@ -180,7 +181,7 @@ namespace Evtero
 
 		public void Remove (Action action)
 		{
-			lock (_list1)
+			lock (_sync)
 			{
 				_list1.Remove (action);
 			}
@@ -188,7 +189,7 @@ namespace Evtero
 
 		public override void Do (GameTime time)
 		{
-			lock (_list1)
+			lock (_sync)
 			{
 				var tmp = _list1;
 				_list1  = _list2;
