@@ -96,6 +96,11 @@ namespace Evtero
 			PremultAlpha = premultAlpha;
 		}
 
+		public override ResourceInfo NewInstance(string name)
+		{
+			return new TtfResourceInfo(Type, name, PremultAlpha);
+		}
+
 		public override bool Equals(ResourceInfo other)
 		{
             var second = other as TtfResourceInfo;
