@@ -48,7 +48,7 @@ namespace Evtero.Scene
         {
             // Starting from the current color means a Hide() during a partial fade continues from
             // the present alpha instead of jumping back to opaque.
-            this.Action.StartValue = this._model.color;
+            this.Action.StartValue = this._model.Color;
             this.Action.Begin();
             _hidding = true;
         }
