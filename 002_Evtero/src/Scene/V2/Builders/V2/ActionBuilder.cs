@@ -787,6 +787,7 @@ namespace Evtero.Scene.V2.Builders.V2
                     }
 
                     S defaultValue = funcHolder.DefaultValue;
+                    bool baseCaptured = false;
 
                     // The last frame only supplies the end value and end time of the previous
                     // step; it never becomes an action of its own.
@@ -825,11 +826,14 @@ namespace Evtero.Scene.V2.Builders.V2
                             else
                             {
                                 // For Add and Mult the base value is read from the property when
-                                // each step begins, so every step is combined with the live value
-                                // at that moment. The captured initialValue parameter is shared by
-                                // every step in this sequence and is overwritten each time one
-                                // starts.
-                                interpA.Beginning += () => { initialValue = funcHolder.Get(sceneObject); };
+                                // the first interpolated step begins, and every later step is
+                                // combined with that same base. The captured initialValue
+                                // parameter is shared by every step in this sequence.
+                                if (!baseCaptured)
+                                {
+                                    interpA.Beginning += () => { initialValue = funcHolder.Get(sceneObject); };
+                                    baseCaptured = true;
+                                }
 
                                 interpA.ValueChange += v =>
                                 {
