@@ -128,7 +128,10 @@ namespace Evtero.Scene.V2.Builders.V2
         /// </summary>
         public T BuildSceneObject<T>(SceneObjectResource sor, SceneResource sr) where T : SceneObject
         {
-            var obj = BuildSceneObjectInternal<T>(sor, sr);
+            T obj = null;
+            try
+            {
+            obj = BuildSceneObjectInternal<T>(sor, sr);
 
             if (obj != null)
             {
@@ -190,10 +193,14 @@ namespace Evtero.Scene.V2.Builders.V2
                 Log.WriteLine("ERROR building scene");
             }
 
-            _outputs.Clear();
-            _textureSourceHolders.Clear();
-            _stateMachines.Clear();
-            _actions.Clear();
+            }
+            finally
+            {
+                _outputs.Clear();
+                _textureSourceHolders.Clear();
+                _stateMachines.Clear();
+                _actions.Clear();
+            }
             return obj;
         }
 
