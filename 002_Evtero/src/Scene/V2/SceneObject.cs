@@ -676,7 +676,7 @@ namespace Evtero.Scene.V2
                 {
                     StatesFlags |= States.ProjectionState;
                 }
-                else
+                else if (_effect == null)
                 {
                     StatesFlags &= ~States.ProjectionState;
                 }
@@ -769,7 +769,7 @@ namespace Evtero.Scene.V2
                     {
                         StatesFlags |= States.ProjectionState;
                     }
-                    else
+                    else if (_projectionState == null)
                     {
                         StatesFlags &= ~States.ProjectionState;
                     }
