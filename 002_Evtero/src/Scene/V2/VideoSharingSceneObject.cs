@@ -34,8 +34,8 @@ namespace Evtero.Scene.V2
 
         protected static PropertyMap RegisterProperties(PropertyMap map)
         {
-            // The registration is typed as VideoSpriteSceneObject rather than this class.
-            map.Register<VideoSpriteSceneObject, string>("VideoName",
+            // The registration is typed as this class.
+            map.Register<VideoSharingSceneObject, string>("VideoName",
                                                          (o, v) => o.VideoName = v,
                                                          (o) => o.VideoName);
 
