@@ -234,9 +234,8 @@ namespace Evtero.Scene.V2.Widgets {
 			ln = _currentList.First;
 			while (ln != null) {
 				var ph = ln.Value.ScrollItem;
-				// Reference match on the item view; an entry with a null ScrollItem would throw
-				// here.
-				if (ph.Equals(so)) {
+				// Reference match on the item view; entries with a null ScrollItem are skipped.
+				if ((ph != null) && ph.Equals(so)) {
 					BeginUpdateContent();
 					SetContentSize(size, ln.Value.Index);
 					EndUpdateContent();
