@@ -50,7 +50,7 @@ namespace Evtero.Scene.V2ToV3Migration
 			// Writes the colour model into the processed models before updating the node, since
 			// the node reads colour correction only from that array.
 			ProcessedCustomModels[ColorCorrectionModel.IntType] = colorModel;
-			Node.Update (time, transformModel, customModels);
+			Node.Update (time, transformModel, ProcessedCustomModels);
 		}
 
 		protected override void DrawInOrder (GameTime time, RenderSupport renderSupport)
