@@ -84,9 +84,9 @@ namespace Evtero.Scene.V3
 		public override void Update(GameTime time, TransformModel transformModel, AbstractModel[] customModels)
 		{
 			base.Update(time, transformModel, customModels);
-			// With no source, VideoFrame becomes null and is still passed to SetFrame.
+			// With no source, VideoFrame becomes null and is not passed to SetFrame.
 			VideoFrame = _videoFrameSource != null ? _videoFrameSource.GetFrame(Frame) : null;
-			_frameTextureSource.SetFrame(VideoFrame);
+			if (VideoFrame != null) _frameTextureSource.SetFrame(VideoFrame);
 		}
 
 		public ITextureSource TextureSource
