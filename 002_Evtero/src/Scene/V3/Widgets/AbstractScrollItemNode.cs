@@ -277,7 +277,7 @@ namespace Evtero.Scene.V3.Widgets
 			{
 				var item = node.Value.ScrollItem;
 				// Only the first matching item is resized.
-				if (item.Equals(so))
+				if (item != null && item.Equals(so))
 				{
 					BeginUpdateContent();
 					SetContentSize(size, node.Value.Index);
