@@ -73,7 +73,7 @@ namespace Evtero.Storage {
         /// </summary>
         /// <returns>Записи хранилища</returns>
         public StorageEntry[] GetEntries() {
-            DirectoryInfo di = new DirectoryInfo(RootDirectory);
+            DirectoryInfo di = new DirectoryInfo(RootDirectory ?? Directory.GetCurrentDirectory());
             var fileSystemInfos = di.GetFileSystemInfos();
 
             // Copy and convert all file system info objects to storage entries
