@@ -71,12 +71,13 @@ namespace Evtero.Storage {
             char[] pathSeparators = {Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar};
 
             // count is the depth of the root, so a direct child has count+1 path segments.
-            int count = RootDirectory.Split(pathSeparators, StringSplitOptions.RemoveEmptyEntries).Length;
+            string root = RootDirectory ?? String.Empty;
+            int count = root.Split(pathSeparators, StringSplitOptions.RemoveEmptyEntries).Length;
             foreach (var entry in _zipArchive) {
 
                 // Zip entry names are expected to use "/". An empty root is kept as given and
                 // matches every entry.
-                if (entry.Name.StartsWith(RootDirectory)) {
+                if (entry.Name.StartsWith(root)) {
                     string[] names = entry.Name.Split(pathSeparators, StringSplitOptions.RemoveEmptyEntries);
                     if (!entry.IsDirectory && names.Length == (count + 1)) {
                         entries.Add(new StorageEntry(StorageEntry.EntryType.File, entry.Name));
