@@ -34,9 +34,9 @@ namespace Evtero.Text
 						_glyphLine.Glyphs = new GlyphCharacter[_glyphs.Glyphs.Length];
 					}
 					var subLayers = _glyphMap != null ? _glyphMap.SubLayersCount : 0;
-					// Sublayer arrays are reallocated when the layer count changes, sized to the
-					// glyph capacity.
-					if (_glyphs.SubGlyphs.GetLength(0) != subLayers)
+					// Sublayer arrays are reallocated when the layer count or glyph capacity changes,
+					// sized to the glyph capacity.
+					if (_glyphs.SubGlyphs.GetLength(0) != subLayers || _glyphs.SubGlyphs.GetLength(1) != _glyphs.Glyphs.Length)
 					{
 						_glyphs.SubGlyphs = new SubGlyph[subLayers, _glyphs.Glyphs.Length];
 						_glyphLine.SubGlyphs = new SubGlyph[subLayers, _glyphs.Glyphs.Length];
