@@ -27,9 +27,10 @@ namespace Evtero.Text
 				{
 					_renderGlyphLine.RenderGlyphs = new RenderQuad[glyphLine.Glyphs.Length];
 				}
-				// Sublayer quads are reallocated on a layer count change and sized to the current
-				// glyph capacity.
-				if (glyphLine.SubGlyphs.GetLength(0) != _renderGlyphLine.RenderSubGlyphs.GetLength(0))
+				// Sublayer quads are reallocated on a layer count or glyph capacity change and sized
+				// to the current glyph capacity.
+				if (glyphLine.SubGlyphs.GetLength(0) != _renderGlyphLine.RenderSubGlyphs.GetLength(0)
+					|| _renderGlyphLine.RenderSubGlyphs.GetLength(1) != _renderGlyphLine.RenderGlyphs.Length)
 				{
 					_renderGlyphLine.RenderSubGlyphs = new RenderQuad[glyphLine.SubGlyphs.GetLength(0), _renderGlyphLine.RenderGlyphs.Length];
 				}
