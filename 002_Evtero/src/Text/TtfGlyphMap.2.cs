@@ -53,8 +53,8 @@ namespace Evtero.Text
         {
 	        if (disposing)
 	        {
-                _glyphSheets[0].Release();
-                _glyphSheets[1].Release();
+                if (_glyphSheets[0] != null) _glyphSheets[0].Release();
+                if (_glyphSheets[1] != null) _glyphSheets[1].Release();
                 _ttfResource.Release();
 	        }
 	        base.Dispose(disposing);
@@ -192,7 +192,7 @@ namespace Evtero.Text
             _root = new KdTree(new Rectangle(0, 0, width, height));
             // Cached rectangles point into the discarded texture, so all are dropped. Changed
             // tells users to warm up again.
-            _glyphs.Clear();
+            lock (_glyphs) _glyphs.Clear();
             if (Changed != null)
 	            Changed.Invoke();
         }
@@ -212,9 +212,9 @@ namespace Evtero.Text
 			GlyphBatch glyphBatch = ttfFont.RenderGlyphBatch(charSet, new Size(_root.MaxFreeNodeFrame.Width, _root.MaxFreeNodeFrame.Height));
             GlyphBitmapDescription bitmapDesc = glyphBatch.BitmapDescription;
             // An empty bitmap counts as failure, the same as having no space.
-            if (bitmapDesc.Pitch == 0 || bitmapDesc.Rows == 0) return null;
+            if (bitmapDesc.Pitch == 0 || bitmapDesc.Rows == 0) { ttfFont.FreeGlyphBatch(glyphBatch); return null; }
             Rectangle? freeFrame = GetFreeFrame(new Size(bitmapDesc.Pitch, bitmapDesc.Rows));
-            if (!freeFrame.HasValue) return null;
+            if (!freeFrame.HasValue) { ttfFont.FreeGlyphBatch(glyphBatch); return null; }
 
             Rectangle frame = freeFrame.Value;
 	        _texture.SetSubData(bitmapDesc.Buffer, frame.X, frame.Y, frame.Width, frame.Height);
@@ -260,7 +260,7 @@ namespace Evtero.Text
 	    {
 		    // After the context returns, the cache and packer restart empty, and Changed prompts
 		    // glyphs to be warmed up again.
-		    _glyphs.Clear();
+		    lock (_glyphs) _glyphs.Clear();
 			_root = new KdTree(new Rectangle(0, 0, _texture.Width, _texture.Height));
             _texture.ContextReady();
 		    if (Changed != null)
