@@ -98,11 +98,11 @@ namespace Evtero.Utils
 
 		public void ReAssign(T obj)
 		{
-			// The old value is released before the new one gains a reference. Reassigning the same
-			// object whose count is 1 disposes it.
+			// The new value gains a reference before the old one is released. Reassigning the same
+			// object keeps it alive.
+			obj.AddReference();
 			_value.Release();
 			_value = obj;
-			_value.AddReference();
 		}
 
 		public T Value
