@@ -46,7 +46,7 @@ namespace Evtero.Utils
 
 				// Picks the growth with the smaller area: 100*131=13100 is more than 131*80=10480,
 				// so that example grows right.
-				if ((widthRight * squareRight) > (squareDown * heightDown))
+				if ((widthRight * squareRight) < (squareDown * heightDown))
 				{
 					rightRootNode = new KdNode(this, new Rectangle(0, 0, widthRight, squareRight));
 					rightFreeNode = new KdNode(this, new Rectangle(0, _root.Frame.Height + 1, widthRight, rect.Height));
@@ -64,6 +64,7 @@ namespace Evtero.Utils
 					_root = rightRootNode;
 					node = rightFreeNode.Insert(rect);
 				}
+				RemoveFreeKdNode(rightRootNode);
 			}
 			return node;
 		}
