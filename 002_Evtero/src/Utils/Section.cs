@@ -26,14 +26,15 @@ namespace Evtero.Utils
 		
 		public Section()
 		{
-			// Unlike the Count setter, Clear changes only _count and leaves the list as it is.
 			_count = 0; 
 			_elementsSizes = new List<SizeInfo>();
 		}
 
 		public void Clear()
 		{
+			// Like the Count setter, Clear changes _count and the list together.
 			_count = 0;
+			_elementsSizes.Clear();
 		}
 
 		public ResizeMode DefaultResizeMode { get; set; }
