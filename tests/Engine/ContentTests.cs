@@ -96,6 +96,25 @@ namespace Tests.Engine
 </font>";
 
         [Fact]
+        public void MemoryStreamIsCopiedToNativeMemoryPartByPart()
+        {
+            var stream = new MemoryStream(new byte[] { 1, 2, 3, 4 });
+            var buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            try
+            {
+                Assert.Equal(2, Evtero.Utils.StreamExtension.Read(stream, buffer, 4, 0, 2));
+                Assert.Equal(2, Evtero.Utils.StreamExtension.Read(stream, buffer, 4, 2, 2));
+                var copied = new byte[4];
+                System.Runtime.InteropServices.Marshal.Copy(buffer, copied, 0, 4);
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, copied);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
+            }
+        }
+
+        [Fact]
         public void BitmapFontGlyphMapIsBuiltFromAFntFile()
         {
             var zip = Zip(("fonts/test.fnt", Encoding.UTF8.GetBytes(Fnt)), ("fonts/test.png", PngHeader(128, 64)));

@@ -39,8 +39,9 @@ namespace Evtero.Utils
                 // Copies straight from the backing array, starting at the stream's current
                 // Position.
                 byte[] byteArray = memoryStream.GetByteArray();
-                count = Math.Min(count, byteArray.Length);
+                count = (int) Math.Min(count, Math.Max(0, memoryStream.Length - memoryStream.Position));
                 Marshal.Copy(byteArray, (int) memoryStream.Position, buffer + offset, count);
+                memoryStream.Position += count;
                 totalRead = count;
             }
             else
@@ -60,7 +61,7 @@ namespace Evtero.Utils
                     {
                         int read = stream.Read(bufferBlock, 0, Math.Min(count, BufferBlock));
                         if (read <= 0) break;
-                        Marshal.Copy(bufferBlock, 0, buffer + totalRead, read);
+                        Marshal.Copy(bufferBlock, 0, buffer + offset + totalRead, read);
                         totalRead += read;
                         count -= read;
                     }
@@ -75,7 +76,13 @@ namespace Evtero.Utils
             if (!stream.TryGetByteArray(count, out result))
             {
                 result = new byte[count];
-                stream.Read(result, 0, count);
+                int total = 0;
+                while (total < count)
+                {
+                    int n = stream.Read(result, total, count - total);
+                    if (n <= 0) break;
+                    total += n;
+                }
             }
             return result;
         }
