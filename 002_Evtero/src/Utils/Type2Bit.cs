@@ -70,8 +70,11 @@ namespace Evtero.Utils
 			lock (_dictionary) {
 				if (!_dictionary.TryGetValue(type, out result)) {
 					// Types get bits in the order they register: the first gets 1, the second 2,
-					// the third 4. A ulong has only 64 bits, and C# masks the shift count to six
-					// bits, so the 65th type gets bit 0 again and collides with the first.
+					// the third 4. A ulong has only 64 bits, so registering a 65th type throws
+					// rather than reusing a bit that another type already holds.
+					if (_currentBit >= 64) {
+						throw new InvalidOperationException("no free bit left for type");
+					}
 					result = 1UL << _currentBit;
 					_dictionary.Add(type, result);
 					_currentBit++;
