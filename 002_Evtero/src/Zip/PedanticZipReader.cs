@@ -30,8 +30,8 @@ namespace Evtero.Zip
                 BaseStream.Seek(centralDir + 4, SeekOrigin.Begin);
                 dir.NumOfThisDisc = BinReader.ReadInt16();
                 dir.StartCentralDirDisc = BinReader.ReadInt16();
-                dir.EntriesOnThisDisc = BinReader.ReadInt16();
-                dir.EntriesInCentralDir = BinReader.ReadInt16();
+                dir.EntriesOnThisDisc = BinReader.ReadUInt16();
+                dir.EntriesInCentralDir = BinReader.ReadUInt16();
                 dir.SizeOfCentralDir = BinReader.ReadInt32();
                 dir.OffsetOfCentralDir = BinReader.ReadInt32();
                 dir.CommentLength = BinReader.ReadInt16();
