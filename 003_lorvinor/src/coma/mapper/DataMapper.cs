@@ -72,11 +72,13 @@ namespace coma.mapper
 		/// <summary>
 		/// Links deferred during __mapFrom are resolved only after the whole object is mapped, so
 		/// they can refer to parts mapped later. The previous list is saved and restored so nested
-		/// builds keep separate link lists; if __mapFrom throws, the saved list is not restored.
+		/// builds keep separate link lists; the saved list is restored even if __mapFrom throws.
 		/// </summary>
 		public virtual T __build<T>(T target, object data)
 		{
 			Array<object> currLinks = _links;
+			try
+			{
 			_links = new Array<object>(new object[0]);
 			global::haxe.lang.Runtime.callField(target, "__mapFrom", 705473286, new Array<object>(new object[] { this, data }));
 			Array<object> links = _links;
@@ -87,7 +89,11 @@ namespace coma.mapper
 				index++;
 				link.target.__resolveFrom(this, link.data);
 			}
-			_links = currLinks;
+			}
+			finally
+			{
+				_links = currLinks;
+			}
 			return target;
 		}
 	}
