@@ -48,6 +48,22 @@ namespace Tests.GameLibs
 		}
 
 		[Fact]
+		public void ChildAddedButNeverInitializedDoesNotStopTheOthersFromBeingDisposed()
+		{
+			var log = new List<string>();
+			var parent = new Recording("parent", log);
+			parent.initialize();
+			parent.addController(new Recording("fresh", log));
+			var child = new Recording("child", log);
+			child.initialize();
+			parent.addController(child);
+
+			parent.Dispose();
+
+			Assert.Equal(new[] { "child dispose", "parent dispose" }, log.FindAll(l => l.EndsWith("dispose")));
+		}
+
+		[Fact]
 		public void StartBeforeInitializeThrows()
 		{
 			var controller = new Recording("c", new List<string>());

@@ -249,7 +249,10 @@ namespace core.controllers.infra
 		public virtual void removeController(global::momo.system.controllers.IController child)
 		{
 			ControllerBase<TCanvas, TViewContext> controller = (ControllerBase<TCanvas, TViewContext>)child;
-			controller.stop();		// can be called when already stopped. See implementation of stop.
+			if (controller.get_state() != StateCreated)
+			{
+				controller.stop();		// can be called when already stopped. See implementation of stop.
+			}
 			controller.Dispose();	// can be called when already disposed. See implementation of Dispose.
 
 			controller.parent = null;
