@@ -564,9 +564,9 @@ namespace lorvinor.controllers {
 					while (( i < list.length )) {
 						global::lorvinor.data.dto.PlayerInTableDTO player = ((global::lorvinor.data.dto.PlayerInTableDTO) (list[i]) );
 						i = ( i + 1 );
-						// Unlike the forced update, position 0 is excluded by the strict
-						// comparison, so it is never synced here.
-						if (( ( player.tablePosition > 0 ) && ( player.Seat >= 0 ) )) {
+						// As in the forced update, players with a negative table position or seat
+						// are skipped; position 0 is included here.
+						if (( ( player.tablePosition >= 0 ) && ( player.Seat >= 0 ) )) {
 							object errorMessage1 = null;
 							string fullText1 = null;
 							fullText1 = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[", "TalleNo"), "] "), global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("PLAYER #", global::haxe.lang.Runtime.toString(player.tablePosition)), " ("), global::haxe.lang.Runtime.toString(player.CyteDexerId)), "): "), global::haxe.lang.Runtime.toString(player.Stack))), ( ( errorMessage1 != null ) ? (global::haxe.lang.Runtime.concat("\nException: ", global::Std.@string(errorMessage1))) : (string.Empty) ));
