@@ -112,6 +112,19 @@ namespace Tests.Game
 			Assert.Equal(GetLobbyResultType.Error, result.type);
 			Assert.Equal(401, result.error.httpStatus);
 		}
+		[Fact]
+		public void FailedSignInEndsTheLobbyRequestWithTheError()
+		{
+			StartGetLobby();
+			lobby.onGetLobbyErrorCb(Wire.Answer(401, "", lobby.sent[0]));
+
+			service.onAuthenticateErrorCb(Wire.Answer(500, "", service.sent[0]));
+
+			var result = controller.get_result().get_result().value;
+			Assert.Equal(GetLobbyResultType.Error, result.type);
+			Assert.Equal(500, result.error.httpStatus);
+			Assert.Single(lobby.sent);
+		}
 			class Restarts : haxe.lang.HxObject, lorvinor.logic.reconnect.IAppRestartLogic
 		{
 			public int count;

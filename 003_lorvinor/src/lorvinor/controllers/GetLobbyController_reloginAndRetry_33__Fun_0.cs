@@ -6,8 +6,8 @@ using hxasync.tools;
 namespace lorvinor.controllers
 {
 	/// <summary>
-	/// Handles the auth result: removes the auth controller, then retries the lobby only on
-	/// success.
+	/// Handles the auth result: removes the auth controller, then retries the lobby on success
+	/// and completes it with the auth error on failure.
 	/// </summary>
 	public class GetLobbyController_reloginAndRetry_33__Fun_0 : Function
 	{
@@ -47,9 +47,12 @@ namespace lorvinor.controllers
 				this._g.removeController(this.serverAuthController);
 				if (result.success)
 				{
-					// On failure nothing more happens here and the lobby controller does not
-					// complete.
 					this._g.getLobby();
+				}
+				else
+				{
+					// On failure the lobby controller completes with the auth error.
+					this._g.handleGetLobbyError(result.error);
 				}
 			}
 			return null;
