@@ -45,7 +45,7 @@ namespace lorvinor.data.dto
 			// wire name, such as "Cc" for Region. Keys and values are paired by position, not by
 			// the order of the statements above, so moving one entry pairs a field with the wrong
 			// wire name.
-			__temp_meta315 = new global::haxe.lang.DynamicObject(new int[]{360917637, 567522180, 631748224, 731747075, 891368724, 938082289, 1257838363, 1590619938, 1785538726, 1982615094, 2077482183, 2100980348}, new object[]{((object) (__temp_stmt254) ), ((object) (__temp_stmt255) ), ((object) (__temp_stmt257) ), ((object) (__temp_stmt259) ), ((object) (__temp_stmt258) ), ((object) (__temp_stmt264) ), ((object) (__temp_stmt261) ), ((object) (__temp_stmt263) ), ((object) (__temp_stmt256) ), ((object) (__temp_stmt262) ), ((object) (__temp_stmt265) ), ((object) (__temp_stmt260) )}, new int[0], new double[]{});
+			__temp_meta315 = new global::haxe.lang.DynamicObject(new int[]{360917637, 567522180, 631748224, 731747075, 891368724, 938082289, 1257838363, 1590619938, 1785538726, 1982615094, 2077482183, 2100980348}, new object[]{((object) (__temp_stmt254) ), ((object) (__temp_stmt255) ), ((object) (__temp_stmt257) ), ((object) (__temp_stmt259) ), ((object) (__temp_stmt258) ), ((object) (__temp_stmt264) ), ((object) (__temp_stmt261) ), ((object) (__temp_stmt262) ), ((object) (__temp_stmt256) ), ((object) (__temp_stmt263) ), ((object) (__temp_stmt265) ), ((object) (__temp_stmt260) )}, new int[0], new double[]{});
 			global::lorvinor.data.dto.AuthInfoDTO.__meta__ = ((object) (new global::haxe.lang.DynamicObject(new int[]{9342585}, new object[]{((object) (__temp_meta315) )}, new int[0], new double[]{})) );
 		}
 		
