@@ -18,6 +18,16 @@ namespace Tests.GameLibs
 		}
 
 		[Fact]
+		public void StoreItemDescriptionGivesTheChipsAmountWhateverTheSuffixCase()
+		{
+			var mapper = new coma.mapper.DataMapper();
+
+			var item = mapper.create<lorvinor.data.dto.StoreItemDTO>(haxe.format.JsonParser.parse("{\"Description\":\"2.5m\"}"), typeof(lorvinor.data.dto.StoreItemDTO));
+
+			Assert.Equal(2500000, item.chipsAmout);
+		}
+
+		[Fact]
 		public void CreateArrayKeepsNullEntriesAndRejectsANonArray()
 		{
 			var mapper = new coma.mapper.DataMapper();

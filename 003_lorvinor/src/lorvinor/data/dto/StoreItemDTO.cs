@@ -93,8 +93,8 @@ namespace lorvinor.data.dto
 		/// </summary>
 		public  virtual   string set_Description(string value)
 		{
-			// The "i" flag means lowercase suffixes also pass this test, but the checks below look
-			// only for uppercase letters, so "5m" leaves chipsAmout unchanged.
+			// The "i" flag means lowercase suffixes also pass this test, so the checks below look
+			// at the uppercase form of the text, and "5m" is read like "5M".
 			bool reg = new global::EReg("^[0-9.]+[BMK]$", "i").match(value);
 			if (! reg)
 			{
@@ -103,15 +103,15 @@ namespace lorvinor.data.dto
 			
 			// Removes the last character and scales the number: "2.5B" gives 2,500,000,000, "5M"
 			// gives 5,000,000 and "10K" gives 10,000.
-			if (global::momo.text.Strings.contains(value, "B"))
+			if (global::momo.text.Strings.contains(value.ToUpperInvariant(), "B"))
 			{
 				this.chipsAmout = ((double) (global::Std.parseFloat(global::haxe.lang.StringExt.substring(value, 0, new global::haxe.lang.Null<int>(value.Length - 1, true)))) ) * 1000000000.0;
 			}
-			else if (global::momo.text.Strings.contains(value, "M"))
+			else if (global::momo.text.Strings.contains(value.ToUpperInvariant(), "M"))
 			{
 				this.chipsAmout = ((double) (global::Std.parseFloat(global::haxe.lang.StringExt.substring(value, 0, new global::haxe.lang.Null<int>(value.Length - 1, true)))) ) * 1000000.0;
 			}
-			else if (global::momo.text.Strings.contains(value, "K"))
+			else if (global::momo.text.Strings.contains(value.ToUpperInvariant(), "K"))
 			{
 				this.chipsAmout = ((double) (global::Std.parseFloat(global::haxe.lang.StringExt.substring(value, 0, new global::haxe.lang.Null<int>(value.Length - 1, true)))) ) * 1000.0;
 			}
