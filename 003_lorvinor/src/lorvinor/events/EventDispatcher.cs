@@ -125,6 +125,8 @@ namespace lorvinor.events {
                 int i = count++;
                 if (global::Reflect.compareMethods(((global::haxe.lang.Function) (listeners[i]) ), listener)) {
                     listeners.splice(i, 1);
+                    count--;
+                    n--;
                 }
             }
         }
