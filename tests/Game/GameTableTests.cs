@@ -68,6 +68,18 @@ namespace Tests.Game
 		}
 
 		[Fact]
+		public void BetsAskedForBeforeAnyValidRoundAreZero()
+		{
+			var processor = new GameTableProcessor(1001, 5, null);
+			var round = FlopAnswer();
+			round.Actions = null;
+
+			processor.processRoundInfo(round);
+
+			Assert.Equal(0, processor.getPlayerBet(1002));
+		}
+
+		[Fact]
 		public void RoundInfoWithoutActionsIsInvalidAndKeepsThePlayers()
 		{
 			var processor = new GameTableProcessor(1001, 5, null);

@@ -27,6 +27,7 @@ namespace lorvinor.logic {
 					instance.playersJoinedTable = new global::Array<object>();
 					instance.playersChangedTableSeat = new global::Array<object>();
 					instance.playersLeftTable = new global::Array<int>();
+					instance._playerBetMap = new global::momo.system.FloatMap<double>();
 					instance.getMoneyBackPlayerId = 0.0;
 					instance.invalidPokerRoundData = false;
 					instance.isFtue = false;
