@@ -407,6 +407,11 @@ namespace lorvinor.presenters
 			onAnimationDone[0] = delegate(  )
 			{
 				animation.Done -= onAnimationDone[0];
+				_gthis._xpLvlUp = false;
+				EditedLine levelLine = _gthis._levelTxt.EditedLine;
+				levelLine.Text = Std.@string( _gthis._model.level );
+				Numeric levelNumeric = _gthis._levelProgress.Numeric;
+				levelNumeric.Value = (float)( _gthis._model.levelProgress );
 				_gthis.levelUp.emit( _gthis._model.level );
 			};
 			animation.Done += onAnimationDone[0];
