@@ -191,14 +191,14 @@ namespace lorvinor.presenters
 				{
 					ButtonNode __hx_this1 = ((ButtonNode) (this._btnArrowUp) );
 					((AbstractButtonNode) (__hx_this1) ).Clicked -= new System.Action(onUpArrowClicked);
-					ButtonNode __hx_this2 = ((ButtonNode) (this._btnArrowDown) );
+					ButtonNode __hx_this2 = ((ButtonNode) (this._btnArrowUp) );
 					((WidgetNode) (__hx_this2) ).EventOccured -= new System.Action<Evtero.Scene.V3.ContainerNode, Evtero.Events.Event>(arrowButtonEventListener);
 				}
 				if (!(Runtime.eq((this._btnArrowDown), (null))))
 				{
 					ButtonNode __hx_this3 = ((ButtonNode) (this._btnArrowDown) );
 					((AbstractButtonNode) (__hx_this3) ).Clicked -= new System.Action(onDownArrowClicked);
-					ButtonNode __hx_this4 = ((ButtonNode) (this._btnArrowUp) );
+					ButtonNode __hx_this4 = ((ButtonNode) (this._btnArrowDown) );
 					((WidgetNode) (__hx_this4) ).EventOccured -= new System.Action<Evtero.Scene.V3.ContainerNode, Evtero.Events.Event>(arrowButtonEventListener);
 				}
 				momo.signals.SignalBase1<bool> this2 = ((momo.signals.SignalBase1<bool>) (this._mouseOverEventFilter.onMouseOver) );
