@@ -836,7 +836,7 @@ namespace lorvinor.presenters {
 		 /// </summary>
 		 protected override void Dispose(bool disposing) {
 			unchecked {
-				if (base.IsDisposed) {
+				if (!(base.IsDisposed)) {
 					global::Evtero.Scene.V3.Widgets.ButtonNode menuBtnClick = this._menuBtn;
 					menuBtnClick.Clicked -= new global::System.Action(this.onUserMenuButtonClicked);
 					global::Evtero.Scene.V3.Widgets.ButtonNode menuBtnTouch = this._menuBtn;
