@@ -170,9 +170,12 @@ namespace lorvinor.servercommunication {
 		public virtual void postClaimSpecialAction(double userId, string actionName, string parameters) {
 			lorvinor.data.dto.ClaimSpecialActionRequestDTO dto = new lorvinor.data.dto.ClaimSpecialActionRequestDTO(userId, actionName, parameters);
 			PFRequestMessage request = this._requestFactory.createPostClaimSpecialAction(dto);
-			// A failure here runs onPostSaveFtueBetErrorCb, so it emits on onSaveFtueBetError
-			// rather than onPostClaimSpecialActionError.
-			this.processRequest(request, new haxe.lang.Closure(this, "onPostClaimSpecialActionSuccessCb", 736898608), new haxe.lang.Closure(this, "onPostSaveFtueBetErrorCb", 1156124944));
+			// A failure here runs onPostClaimSpecialActionErrorCb, so it emits on
+			// onPostClaimSpecialActionError.
+			this.processRequest(request, new haxe.lang.Closure(this, "onPostClaimSpecialActionSuccessCb", 736898608), new haxe.lang.Closure(this, "onPostClaimSpecialActionErrorCb", haxe.lang.FieldLookup.hash("onPostClaimSpecialActionErrorCb")));
+		}
+		public virtual void onPostClaimSpecialActionErrorCb(PFResponseMessage response) {
+			this.onPostClaimSpecialActionError.emit(null);
 		}
 		public virtual void onPostClaimSpecialActionSuccessCb(PFResponseMessage response) {
 			this.handleDTOResponse(response, typeof(lorvinor.data.dto.ClaimSpecialActionResponseDTO), this.onPostClaimSpecialActionData, this.onPostClaimSpecialActionError);
