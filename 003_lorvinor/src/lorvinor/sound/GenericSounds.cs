@@ -398,6 +398,7 @@ public static object __meta__;
 		{
 			if (( ( bool ) ( !base.IsDisposed ) )) {
 				this.disposeAllButtonSounds();
+				this.disposeFadeAnimator();
 			}
 			base.Dispose(disposing);
 		}
