@@ -85,9 +85,9 @@ namespace momo.lang
 		
 		public virtual  T get_value()
 		{
-			// A factory result that equals default(T), such as null or 0, is never cached, so the
-			// factory runs again on every access.
-			if (global::haxe.lang.Runtime.eq(this._value, default(T)))
+			// The factory runs on the first access only; later accesses return the cached result,
+			// even when it equals default(T), such as null or 0.
+			if ( ! (this.isValueCreated) )
 			{
 				this._value = global::haxe.lang.Runtime.genericCast<T>(this._valueFactory.__hx_invoke0_o());
 				this.isValueCreated = true;
