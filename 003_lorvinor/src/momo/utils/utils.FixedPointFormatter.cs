@@ -84,7 +84,10 @@ namespace momo.utils
 						
 					}
 				}
-				// The dot is always added, so F0 on 4 gives "4.".
+				// With zero decimals only the whole part is returned, so F0 on 4 gives "4".
+				if (( precision == 0 )) {
+					return global::haxe.lang.Runtime.toString(parts[0]);
+				}
 				return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) (string.Empty) ), global::haxe.lang.Runtime.toString(parts[0])), ((string) (".") )), global::haxe.lang.Runtime.toString(parts[1]));
 			}
 		}
