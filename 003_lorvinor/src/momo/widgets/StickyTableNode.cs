@@ -158,7 +158,10 @@ namespace momo.widgets {
 					isCreated = true;
 				}
 				
-				( (momo.widgets.StickyItemModel) (((object) (this.get_dataModel().Data(stickyIndex)) )) ).sticked = isCreated;
+				momo.widgets.StickyItemModel stickyModel = this.get_dataModel().Data(stickyIndex) as momo.widgets.StickyItemModel;
+				if (stickyModel != null) {
+					stickyModel.sticked = isCreated;
+				}
 			}
 			
 			return i;
@@ -227,8 +230,8 @@ namespace momo.widgets {
 			object stickyIterator = this._stickyItems.keys();
 			while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(stickyIterator, "hasNext", 407283053, ((Array) (null) )))) {
 				Evtero.MVC.Index stickyIndex = ((Evtero.MVC.Index) (global::haxe.lang.Runtime.callField(stickyIterator, "next", 1224901875, ((Array) (null) ))) );
-				momo.widgets.StickyItemModel itemModel = ( (momo.widgets.StickyItemModel) (((object) (this.get_dataModel().Data(stickyIndex)) )) );
-				if (itemModel.sticked) {
+				momo.widgets.StickyItemModel itemModel = this.get_dataModel().Data(stickyIndex) as momo.widgets.StickyItemModel;
+				if (itemModel != null && itemModel.sticked) {
 					Evtero.RectangleF srect = this.visualRectForStickyIndex(stickyIndex);
 					Evtero.Vector2D sptl = ( (Evtero.Vector2D) (new Evtero.Vector2D(((float) (( ( (double) (srect.X) ) ) - ((double) (this.ContentOffset.X) )) ), ((float) (( ( (double) (srect.Y) ) ) - ((double) (this.ContentOffset.Y) )) ))) );
 					Evtero.Vector2D spbr = ( (Evtero.Vector2D) (new Evtero.Vector2D(((float) (( ( (double) (srect.X + srect.Width) ) ) - ((double) (this.ContentOffset.X) )) ), ((float) (( ( (double) (srect.Y + srect.Height) ) ) - ((double) (this.ContentOffset.Y) )) ))) );
