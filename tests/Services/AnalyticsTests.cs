@@ -54,13 +54,13 @@ namespace Tests.Services
 		}
 
 		[Fact]
-		public void CrashTracker_LogsAnExceptionEscapingTheUiThread_AndTheAppGoesOn()
+		public void CrashTracker_LogsAnExceptionEscapingTheUiThread_AndLetsItEndTheApp()
 		{
 			Logger.Initialize();
 			CrashTracker.Initialize(new LifecycleActivity(), "crash-app-id", "1.0");
 			new LifecycleActivity().RunOnUiThread(() => { throw new InvalidOperationException("table state lost"); });
 
-			Looper.MainLooper.RunPending();
+			Assert.Throws<InvalidOperationException>(() => Looper.MainLooper.RunPending());
 
 			Assert.Contains("table state lost", Encoding.UTF8.GetString(BaseLogger.GetFlatLogData()));
 		}

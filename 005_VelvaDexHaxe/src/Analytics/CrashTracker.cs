@@ -82,8 +82,8 @@ namespace VelvaDex.Haxe.Analytics
       AndroidEnvironment.UnhandledExceptionRaiser += (sender, args) =>
       {
         StoreException(args.Exception);
-        // Marks the Android unhandled exception as handled after it is stored.
-        args.Handled = true;
+        // Leaves the Android unhandled exception unhandled after it is stored so the app terminates.
+        args.Handled = false;
       };
 
       AppDomain.CurrentDomain.UnhandledException += (sender, args) =>
