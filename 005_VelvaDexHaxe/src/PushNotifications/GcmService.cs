@@ -25,8 +25,9 @@ namespace VelvaDex.Haxe.PushNotifications
         {
             base.OnStartCommand(intent, flags, startId);
 
-            // Sticky asks the system to restart the service if it is killed.
-            return StartCommandResult.Sticky;
+            // NotSticky lets the system drop the service if it is killed, rather than restart it
+            // without an intent.
+            return StartCommandResult.NotSticky;
         }
 
         protected override void OnHandleIntent(Intent intent)
