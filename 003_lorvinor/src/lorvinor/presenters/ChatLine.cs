@@ -119,8 +119,8 @@ namespace lorvinor.presenters
 
 		protected override void Dispose(bool disposing)
 		{
-			// Sounds are removed only when the control is already marked disposed at this point.
-			if (((bool) (this.IsDisposed) )) {
+			// Sounds are removed on the first Dispose only; IsDisposed is set after it returns.
+			if (!(((bool) (this.IsDisposed) ))) {
 				this.removeSounds();
 			}
 			base.Dispose(((bool) (disposing) ));
