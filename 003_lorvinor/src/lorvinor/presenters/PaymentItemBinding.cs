@@ -67,8 +67,8 @@ namespace lorvinor.presenters {
 
         /// <summary>
         /// The arguments arrive either as a dynamic value or as a float. When the dynamic slot is
-        /// undefined, the float is used instead. The second argument is the view and the third is
-        /// the data.
+        /// undefined, the float is used instead. The first argument is the view and the second is
+        /// the data; the third, the role, is not read.
         /// </summary>
         public override object __hx_invoke3_o(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2, double __fn_float3, object __fn_dyn3) {
             object data = ( ( __fn_dyn2 == global::haxe.lang.Runtime.undefined ) ? ( ((object) (__fn_float2) ) ) : ( __fn_dyn2 ) );
