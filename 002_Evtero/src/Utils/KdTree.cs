@@ -34,37 +34,37 @@ namespace Evtero.Utils
 			KdNode node = _root.Insert(rect);
 			if (node == null)
 			{
-				KdNode rightRootNode, rightFreeNode;
+				KdNode newRoot, newFreeNode;
 				// Growing right: old width plus new width plus a one-pixel gap. Example: root
 				// 100x50, rect 30x80 gives 131x80.
-				int squareDown = _root.Frame.Width + rect.Width + 1;
-				int heightDown = Math.Max(_root.Frame.Height, rect.Height);
-				int widthRight = Math.Max(_root.Frame.Width, rect.Width);
+				int rightWidth = _root.Frame.Width + rect.Width + 1;
+				int rightHeight = Math.Max(_root.Frame.Height, rect.Height);
+				int downWidth = Math.Max(_root.Frame.Width, rect.Width);
 				// Growing down: old height plus new height plus the gap, width is the larger of
 				// the two. For the example, 100x131.
-				int squareRight = _root.Frame.Height + rect.Height + 1;
+				int downHeight = _root.Frame.Height + rect.Height + 1;
 
 				// Picks the growth with the smaller area: 100*131=13100 is more than 131*80=10480,
 				// so that example grows right.
-				if ((widthRight * squareRight) < (squareDown * heightDown))
+				if ((downWidth * downHeight) < (rightWidth * rightHeight))
 				{
-					rightRootNode = new KdNode(this, new Rectangle(0, 0, widthRight, squareRight));
-					rightFreeNode = new KdNode(this, new Rectangle(0, _root.Frame.Height + 1, widthRight, rect.Height));
-					rightRootNode.Child1St = _root;
-					rightRootNode.Child2Nd = rightFreeNode;
-					_root = rightRootNode;
-					node = rightFreeNode.Insert(rect);
+					newRoot = new KdNode(this, new Rectangle(0, 0, downWidth, downHeight));
+					newFreeNode = new KdNode(this, new Rectangle(0, _root.Frame.Height + 1, downWidth, rect.Height));
+					newRoot.Child1St = _root;
+					newRoot.Child2Nd = newFreeNode;
+					_root = newRoot;
+					node = newFreeNode.Insert(rect);
 				}
 				else
 				{
-					rightRootNode = new KdNode(this, new Rectangle(0, 0, squareDown, heightDown));
-					rightFreeNode = new KdNode(this, new Rectangle(_root.Frame.Width + 1, 0, rect.Width, heightDown));
-					rightRootNode.Child1St = _root;
-					rightRootNode.Child2Nd = rightFreeNode;
-					_root = rightRootNode;
-					node = rightFreeNode.Insert(rect);
+					newRoot = new KdNode(this, new Rectangle(0, 0, rightWidth, rightHeight));
+					newFreeNode = new KdNode(this, new Rectangle(_root.Frame.Width + 1, 0, rect.Width, rightHeight));
+					newRoot.Child1St = _root;
+					newRoot.Child2Nd = newFreeNode;
+					_root = newRoot;
+					node = newFreeNode.Insert(rect);
 				}
-				RemoveFreeKdNode(rightRootNode);
+				RemoveFreeKdNode(newRoot);
 			}
 			return node;
 		}
