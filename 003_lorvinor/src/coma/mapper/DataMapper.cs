@@ -79,16 +79,16 @@ namespace coma.mapper
 			Array<object> currLinks = _links;
 			try
 			{
-			_links = new Array<object>(new object[0]);
-			global::haxe.lang.Runtime.callField(target, "__mapFrom", 705473286, new Array<object>(new object[] { this, data }));
-			Array<object> links = _links;
-			int index = 0;
-			while (index < links.length)
-			{
-				global::coma.mapper._DataMapper.DefferedLink link = (global::coma.mapper._DataMapper.DefferedLink)links[index];
-				index++;
-				link.target.__resolveFrom(this, link.data);
-			}
+				_links = new Array<object>(new object[0]);
+				global::haxe.lang.Runtime.callField(target, "__mapFrom", 705473286, new Array<object>(new object[] { this, data }));
+				Array<object> links = _links;
+				int index = 0;
+				while (index < links.length)
+				{
+					global::coma.mapper._DataMapper.DefferedLink link = (global::coma.mapper._DataMapper.DefferedLink)links[index];
+					index++;
+					link.target.__resolveFrom(this, link.data);
+				}
 			}
 			finally
 			{

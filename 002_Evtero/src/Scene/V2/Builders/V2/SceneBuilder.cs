@@ -131,68 +131,67 @@ namespace Evtero.Scene.V2.Builders.V2
             T obj = null;
             try
             {
-            obj = BuildSceneObjectInternal<T>(sor, sr);
+                obj = BuildSceneObjectInternal<T>(sor, sr);
 
-            if (obj != null)
-            {
-                foreach (var key in _actions.Keys)
+                if (obj != null)
                 {
-                    var actionsResource = _actions[key];
-                    foreach (var actionName in actionsResource.Actions.Keys)
+                    foreach (var key in _actions.Keys)
                     {
-                        // Actions are built only after the full tree exists, so an action can
-                        // refer to objects created after its owner.
-                        var action = _actionBuilder.BuildAction(actionName, key, actionsResource);
-                        if (action != null)
+                        var actionsResource = _actions[key];
+                        foreach (var actionName in actionsResource.Actions.Keys)
                         {
-                            key.Actions[actionName] = action;
-                        }
-                    }
-                }
-
-                foreach (var key in _stateMachines.Keys)
-                {
-                    // The root object is passed so a state machine can reach anywhere in the
-                    // finished tree.
-                    var fsm = _stateMachineBuilder.BuildStateMachine(key, _stateMachines[key], obj);
-                    key.StateMachine = fsm;
-                }
-
-                foreach (var outputKey in _outputs.Keys)
-                {
-                    ITextureSourceHolder textureSourceHolder;
-                    // Renderers whose producer id matches no texture source holder in this build
-                    // are never wired.
-                    if (_textureSourceHolders.TryGetValue(outputKey, out textureSourceHolder))
-                    {
-                        List<TextureRendererSceneObject> curList = _outputs[outputKey];
-                        IOutput<Texture2D> output;
-                        // Two or more renderers on one producer share the texture through an
-                        // OutputGroup. One renderer is wired directly.
-                        if (curList.Count > 1)
-                        {
-                            var outArray = new IOutput<Texture2D>[curList.Count];
-                            for (int i = 0; i < curList.Count; i++)
+                            // Actions are built only after the full tree exists, so an action can
+                            // refer to objects created after its owner.
+                            var action = _actionBuilder.BuildAction(actionName, key, actionsResource);
+                            if (action != null)
                             {
-                                outArray[i] = new Scene.V2.Outputs.TextureRendererSceneObjectOutput(curList[i]);
+                                key.Actions[actionName] = action;
                             }
-                            output = new Scene.Outputs.OutputGroup<Texture2D>(outArray);
                         }
-                        else
+                    }
+
+                    foreach (var key in _stateMachines.Keys)
+                    {
+                        // The root object is passed so a state machine can reach anywhere in the
+                        // finished tree.
+                        var fsm = _stateMachineBuilder.BuildStateMachine(key, _stateMachines[key], obj);
+                        key.StateMachine = fsm;
+                    }
+
+                    foreach (var outputKey in _outputs.Keys)
+                    {
+                        ITextureSourceHolder textureSourceHolder;
+                        // Renderers whose producer id matches no texture source holder in this build
+                        // are never wired.
+                        if (_textureSourceHolders.TryGetValue(outputKey, out textureSourceHolder))
                         {
-                            output = new Scene.V2.Outputs.TextureRendererSceneObjectOutput(curList[0]);
+                            List<TextureRendererSceneObject> curList = _outputs[outputKey];
+                            IOutput<Texture2D> output;
+                            // Two or more renderers on one producer share the texture through an
+                            // OutputGroup. One renderer is wired directly.
+                            if (curList.Count > 1)
+                            {
+                                var outArray = new IOutput<Texture2D>[curList.Count];
+                                for (int i = 0; i < curList.Count; i++)
+                                {
+                                    outArray[i] = new Scene.V2.Outputs.TextureRendererSceneObjectOutput(curList[i]);
+                                }
+                                output = new Scene.Outputs.OutputGroup<Texture2D>(outArray);
+                            }
+                            else
+                            {
+                                output = new Scene.V2.Outputs.TextureRendererSceneObjectOutput(curList[0]);
+                            }
+                            // The subscription is never removed, so the producer keeps the renderers
+                            // reachable.
+                            textureSourceHolder.TextureSource.TextureReady += t => output.SetData(t);
                         }
-                        // The subscription is never removed, so the producer keeps the renderers
-                        // reachable.
-                        textureSourceHolder.TextureSource.TextureReady += t => output.SetData(t);
                     }
                 }
-            }
-            else
-            {
-                Log.WriteLine("ERROR building scene");
-            }
-
+                else
+                {
+                    Log.WriteLine("ERROR building scene");
+                }
             }
             finally
             {
