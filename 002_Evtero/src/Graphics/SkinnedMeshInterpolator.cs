@@ -39,6 +39,7 @@ namespace Evtero.Graphics
                 var skinnedVertices = _mesh.SkinnedVertices;
                 if ((_dirty & DirtyFlags.All) != 0)
                 {
+                    _dirty = DirtyFlags.All;
                     _renderMesh = new RenderSkinnedMesh
                     {
                         PrimitiveType = _mesh.PrimitiveType,
