@@ -30,7 +30,7 @@ namespace Evtero.Zip
                 // Offset 8 in the end record is the number of entries on this disk. The 2 bytes
                 // skipped next hold the total entry count.
                 BaseStream.Seek(centralDir + 8, SeekOrigin.Begin);
-                dir.EntriesOnThisDisc = BinReader.ReadInt16();
+                dir.EntriesOnThisDisc = BinReader.ReadUInt16();
 
                 BaseStream.Seek(2, SeekOrigin.Current);
 
