@@ -102,6 +102,8 @@ namespace lorvinor.serverpopup
 					if (Reflect.compareMethods((Function)(listeners[i]), listener))
 					{
 						listeners.splice(i, 1);
+						index--;
+						count--;
 					}
 				}
 			}
