@@ -103,15 +103,16 @@ namespace lorvinor.data.dto
 			
 			// Removes the last character and scales the number: "2.5B" gives 2,500,000,000, "5M"
 			// gives 5,000,000 and "10K" gives 10,000.
-			if (global::momo.text.Strings.contains(value.ToUpperInvariant(), "B"))
+			string upperValue = value.ToUpperInvariant();
+			if (global::momo.text.Strings.contains(upperValue, "B"))
 			{
 				this.chipsAmout = ((double) (global::Std.parseFloat(global::haxe.lang.StringExt.substring(value, 0, new global::haxe.lang.Null<int>(value.Length - 1, true)))) ) * 1000000000.0;
 			}
-			else if (global::momo.text.Strings.contains(value.ToUpperInvariant(), "M"))
+			else if (global::momo.text.Strings.contains(upperValue, "M"))
 			{
 				this.chipsAmout = ((double) (global::Std.parseFloat(global::haxe.lang.StringExt.substring(value, 0, new global::haxe.lang.Null<int>(value.Length - 1, true)))) ) * 1000000.0;
 			}
-			else if (global::momo.text.Strings.contains(value.ToUpperInvariant(), "K"))
+			else if (global::momo.text.Strings.contains(upperValue, "K"))
 			{
 				this.chipsAmout = ((double) (global::Std.parseFloat(global::haxe.lang.StringExt.substring(value, 0, new global::haxe.lang.Null<int>(value.Length - 1, true)))) ) * 1000.0;
 			}
