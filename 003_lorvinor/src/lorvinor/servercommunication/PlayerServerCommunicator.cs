@@ -172,7 +172,7 @@ namespace lorvinor.servercommunication {
 			PFRequestMessage request = this._requestFactory.createPostClaimSpecialAction(dto);
 			// A failure here runs onPostClaimSpecialActionErrorCb, so it emits on
 			// onPostClaimSpecialActionError.
-			this.processRequest(request, new haxe.lang.Closure(this, "onPostClaimSpecialActionSuccessCb", 736898608), new haxe.lang.Closure(this, "onPostClaimSpecialActionErrorCb", haxe.lang.FieldLookup.hash("onPostClaimSpecialActionErrorCb")));
+			this.processRequest(request, new haxe.lang.Closure(this, "onPostClaimSpecialActionSuccessCb", 736898608), new haxe.lang.Closure(this, "onPostClaimSpecialActionErrorCb", 2077747189));
 		}
 		public virtual void onPostClaimSpecialActionErrorCb(PFResponseMessage response) {
 			this.onPostClaimSpecialActionError.emit(null);
