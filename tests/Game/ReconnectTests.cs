@@ -112,6 +112,7 @@ namespace Tests.Game
 			Assert.Equal(GetLobbyResultType.Error, result.type);
 			Assert.Equal(401, result.error.httpStatus);
 		}
+
 		[Fact]
 		public void FailedSignInEndsTheLobbyRequestWithTheError()
 		{
