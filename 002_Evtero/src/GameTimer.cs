@@ -150,8 +150,8 @@ namespace Evtero
 
 			Action onTimer = () => taskSource.SetResult(Unit.Nothing);
 
-			// Milliseconds become seconds here: 1500 ms gives 1.5.
-			var timer = new GameTimer(milliseconds * 0.001f, pulseSource, true);
+			// The pulse passes elapsed milliseconds, so the interval stays in milliseconds.
+			var timer = new GameTimer(milliseconds, pulseSource, true);
 			timer.Elapsed += onTimer;
 
 			CancellationTokenRegistration registration = new CancellationTokenRegistration();

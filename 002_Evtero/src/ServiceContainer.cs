@@ -69,9 +69,13 @@ namespace Evtero {
                         _dictionary.Remove(type);
 
                         // The creator receives this container; since the lock is reentrant, it can
-                        // resolve other services on the same thread.
-                        item = Tuple.Create(creator(this), creator);
-                        _dictionary.Add(type, item);
+                        // resolve other services on the same thread. A creator that throws leaves
+                        // the registration in place.
+                        try {
+                            item = Tuple.Create(creator(this), creator);
+                        } finally {
+                            _dictionary[type] = item;
+                        }
                     }
                     result = item.Item1;
                 }

@@ -93,5 +93,26 @@ namespace Tests.Engine
                 Assert.True(shown.IsDisposed);
             }
         }
+
+        [Fact]
+        public void WaitOnTheFramePulseLastsTheMillisecondsAsked()
+        {
+            var pulse = new ManualFramePulse();
+            var wait = GameTimer.Wait(1500, pulse);
+            pulse.Pulsate(1, 1000);
+            Assert.False(wait.IsCompleted);
+            pulse.Pulsate(2, 600);
+            Assert.True(wait.IsCompleted);
+        }
+
+        [Fact]
+        public void ServiceWhoseCreatorFailedIsCreatedOnTheNextRequest()
+        {
+            var services = new ServiceContainer();
+            var calls = 0;
+            services.AddService<string>(c => ++calls == 1 ? throw new IOException("not yet") : "ready");
+            Assert.Throws<IOException>(() => services.GetService<string>());
+            Assert.Equal("ready", services.GetService<string>());
+        }
     }
 }
