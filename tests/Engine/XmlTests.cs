@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -37,6 +38,22 @@ namespace Tests.Engine
                 Assert.Null(item.Attribute("colour"));
                 Assert.Equal(7, item.ReadAttributeAsInt32("size", 7));
                 Assert.Null(xml.Root.Element("other"));
+            }
+        }
+
+        [Fact]
+        public void DecimalAttributesReadTheSameUnderACommaLocale()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var xml = Parse("<glyph scale=\"1.5\"/>"))
+                    Assert.Equal(1.5f, xml.Root.ReadAttributeAsFloat("scale"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using ezXml;
@@ -25,14 +26,14 @@ namespace Evtero.Xml
         }
 
         /// <summary>
-        /// Returns defaultValue when the attribute is missing or cannot be parsed. Parsing uses the
-        /// current culture, so the decimal separator depends on the device locale.
+        /// Returns defaultValue when the attribute is missing or cannot be parsed. The value is read
+        /// with a dot as the decimal separator, whatever the device locale.
         /// </summary>
         public static float ReadAttributeAsFloat(this XmlNode node, string name, float defaultValue = 0)
         {
             var attr = node.Attribute(name);
             float val;
-            return float.TryParse(attr, out val) ? val : defaultValue;
+            return float.TryParse(attr, NumberStyles.Float, CultureInfo.InvariantCulture, out val) ? val : defaultValue;
         }
 
         public static string ReadAttributeAsString(this XmlNode node, string name)
@@ -110,8 +111,8 @@ namespace Evtero.Xml
 
         private byte[] ConvertStringToByte(string data)
         {
-            // The strings are not null terminated here.
-            return System.Text.Encoding.UTF8.GetBytes(data);
+            // Native code reads C strings, so a null terminator is appended.
+            return System.Text.Encoding.UTF8.GetBytes(data + "\0");
         }
 	}
 }

@@ -46,6 +46,15 @@ namespace ezXml
 			return p == IntPtr.Zero ? null : Marshal.PtrToStringUTF8(p);
 		}
 
+		/// <summary>
+		/// A C string: the bytes up to the first null.
+		/// </summary>
+		static string Read(byte[] s)
+		{
+			var end = Array.IndexOf(s, (byte)0);
+			return Encoding.UTF8.GetString(s, 0, end < 0 ? s.Length : end);
+		}
+
 		static ezxml* NewNode(string name)
 		{
 			var node = (ezxml*)Marshal.AllocHGlobal(sizeof(ezxml));
@@ -153,7 +162,7 @@ namespace ezXml
 
 		public static ezxml* ezxml_new(byte[] name)
 		{
-			return NewNode(Encoding.UTF8.GetString(name));
+			return NewNode(Read(name));
 		}
 
 		/// <summary>
@@ -182,8 +191,8 @@ namespace ezXml
 		/// </summary>
 		public static ezxml* ezxml_set_attr(ezxml* xml, byte[] name, byte[] value)
 		{
-			var n = Encoding.UTF8.GetString(name);
-			var v = Encoding.UTF8.GetString(value);
+			var n = Read(name);
+			var v = Read(value);
 			int i = 0;
 			for (; xml->attr[i] != IntPtr.Zero; i += 2)
 			{
