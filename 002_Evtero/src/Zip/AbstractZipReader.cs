@@ -16,7 +16,7 @@ namespace Evtero.Zip
         public int EntriesOnThisDisc { get; set; }
         public int EntriesInCentralDir { get; set; }
         public int SizeOfCentralDir { get; set; }
-        public int OffsetOfCentralDir { get; set; }
+        public long OffsetOfCentralDir { get; set; }
         public long OffsetOfFile { get; set; }
         public int CommentLength { get; set; }
         public string Comment { get; set; }

@@ -32,7 +32,7 @@ namespace Evtero.Zip
         public int DiscStartNum { get; set; }
         public int InternalAttr { get; set; }
         public int ExternalAttr { get; set; }
-        public int OffsetOfLocalHeader { get; set; }
+        public long OffsetOfLocalHeader { get; set; }
         public string FileName { get; set; }
         public byte[] ExtraField { get; set; }
         public string Comment { get; set; }

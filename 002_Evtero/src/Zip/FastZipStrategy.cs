@@ -35,7 +35,7 @@ namespace Evtero.Zip
                 BaseStream.Seek(2, SeekOrigin.Current);
 
                 dir.SizeOfCentralDir = BinReader.ReadInt32();
-                dir.OffsetOfCentralDir = BinReader.ReadInt32();
+                dir.OffsetOfCentralDir = BinReader.ReadUInt32();
                 dir.CommentLength = BinReader.ReadInt16();
             }
             return dir;
@@ -64,7 +64,7 @@ namespace Evtero.Zip
                 entry.DiscStartNum = BinReader.ReadInt16();
                 entry.InternalAttr = BinReader.ReadInt16();
                 entry.ExternalAttr = BinReader.ReadInt32();
-                entry.OffsetOfLocalHeader = BinReader.ReadInt32();
+                entry.OffsetOfLocalHeader = BinReader.ReadUInt32();
                 // The extra field and comment are not read. Callers advance by SizeOf and must not
                 // rely on stream position.
                 entry.FileName = System.Text.Encoding.UTF8.GetString(BinReader.ReadBytes(entry.FileNameLength), 0, entry.FileNameLength);

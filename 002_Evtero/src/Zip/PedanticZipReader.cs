@@ -33,7 +33,7 @@ namespace Evtero.Zip
                 dir.EntriesOnThisDisc = BinReader.ReadUInt16();
                 dir.EntriesInCentralDir = BinReader.ReadUInt16();
                 dir.SizeOfCentralDir = BinReader.ReadInt32();
-                dir.OffsetOfCentralDir = BinReader.ReadInt32();
+                dir.OffsetOfCentralDir = BinReader.ReadUInt32();
                 dir.CommentLength = BinReader.ReadInt16();
                 dir.Comment = System.Text.Encoding.UTF8.GetString(BinReader.ReadBytes(dir.CommentLength), 0, dir.CommentLength);
             }
@@ -63,7 +63,7 @@ namespace Evtero.Zip
                 entry.DiscStartNum = BinReader.ReadInt16();
                 entry.InternalAttr = BinReader.ReadInt16();
                 entry.ExternalAttr = BinReader.ReadInt32();
-                entry.OffsetOfLocalHeader = BinReader.ReadInt32();
+                entry.OffsetOfLocalHeader = BinReader.ReadUInt32();
                 entry.FileName = System.Text.Encoding.UTF8.GetString(BinReader.ReadBytes(entry.FileNameLength), 0, entry.FileNameLength);
                 // The extra field and comment are consumed so the stream ends up at the next
                 // entry.
