@@ -237,8 +237,7 @@ namespace lorvinor.presenters
 			 else if (_g2 == 2.0)
 			{
 				_g.roomHeaderItem_UnlockRoyal();
-				// Index 2 sends the same separator event as index 1.
-				return lorvinor.utils.ControlNodeExtensions.sendStateMachineEventAction(_g._roomHeaderItem, "separator_grounds_unlock");
+				return lorvinor.utils.ControlNodeExtensions.sendStateMachineEventAction(_g._roomHeaderItem, "separator_royal_unlock");
 			}
 			
 			return new Evtero.Actions.FuncAction(new System.Action(new RoomHeaderPresenter_unlockRoom_170__Fun(_gthis).Delegate), true);

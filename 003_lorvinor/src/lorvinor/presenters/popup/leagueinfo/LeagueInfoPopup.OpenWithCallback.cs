@@ -18,7 +18,7 @@ namespace lorvinor.presenters.popup.leagueinfo
 				sequence.Done -= onDone;
 			};
 			sequence.Done += onDone;
-			
+			new ActionActivator(this.FramePulse) { Action = sequence }.Start();
 		}
 		
 		public virtual void open()
