@@ -45,8 +45,10 @@ namespace Tests.Services
 			var activity = new AnsweringActivity();
 			var facebook = Create(activity);
 			var completed = false;
+			var closed = false;
 			var cancelled = new TaskCompletionSource<bool>();
 			facebook.LoginCompleted += permissions => completed = true;
+			facebook.DialogClosed += () => closed = true;
 			facebook.AuthenticationCancelled += () => cancelled.TrySetResult(true);
 
 			facebook.Authenticate(new[] { Permissions.PublicProfile });
@@ -54,6 +56,7 @@ namespace Tests.Services
 
 			Assert.True(await cancelled.Task.WaitAsync(Wait));
 			Assert.False(completed);
+			Assert.True(closed);
 		}
 
 		[Fact]

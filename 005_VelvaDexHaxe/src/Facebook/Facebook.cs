@@ -401,17 +401,20 @@ namespace VelvaDex.Haxe.Facebook
 
 		/// <summary>
 		/// DialogOpened and DialogClosed bracket every login and invite dialog. If open() throws,
-		/// DialogClosed is never raised and the exception reaches the caller.
+		/// DialogClosed is still raised and the exception reaches the caller.
 		/// </summary>
 		private async Task<T> OpenDialog<T>(Func<Task<T>> open)
 		{
 			DialogOpened();
 
-			var result = await open();
-
-			DialogClosed();
-
-			return result;
+			try
+			{
+				return await open();
+			}
+			finally
+			{
+				DialogClosed();
+			}
 		}
 
 		public void TrackPurchaseEvent(double cost, string currency)
